@@ -1,0 +1,8 @@
+ 
+namespace HAPI {
+public interface ClassParseListener : ParseListener {
+
+  void InsertClass(string className, ClassCollection cc);
+}
+
+}

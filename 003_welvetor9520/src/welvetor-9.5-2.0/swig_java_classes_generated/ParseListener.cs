@@ -1,0 +1,7 @@
+namespace HAPI {
+
+public interface ParseListener {
+    void ParseError(uint position, string msg);
+}
+
+}

@@ -1,0 +1,19 @@
+namespace HAPI {
+public class TruncateExpression : CompositeExpression {
+
+    internal TruncateExpression(ExpressionList list) : base(list) {
+    }
+
+    public TruncateExpression(Expression low, Expression distribution, Expression high) : base(new ExpressionList(low, distribution, high)) {
+    }
+
+    public TruncateExpression(Expression a, Expression b) : base(new ExpressionList(a, b)) {
+    }
+
+    public override Expression.Operator GetOperator() {
+      Expression.Operator ret = Expression.Operator.H_OPERATOR_TRUNCATE;
+      return ret;
+    }
+}
+
+}

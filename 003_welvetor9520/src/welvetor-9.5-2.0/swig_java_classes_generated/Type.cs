@@ -1,0 +1,11 @@
+namespace HAPI {
+
+internal class UintHelper {
+
+  public static uint prune(uint i) {
+      return i;
+  }
+
+}
+
+}

@@ -1,0 +1,19 @@
+namespace HAPI {
+public class WeibullDistribution : CompositeExpression {
+
+    internal WeibullDistribution(ExpressionList list) : base(list) {
+    }
+
+    public WeibullDistribution(Expression shape, Expression scale) : base(new ExpressionList(shape, scale)) {
+    }
+
+    public WeibullDistribution(Expression shape, Expression scale, Expression location) : base(new ExpressionList(shape, scale, location)) {
+    }
+
+    public override Expression.Operator GetOperator() {
+      Expression.Operator ret = Expression.Operator.H_OPERATOR_WEIBULL;
+      return ret;
+    }
+}
+
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace HAPI {
+  [Guid("dd65aecd-0627-68b7-109b-efbdd86dee27"), ClassInterface(ClassInterfaceType.AutoDual)]
+  public class IntervalDFNode : DiscreteFunctionNode, NumericDiscreteNode {
+    internal IntervalDFNode(NetworkModel belongsTo) : base(belongsTo, hhh10935.hhh9916.hhh9736.hhh14004) {}
+    internal IntervalDFNode(DiscreteFunctionNode node) : base(node.hhh8016, hhh10935.hhh9916.hhh9736.hhh14004) {}
+    internal unsafe IntervalDFNode(void* handle) : base(handle) {}
+    public unsafe int GetStateIndex(double value) {
+      int tmp = hhh9526.hhh11629.hhh14242(this.hhh5947(), value);
+      ExceptionIxsazo.ThrowIfUnderZero(tmp);
+      int result = tmp;
+      return result;
+    }
+    public unsafe double GetStateValue(int s) {
+      double tmp = hhh9526.hhh11629.hhh14471(this.hhh5947(), hhh13784.prune(s));
+      ExceptionIxsazo.ThrowIfUnderZero(tmp);
+      double result = tmp;
+      return result;
+    }
+    public unsafe void SetStateValue(int s, double v) {
+      ExceptionIxsazo.ThrowException(hhh9526.hhh11629.hhh12949(this.hhh5947(), hhh13784.prune(s), v));
+    }
+    public unsafe double GetQuantile(double probability) {
+      double tmp = hhh9526.hhh11629.hhh13223(this.hhh5947(), probability);
+      ExceptionIxsazo.ThrowIfUnderZero(tmp);
+      double result = tmp;
+      return result;
+    }
+  }
+}

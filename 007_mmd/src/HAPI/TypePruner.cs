@@ -1,0 +1,5 @@
+namespace HAPI {
+	internal class hcs_TypePruner {
+		public static uint prune(uint i) { return i; }
+	}
+}

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+
+namespace HAPI
+{
+    public class ExpressionList : List<Expression>
+    {
+        public ExpressionList()
+        {
+        }
+        internal ExpressionList(ExpressionList hcs_list)
+        {
+            this.AddRange(hcs_list);
+        }
+
+        internal ExpressionList(Expression e1)
+        {
+            this.Add(e1);
+        }
+
+        internal ExpressionList(Expression e1, Expression e2)
+        {
+            this.Add(e1);
+            this.Add(e2);
+        }
+
+        internal ExpressionList(Expression e1, Expression e2, Expression e3)
+        {
+            this.Add(e1);
+            this.Add(e2);
+            this.Add(e3);
+        }
+
+        internal ExpressionList(Expression e1, Expression e2, Expression e3, Expression e4)
+        {
+            this.Add(e1);
+            this.Add(e2);
+            this.Add(e3);
+            this.Add(e4);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace HAPI
+{
+	public abstract class ConstantExpression : Expression
+	{
+		#region Constructors
+		protected ConstantExpression ()
+		{
+		}
+		#endregion
+	}
+}
