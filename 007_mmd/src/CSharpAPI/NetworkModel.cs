@@ -145,7 +145,7 @@ namespace HAPI
         }
 
         private unsafe void SetLogFile(string filename, bool append) {
-            int returnValue;
+            hcs_CSCallback.hcs_HType.h_status_t returnValue;
             if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows)) {
                 returnValue = hcs_CApi.hcs_C.hcs_domain_set_log_file(hcs_myPointer(), filename, append ? 1 : 0);
             } else {

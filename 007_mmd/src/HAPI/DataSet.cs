@@ -55,7 +55,7 @@ namespace HAPI {
 			int hcs_reference =
 				hcs_CSCallback.hcs_Manager.hcs_NewRef(
 					new hcs_CSCallback.hcs_HObject(
-					parseListener));
+					parseListener, null));
 
 			void* hcs_rv;
 			/* On Windows a string without line breaks is treated as a

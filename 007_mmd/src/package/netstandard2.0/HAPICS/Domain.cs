@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using HAPI.hcs_CSCallback;
+using hcs_CSCallback;
 using hcs_CApi;
 
 namespace HAPI
@@ -155,7 +155,7 @@ namespace HAPI
 		 * <p>
 		 * @param hkbFileName the name of the file containing the domain.
 		 */
-		public Domain(String hkbFileName) : this(hkbFileName, null)
+		public Domain(String hkbFileName) : this(hkbFileName, (String)null)
 		{
 			// intentionally left blank
 		}

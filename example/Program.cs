@@ -1,0 +1,46 @@
+using System;
+using HAPI;
+
+// The start of HAPI: builds a small sprinkler network in code and prints it.
+class Program
+{
+	static LabelledDCNode NewNode(Domain domain, string name, params string[] states)
+	{
+		LabelledDCNode node = new LabelledDCNode(domain);
+		node.SetName(name);
+		node.SetNumberOfStates((uint)states.Length);
+		for (uint i = 0; i < states.Length; i++)
+			node.SetStateLabel(i, states[i]);
+		return node;
+	}
+
+	static void Main(string[] args)
+	{
+		Domain domain = new Domain();
+		LabelledDCNode rain = NewNode(domain, "Rain", "no", "yes");
+		LabelledDCNode sprinkler = NewNode(domain, "Sprinkler", "off", "on");
+		LabelledDCNode grass = NewNode(domain, "WetGrass", "dry", "wet");
+		sprinkler.AddParent(rain);
+		grass.AddParent(rain);
+		grass.AddParent(sprinkler);
+		rain.GetTable().SetData(new double[] { 0.8, 0.2 });
+		sprinkler.GetTable().SetData(new double[] { 0.6, 0.4, 0.99, 0.01 });
+		grass.GetTable().SetData(new double[] { 1.0, 0.0, 0.1, 0.9, 0.2, 0.8, 0.01, 0.99 });
+		domain.SetAttribute("author", "HAPI example");
+
+		Console.WriteLine("Domain attribute author = " + domain.GetAttribute("author"));
+		foreach (Node node in domain.GetNodes())
+		{
+			DiscreteNode d = (DiscreteNode)node;
+			string states = "";
+			for (uint i = 0; i < d.GetNumberOfStates(); i++)
+				states += (i > 0 ? ", " : "") + d.GetStateLabel(i);
+			string parents = "";
+			foreach (Node p in node.GetParents())
+				parents += (parents.Length > 0 ? ", " : "") + p.GetName();
+			Console.WriteLine(node.GetName() + ": states (" + states + "), parents (" + parents + ")");
+			Console.WriteLine("  table: " + string.Join(" ", d.GetTable().GetData()));
+		}
+		domain.Delete();
+	}
+}
