@@ -273,3 +273,10 @@ void uncompile(Network* net);			/* kills junction trees and cliques */
 void delete_model(Model* m);			/* detaches it from its node, kills and frees it */
 Expr* clone_expr(const Expr* e, const std::map<Node*, Node*>& map);
 void refresh_tables(Node* n);			/* after its states or parents changed */
+
+/* ---- shared helpers, inference.cpp ---- */
+/* The joint of the discrete nodes of net: fn is called for each configuration, with states indexed by position
+ * in net->nodes (-1 for nodes that aren't discrete), and its weight: the product of the chance nodes' tables and
+ * the decisions' policies (each column normalized) and, when evidence is true, the entered findings.
+ * Returns the sum of the weights. */
+double joint_enumerate(Network* net, bool evidence, const std::function<void(const std::vector<int>& states, double weight)>& fn);
