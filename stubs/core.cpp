@@ -218,6 +218,7 @@ static void unlink(std::vector<Node*>& v, Node* n) { v.erase(std::remove(v.begin
 
 void delete_node(Node* n) {
 	Network* net = n->home;
+	unbind_node(n);
 	net_changed(net);
 	for (Node* c : std::vector<Node*>(n->children)) {
 		unlink(c->parents, n);

@@ -155,6 +155,7 @@ struct Node : Slot {
 	Node* instance = nullptr;		/* output clones: their instance node */
 	std::vector<Node*> source;		/* nodes of a domain made from a class: the class nodes it comes from */
 	Node* temporal_clone = nullptr; Node* temporal_master = nullptr;
+	unsigned slice = 0;			/* nodes of a dynamic domain: their time slice, from 1 */
 };
 
 /* An expression tree (expressions.cpp); a leaf has no operands. Deleting a tree deletes its operands. */
@@ -242,6 +243,7 @@ struct Network : Slot {
 	std::vector<Node*> inputs, outputs;
 	std::vector<Node*> instances;		/* instance nodes (in other classes) of this class */
 	Network* dbn_class = nullptr; unsigned slices = 0, window_offset = 0;
+	std::map<Node*, std::vector<double>> dbn_initial;	/* first-slice temporal clones: their tables as created */
 };
 
 /* ---- shared helpers, core.cpp ---- */
@@ -273,6 +275,9 @@ void uncompile(Network* net);			/* kills junction trees and cliques */
 void delete_model(Model* m);			/* detaches it from its node, kills and frees it */
 Expr* clone_expr(const Expr* e, const std::map<Node*, Node*>& map);
 void refresh_tables(Node* n);			/* after its states or parents changed */
+
+/* ---- shared helpers, classes.cpp ---- */
+void unbind_node(Node* n);			/* delete_node's hook: drops n's bindings, output clones and instance links */
 
 /* ---- shared helpers, inference.cpp ---- */
 /* The joint of the discrete nodes of net: fn is called for each configuration, with states indexed by position

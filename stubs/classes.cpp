@@ -1,0 +1,443 @@
+/* STAND-IN for the native engine, not the engine: class collections, classes, inputs and outputs, instances,
+ * domains unfolded from classes, and dynamic (time-sliced) domains (NATIVE_API.md J7, J17). */
+#include "engine.h"
+#include <memory>
+#include <set>
+
+static void unlink(std::vector<Node*>& v, Node* n) { v.erase(std::remove(v.begin(), v.end(), n), v.end()); }
+static bool has(const std::vector<Node*>& v, const Node* n) { return std::find(v.begin(), v.end(), n) != v.end(); }
+static Network* cls_of(void* p) { Network* c = (Network*)p; return c && c->is_class ? c : nullptr; }
+static bool is_instance(const Node* n) { return n->category == CAT_INSTANCE && n->instance_of; }
+static bool is_output_clone(const Node* n) { return n->master && n->instance; }
+
+/* A binding (or a reused output clone) must join nodes of one type: category, kind, subtype and states. */
+static bool same_type(const Node* a, const Node* b) {
+	return a->category == b->category && a->kind == b->kind && a->subtype == b->subtype && nstates(a) == nstates(b);
+}
+
+/* does class c contain target, itself or through its instances? */
+static bool contains(Network* c, Network* target) {
+	if (c == target) return true;
+	for (Node* n : c->nodes)
+		if (is_instance(n) && contains(n->instance_of, target)) return true;
+	return false;
+}
+
+static Node* new_output_clone(Node* inst, Node* output) {
+	Node* n = new_node(inst->home, output->category, output->kind, output->subtype);
+	set_states(n, nstates(output));
+	n->state_labels = output->state_labels;
+	n->state_values = output->state_values;
+	n->master = output;
+	n->instance = inst;
+	inst->output_clones[output] = n;
+	return n;
+}
+
+/* Called by delete_node: drops what ties n to instances, bindings and output clones. */
+void unbind_node(Node* n) {
+	Network* net = n->home;
+	if (is_instance(n)) {
+		unlink(n->instance_of->instances, n);
+		std::map<Node*, Node*> clones;
+		clones.swap(n->output_clones);
+		for (auto& c : clones) delete_node(c.second);
+	}
+	if (is_output_clone(n)) n->instance->output_clones.erase(n->master);
+	if (!net->is_class) return;
+	for (Node* i : std::vector<Node*>(net->instances)) {
+		i->input_bindings.erase(n);
+		auto c = i->output_clones.find(n);
+		if (c != i->output_clones.end()) delete_node(c->second);
+	}
+	for (Node* i : net->nodes)
+		for (auto b = i->input_bindings.begin(); b != i->input_bindings.end();)
+			b = b->second == n ? i->input_bindings.erase(b) : std::next(b);
+}
+
+static void delete_class(Network* c) {
+	for (Node* n : c->nodes)
+		if (is_instance(n)) unlink(n->instance_of->instances, n);
+	if (c->cc) c->cc->classes.erase(std::remove(c->cc->classes.begin(), c->cc->classes.end(), c), c->cc->classes.end());
+	delete_network(c);
+}
+
+/* ---------- class collections and classes ---------- */
+static Network* class_by_name(CC* cc, const char* name) {
+	for (Network* c : cc->classes) if (c->class_name == name) return c;
+	return nullptr;
+}
+Network* new_class(CC* cc) {
+	Network* c = new_network(true);
+	c->cc = cc;
+	for (int i = 1; !c->class_name.size() || class_by_name(cc, c->class_name.c_str()); i++) c->class_name = "Class" + std::to_string(i);
+	cc->classes.push_back(c);
+	return c;
+}
+void delete_cc(CC* cc) {
+	for (Network* c : cc->classes) for (Node* n : c->nodes) n->instance_of = nullptr;
+	for (Network* c : std::vector<Network*>(cc->classes)) delete_class(c);
+	cc->kill();
+	delete cc;
+}
+
+API void* h_new_class_collection() { return ok((void*)new CC); }
+API int h_cc_delete(void* cc) { delete_cc((CC*)cc); return ok(); }
+API void* h_cc_new_class(void* cc) { return ok((void*)new_class((CC*)cc)); }
+API void** h_cc_get_members(void* p) { CC* cc = (CC*)p; return ok(cc->lists.put("members", cc->classes)); }
+API void* h_cc_get_class_by_name(void* cc, const char* name) {
+	return name ? ok((void*)class_by_name((CC*)cc, name)) : fail(E_USAGE, (void*)nullptr);
+}
+API int h_class_delete(void* p) {
+	Network* c = cls_of(p);
+	if (!c || !c->instances.empty()) return fail(E_USAGE);
+	delete_class(c);
+	return ok();
+}
+API int h_class_set_name(void* p, const char* name) {
+	Network* c = cls_of(p);
+	if (!c) return fail(E_USAGE);
+	if (!valid_name(name)) return fail(E_INVALID_NAME);
+	Network* o = class_by_name(c->cc, name);
+	if (o && o != c) return fail(E_INVALID_NAME);
+	net_log(c, "rename class %s to %s", c->class_name.c_str(), name);
+	c->class_name = name;
+	return ok();
+}
+API const char* h_class_get_name(void* p) { Network* c = cls_of(p); return c ? ok(c->class_name.c_str()) : fail(E_USAGE, (const char*)nullptr); }
+API void* h_class_get_class_collection(void* p) { Network* c = cls_of(p); return c ? ok((void*)c->cc) : fail(E_USAGE, (void*)nullptr); }
+API void** h_class_get_inputs(void* p) { Network* c = cls_of(p); return c ? ok(c->lists.put("inputs", c->inputs)) : fail(E_USAGE, (void**)nullptr); }
+API void** h_class_get_outputs(void* p) { Network* c = cls_of(p); return c ? ok(c->lists.put("outputs", c->outputs)) : fail(E_USAGE, (void**)nullptr); }
+API void** h_class_get_instances(void* p) { Network* c = cls_of(p); return c ? ok(c->lists.put("instances", c->instances)) : fail(E_USAGE, (void**)nullptr); }
+
+/* ---------- inputs and outputs ---------- */
+static bool interface_node(const Node* n) { return n->home->is_class && !is_instance(n) && !is_output_clone(n) && n->category != CAT_UTILITY; }
+API int h_node_add_to_inputs(void* p) {
+	Node* n = (Node*)p;
+	if (!interface_node(n) || has(n->home->inputs, n)) return fail(E_USAGE);
+	n->home->inputs.push_back(n);
+	net_log(n->home, "add %s to inputs", n->name.c_str());
+	return ok();
+}
+API int h_node_remove_from_inputs(void* p) {
+	Node* n = (Node*)p;
+	if (!has(n->home->inputs, n)) return fail(E_USAGE);
+	unlink(n->home->inputs, n);
+	for (Node* i : n->home->instances) i->input_bindings.erase(n);
+	net_log(n->home, "remove %s from inputs", n->name.c_str());
+	return ok();
+}
+API int h_node_add_to_outputs(void* p) {
+	Node* n = (Node*)p;
+	if (!interface_node(n) || has(n->home->outputs, n)) return fail(E_USAGE);
+	n->home->outputs.push_back(n);
+	for (Node* i : n->home->instances) new_output_clone(i, n);
+	net_log(n->home, "add %s to outputs", n->name.c_str());
+	return ok();
+}
+API int h_node_remove_from_outputs(void* p) {
+	Node* n = (Node*)p;
+	if (!has(n->home->outputs, n)) return fail(E_USAGE);
+	unlink(n->home->outputs, n);
+	for (Node* i : std::vector<Node*>(n->home->instances)) {
+		auto c = i->output_clones.find(n);
+		if (c != i->output_clones.end()) delete_node(c->second);
+	}
+	net_log(n->home, "remove %s from outputs", n->name.c_str());
+	return ok();
+}
+
+/* ---------- instances ---------- */
+API void* h_class_new_instance(void* p1, void* p2) {
+	Network *home = cls_of(p1), *c = cls_of(p2);
+	if (!home || !c || home->cc != c->cc) return fail(E_USAGE, (void*)nullptr);
+	if (contains(c, home)) return fail(E_CYCLIC_INSTANCE_HIERARCHY, (void*)nullptr);
+	Node* n = new_node(home, CAT_INSTANCE, KIND_OTHER, SUB_LABEL);
+	n->instance_of = c;
+	c->instances.push_back(n);
+	for (Node* o : c->outputs) new_output_clone(n, o);
+	net_log(home, "new instance %s of class %s", n->name.c_str(), c->class_name.c_str());
+	return ok((void*)n);
+}
+API void* h_node_get_instance(void* p) { return ok((void*)((Node*)p)->instance); }
+API void* h_node_get_instance_class(void* p) {
+	Node* n = (Node*)p;
+	return is_instance(n) ? ok((void*)n->instance_of) : fail(E_USAGE, (void*)nullptr);
+}
+API void* h_node_get_input(void* pi, void* pf) {
+	Node *i = (Node*)pi, *f = (Node*)pf;
+	if (!is_instance(i) || !has(i->instance_of->inputs, f)) return fail(E_USAGE, (void*)nullptr);
+	auto b = i->input_bindings.find(f);
+	return ok(b == i->input_bindings.end() ? nullptr : (void*)b->second);
+}
+API int h_node_set_input(void* pi, void* pf, void* pa) {
+	Node *i = (Node*)pi, *f = (Node*)pf, *a = (Node*)pa;
+	if (!is_instance(i) || !has(i->instance_of->inputs, f) || a->home != i->home || a == i) return fail(E_USAGE);
+	if (!same_type(f, a)) return fail(E_ILLEGAL_BINDING);
+	i->input_bindings[f] = a;
+	net_changed(i->home);
+	net_log(i->home, "bind input %s of %s to %s", f->name.c_str(), i->name.c_str(), a->name.c_str());
+	return ok();
+}
+API int h_node_unset_input(void* pi, void* pf) {
+	Node *i = (Node*)pi, *f = (Node*)pf;
+	if (!is_instance(i) || !has(i->instance_of->inputs, f)) return fail(E_USAGE);
+	i->input_bindings.erase(f);
+	net_changed(i->home);
+	net_log(i->home, "unbind input %s of %s", f->name.c_str(), i->name.c_str());
+	return ok();
+}
+API void* h_node_get_output(void* pi, void* po) {
+	Node *i = (Node*)pi, *o = (Node*)po;
+	if (!is_instance(i)) return fail(E_USAGE, (void*)nullptr);
+	auto c = i->output_clones.find(o);
+	return c == i->output_clones.end() ? fail(E_USAGE, (void*)nullptr) : ok((void*)c->second);
+}
+/* Inputs and outputs of the new class are matched to the old ones by name; bindings and output clones that
+ * match (and keep their type) stay, the others go, and new outputs get new clones. */
+API int h_node_substitute_class(void* pi, void* pc) {
+	Node* i = (Node*)pi;
+	Network* c = cls_of(pc);
+	if (!is_instance(i) || !c || c->cc != i->home->cc) return fail(E_USAGE);
+	if (contains(c, i->home)) return fail(E_CYCLIC_INSTANCE_HIERARCHY);
+	std::map<Node*, Node*> bindings, clones;
+	for (auto& b : i->input_bindings) {
+		Node* f = find_node(c, b.first->name);
+		if (f && has(c->inputs, f) && same_type(f, b.second)) bindings[f] = b.second;
+	}
+	std::set<Node*> kept;
+	for (auto& o : i->output_clones) {
+		Node* f = find_node(c, o.first->name);
+		if (f && has(c->outputs, f) && same_type(f, o.second)) { clones[f] = o.second; kept.insert(o.second); }
+	}
+	for (auto& o : std::map<Node*, Node*>(i->output_clones))
+		if (!kept.count(o.second)) delete_node(o.second);
+	for (auto& o : clones) o.second->master = o.first;
+	unlink(i->instance_of->instances, i);
+	i->instance_of = c;
+	c->instances.push_back(i);
+	i->input_bindings.swap(bindings);
+	i->output_clones.swap(clones);
+	for (Node* o : c->outputs)
+		if (!i->output_clones.count(o)) new_output_clone(i, o);
+	net_changed(i->home);
+	net_log(i->home, "substitute class %s in %s", c->class_name.c_str(), i->name.c_str());
+	return ok();
+}
+
+/* ---------- domains unfolded from classes ----------
+ * A level is one copy of a class in the domain: the top class, an instance inside a level, or a time slice.
+ * resolve() gives the domain node of a class node at a level, creating it (after its parents) on first use:
+ * an output clone is the output at its instance's level, a bound input is its actual node at the level above,
+ * a temporal clone after the first slice is its master in the slice before. */
+struct Level {
+	Network* cls; Level* up; Node* inst; Level* prev; unsigned slice;
+	std::string prefix; std::vector<Node*> path;
+	std::map<Node*, Node*> map; std::set<Node*> busy;
+	std::map<Node*, Level*> sub;
+};
+struct Unfold {
+	Network* dom;
+	std::vector<std::unique_ptr<Level>> levels;
+	std::vector<std::pair<Node*, Level*>> clones;	/* temporal clones made nodes (first slice): linked at the end */
+	int err = E_NONE;
+
+	Level* level(Network* cls, Level* up, Node* inst, Level* prev, unsigned slice, const std::string& prefix, std::vector<Node*> path) {
+		levels.emplace_back(new Level{cls, up, inst, prev, slice, prefix, path, {}, {}, {}});
+		Level* l = levels.back().get();
+		for (Node* n : cls->nodes)
+			if (is_instance(n)) {
+				path.push_back(n);
+				l->sub[n] = level(n->instance_of, l, n, prev ? prev->sub[n] : nullptr, slice, prefix + n->name + ".", path);
+				path.pop_back();
+			}
+		return l;
+	}
+	Node* resolve(Level* l, Node* s) {
+		if (is_output_clone(s)) return resolve(l->sub.at(s->instance), s->master);
+		if (l->inst && l->inst->input_bindings.count(s)) return resolve(l->up, l->inst->input_bindings[s]);
+		if (s->temporal_master && l->prev) return resolve(l->prev, s->temporal_master);
+		auto it = l->map.find(s);
+		if (it != l->map.end()) return it->second;
+		if (!l->busy.insert(s).second) { err = E_CYCLIC_NETWORK; return nullptr; }
+		for (Node* p : s->parents) {
+			Node* q = resolve(l, p);
+			if (!q) return nullptr;
+			l->map[p] = q;
+		}
+		Node* n = clone_nodes(dom, {s}, l->map)[0];
+		n->name = l->prefix + s->name;
+		n->source = l->path;
+		n->source.push_back(s);
+		n->slice = l->slice;
+		if (s->temporal_master) clones.push_back({n, l});
+		return n;
+	}
+	bool build(Level* l) {
+		for (Node* s : l->cls->nodes) {
+			if (is_instance(s)) { if (!build(l->sub[s])) return false; }
+			else if (!is_output_clone(s) && !(l->inst && l->inst->input_bindings.count(s)) && !resolve(l, s)) return false;
+		}
+		return true;
+	}
+};
+
+static Network* unfold(Network* c, unsigned slices) {
+	Unfold u;
+	u.dom = new_network(false);
+	u.dom->attrs.copy_from(c->attrs);
+	u.dom->node_w = c->node_w; u.dom->node_h = c->node_h;
+	Level* prev = nullptr;
+	std::vector<Level*> tops;
+	for (unsigned t = 1; t <= std::max(slices, 1u); t++)
+		tops.push_back(prev = u.level(c, nullptr, nullptr, prev, slices ? t : 0, slices ? "T" + std::to_string(t) + "." : "", {}));
+	for (Level* l : tops)
+		if (!u.build(l)) { delete_network(u.dom); return fail(u.err, (Network*)nullptr); }
+	for (auto& c : u.clones) {
+		Node* m = u.resolve(c.second, c.first->source.back()->temporal_master);
+		c.first->temporal_master = m;
+		m->temporal_clone = c.first;
+		if (slices && is_discrete(c.first)) u.dom->dbn_initial[c.first] = node_table(c.first)->data;
+	}
+	u.dom->dbn_class = slices ? c : nullptr;
+	u.dom->slices = slices;
+	return ok(u.dom);
+}
+
+API void* h_class_create_domain(void* p) {
+	Network* c = cls_of(p);
+	if (!c) return fail(E_USAGE, (void*)nullptr);
+	Network* d = unfold(c, 0);
+	if (d) net_log(c, "create domain from class %s", c->class_name.c_str());
+	return (void*)d;
+}
+
+/* ---------- dynamic domains ---------- */
+API void* h_node_create_temporal_clone(void* p) {
+	Node* m = (Node*)p;
+	if (!interface_node(m) || m->temporal_clone || m->temporal_master || (m->category != CAT_CHANCE && m->category != CAT_DECISION))
+		return fail(E_USAGE, (void*)nullptr);
+	Node* n = new_node(m->home, m->category, m->kind, m->subtype);
+	set_states(n, nstates(m));
+	n->state_labels = m->state_labels;
+	n->state_values = m->state_values;
+	n->temporal_master = m;
+	m->temporal_clone = n;
+	net_log(m->home, "create temporal clone %s of %s", n->name.c_str(), m->name.c_str());
+	return ok((void*)n);
+}
+API void* h_node_get_temporal_clone(void* p) { return ok((void*)((Node*)p)->temporal_clone); }
+API void* h_node_get_temporal_master(void* p) { return ok((void*)((Node*)p)->temporal_master); }
+API void* h_class_create_dbn_domain(void* p, unsigned slices) {
+	Network* c = cls_of(p);
+	if (!c || slices == 0) return fail(E_USAGE, (void*)nullptr);
+	Network* d = unfold(c, slices);
+	if (d) net_log(c, "create dbn domain of %u slices from class %s", slices, c->class_name.c_str());
+	return (void*)d;
+}
+static Network* dbn_of(void* p) { Network* d = (Network*)p; return d && !d->is_class && d->slices ? d : nullptr; }
+API int h_domain_get_dbn_window_offset(void* p) { Network* d = dbn_of(p); return d ? ok((int)d->window_offset) : fail(E_USAGE, -1); }
+
+/* the node of dynamic domain d that stands for the same class node as n, in slice t */
+static Node* in_slice(Network* d, Node* n, unsigned t) {
+	for (Node* o : d->nodes) if (o->slice == t && o->source == n->source) return o;
+	return nullptr;
+}
+/* beliefs of the discrete nodes given the findings in slices 1..last (by position in d->nodes); false if impossible */
+static bool beliefs(Network* d, unsigned last, std::vector<std::vector<double>>& m) {
+	std::vector<std::vector<double>> hidden(d->nodes.size());
+	m.assign(d->nodes.size(), {});
+	for (size_t i = 0; i < d->nodes.size(); i++) {
+		if (d->nodes[i]->slice > last) hidden[i].swap(d->nodes[i]->finding);
+		if (is_discrete(d->nodes[i])) m[i].assign(nstates(d->nodes[i]), 0.0);
+	}
+	double total = joint_enumerate(d, true, [&](const std::vector<int>& s, double w) {
+		for (size_t i = 0; i < s.size(); i++) if (s[i] >= 0) m[i][(size_t)s[i]] += w;
+	});
+	for (size_t i = 0; i < d->nodes.size(); i++) if (!hidden[i].empty()) hidden[i].swap(d->nodes[i]->finding);
+	for (auto& b : m) for (double& x : b) x /= total;
+	return total > 0;
+}
+/* the first slice's temporal clones take the beliefs of their masters in slice t */
+static void carry(Network* d, unsigned t, const std::vector<std::vector<double>>& m) {
+	for (Node* c : d->nodes) {
+		if (!c->temporal_master || !is_discrete(c)) continue;
+		Node* x = in_slice(d, c->temporal_master, t);
+		size_t i = std::find(d->nodes.begin(), d->nodes.end(), x) - d->nodes.begin();
+		Table* tc = node_table(c);
+		for (size_t j = 0; j < tc->data.size() && i < m.size(); j++) tc->data[j] = m[i][j % nstates(c)];
+	}
+}
+API int h_domain_move_dbn_window(void* p, unsigned delta) {
+	Network* d = dbn_of(p);
+	if (!d) return fail(E_USAGE);
+	std::vector<std::vector<double>> m;
+	for (unsigned step; delta > 0; delta -= step) {
+		step = std::min(delta, d->slices);
+		if (!beliefs(d, step, m)) return fail(E_INCONSISTENCY_OR_UNDERFLOW);
+		carry(d, step, m);
+		for (unsigned t = 1; t <= d->slices; t++)	/* the evidence moves step slices back */
+			for (Node* n : d->nodes) {
+				if (n->slice != t) continue;
+				Node* s = t + step <= d->slices ? in_slice(d, n, t + step) : nullptr;
+				n->finding = s ? s->finding : std::vector<double>();
+				n->has_value = s && s->has_value;
+				n->value = s ? s->value : 0;
+			}
+		d->window_offset += step;
+	}
+	net_tables_changed(d);
+	net_log(d, "move dbn window to offset %u", d->window_offset);
+	return ok();
+}
+API int h_domain_initialize_dbn_window(void* p) {
+	Network* d = dbn_of(p);
+	if (!d) return fail(E_USAGE);
+	for (Node* n : d->nodes) {
+		auto it = d->dbn_initial.find(n);
+		if (it != d->dbn_initial.end()) node_table(n)->data = it->second;
+		n->finding.clear();
+		n->has_value = false;
+	}
+	d->window_offset = 0;
+	net_tables_changed(d);
+	net_log(d, "initialize dbn window");
+	return ok();
+}
+/* Time point k (from 0) after the window: the last slice's beliefs are carried into the first slice and the
+ * window's slices, without evidence, give the next time points. */
+API int h_domain_compute_dbn_predictions(void* p, unsigned count) {
+	Network* d = dbn_of(p);
+	if (!d) return fail(E_USAGE);
+	std::vector<std::vector<double>> m, findings, tables;
+	if (!beliefs(d, d->slices, m)) return fail(E_INCONSISTENCY_OR_UNDERFLOW);
+	for (Node* n : d->nodes) {
+		findings.push_back(n->finding);
+		tables.push_back(n->table ? n->table->data : std::vector<double>());
+		n->finding.clear();
+		n->predicted.clear();
+	}
+	for (unsigned k = 0; k < count; k += d->slices) {
+		carry(d, d->slices, m);
+		beliefs(d, 0, m);
+		for (unsigned t = 1; t <= d->slices && k + t <= count; t++)
+			for (size_t i = 0; i < d->nodes.size(); i++) {
+				Node* n = d->nodes[i];
+				if (n->slice != t || n->temporal_master || !is_discrete(n)) continue;
+				for (Node* o : d->nodes)
+					if (o->source == n->source) o->predicted.insert(o->predicted.end(), m[i].begin(), m[i].end());
+			}
+	}
+	for (size_t i = 0; i < d->nodes.size(); i++) {
+		d->nodes[i]->finding.swap(findings[i]);
+		if (d->nodes[i]->table) d->nodes[i]->table->data.swap(tables[i]);
+	}
+	net_log(d, "compute dbn predictions for %u time points", count);
+	return ok();
+}
+API double h_node_get_predicted_belief(void* p, unsigned state, unsigned time) {
+	Node* n = (Node*)p;
+	size_t k = nstates(n);
+	if (!is_discrete(n) || state >= k || (time + 1) * k > n->predicted.size()) return fail(E_USAGE, -1.0);
+	return ok(n->predicted[time * k + state]);
+}

@@ -1,0 +1,84 @@
+using System.IO;
+using System.Linq;
+using HAPI;
+using Xunit;
+
+namespace HAPI.Tests
+{
+	public class ClassTests
+	{
+		static LabelledDCNode Node(NetworkModel net, string name, double[] table, params Node[] parents)
+		{
+			LabelledDCNode node = new LabelledDCNode(net);
+			node.SetName(name);
+			node.SetNumberOfStates(2);
+			node.SetStateLabel(0, "no");
+			node.SetStateLabel(1, "yes");
+			foreach (Node p in parents)
+				node.AddParent(p);
+			node.GetTable().SetData(table);
+			return node;
+		}
+
+		// Inner: input X -> output Y. Outer: A -> I1 (X bound to A), I2 (X unbound), I1.Y -> B.
+		static Class Outer(ClassCollection cc)
+		{
+			Class inner = new Class(cc, "Inner");
+			LabelledDCNode x = Node(inner, "X", new[] { 0.9, 0.1 });
+			LabelledDCNode y = Node(inner, "Y", new[] { 0.8, 0.2, 0.1, 0.9 }, x);
+			x.AddToInputs();
+			y.AddToOutputs();
+			Class outer = new Class(cc, "Outer");
+			LabelledDCNode a = Node(outer, "A", new[] { 0.3, 0.7 });
+			InstanceNode i1 = new InstanceNode(outer, inner);
+			i1.SetName("I1");
+			i1.SetInput(x, a);
+			new InstanceNode(outer, inner).SetName("I2");
+			Node(outer, "B", new[] { 0.5, 0.5, 0.0, 1.0 }, i1.GetOutput(y));
+			return outer;
+		}
+
+		[Fact]
+		public void ClassWithInputAndInstanceBecomesDomain()
+		{
+			ClassCollection cc = new ClassCollection();
+			Class outer = Outer(cc);
+			Class inner = cc.GetClassByName("Inner");
+			InstanceNode i1 = (InstanceNode)outer.GetNodeByName("I1");
+			Assert.Same(inner, i1.GetInstanceClass());
+			Assert.Equal(new[] { "I1", "I2" }, inner.GetInstances().Select(n => n.GetName()));
+			Node clone = i1.GetOutput(inner.GetNodeByName("Y"));
+			Assert.Same(i1, clone.GetInstance());
+			Assert.Same(inner.GetNodeByName("Y"), clone.GetMaster());
+
+			Domain d = outer.CreateDomain();
+			// the bound input X of I1 is A itself; the unbound one of I2 is a node with X's table
+			Assert.Equal(new[] { "A", "I1.Y", "I2.X", "I2.Y", "B" }, d.GetNodes().Select(n => n.GetName()));
+			Assert.Equal(new[] { "A" }, d.GetNodeByName("I1.Y").GetParents().Select(n => n.GetName()));
+			Assert.Equal(new[] { "I1.Y" }, d.GetNodeByName("B").GetParents().Select(n => n.GetName()));
+			Assert.Equal(new Node[] { i1, inner.GetNodeByName("Y") }, d.GetNodeByName("I1.Y").GetSource());
+			cc.Delete();
+			Assert.False(outer.IsAlive());
+			Assert.True(d.IsAlive());
+		}
+
+		[Fact]
+		public void CyclesAndBadBindingsAreRefused()
+		{
+			ClassCollection cc = new ClassCollection();
+			Class outer = Outer(cc);
+			Class inner = cc.GetClassByName("Inner");
+			Assert.Throws<ExceptionCyclicInstanceHierarchy>(() => new InstanceNode(inner, outer));
+			Assert.Throws<ExceptionCyclicInstanceHierarchy>(() => new InstanceNode(inner, inner));
+			InstanceNode i2 = (InstanceNode)outer.GetNodeByName("I2");
+			Node x = inner.GetNodeByName("X");
+			LabelledDCNode three = new LabelledDCNode(outer);
+			three.SetNumberOfStates(3);
+			Assert.Throws<ExceptionIllegalBinding>(() => i2.SetInput(x, three));
+			Assert.Throws<ExceptionIllegalBinding>(() => i2.SetInput(x, new ContinuousChanceNode(outer)));
+			Assert.Null(i2.GetInput(x));
+			Assert.Throws<ExceptionUsage>(() => inner.Delete());	// it has instances
+			cc.Delete();
+		}
+	}
+}
