@@ -7,15 +7,15 @@ namespace HAPI
 	{
 		#region Constructors
 		internal ExceptionIxsazo (hcs_CSCallback.hcs_HType.h_error_t error) : base (CheckString (hcs_C.h_error_name (error)) + ": " + CheckString (hcs_C.h_error_description (error)))
-		{}
+		{ HVBA.lastException = this; }
 
 		internal ExceptionIxsazo (string message)
 			:
 			base (message)
-		{ }
+		{ HVBA.lastException = this; }
 
 		internal ExceptionIxsazo ()
-		{ }
+		{ HVBA.lastException = this; }
 		#endregion
 
 
@@ -130,50 +130,59 @@ namespace HAPI
 			hcs_CSCallback.hcs_HType.h_error_t result = hcs_C.h_error_code ();
 			if (result != hcs_CSCallback.hcs_HType.h_error_t.h_error_none)
 				ThrowException (result);
+			HVBA.lastException = null;
 		}
 
 		internal static void ThrowArgumentNotAlive (bool throwException)
 		{
 			if (throwException)
 				throw new ExceptionArgumentNotAlive ();
+			HVBA.lastException = null;
 		}
 
 		internal static void ThrowArgumentIsNull (bool throwException)
 		{
 			if (throwException)
 				throw new ExceptionUsage (hcs_HAPIConstants.hcs_exception_argument_is_null);
+			HVBA.lastException = null;
 		}
 
 		internal static void ThrowArgumentIsNull (object argument)
 		{
 			if (argument == null)
 				ThrowArgumentIsNull (true);
+			HVBA.lastException = null;
 		}
 
 		internal static unsafe void ThrowIfNull (void* pointer)
 		{
 			if (pointer == null) ThrowException ();
+			HVBA.lastException = null;
 		}
 
 		internal static void ThrowIfNull (object obj)
 		{
 			if (obj == null) ThrowException ();
+			HVBA.lastException = null;
 		}
 
 		internal static void ThrowIfUnderZero (int value)
 		{
 			if (value < 0) ThrowException ();
+			HVBA.lastException = null;
 		}
 
 		internal static void ThrowIfUnderZero (long value)
 		{
 			if (value < 0) ThrowException ();
+			HVBA.lastException = null;
 		}
 
 		internal static bool CheckBoolean (int boolean)
 		{
 			if (boolean < 0)
 				ThrowException ();
+			HVBA.lastException = null;
 			return boolean != 0;
 		}
 
@@ -209,11 +218,13 @@ namespace HAPI
 		internal static void ThrowIfUnderZero (double value)
 		{
 			if (value < 0) ThrowException ();
+			HVBA.lastException = null;
 		}
 
 		internal static void ThrowIfUnderZero (float value)
 		{
 			if (value < 0) ThrowException ();
+			HVBA.lastException = null;
 		}
 		#endregion
 	}

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 
-namespace SOLRIFEN
+namespace HAPI
 {
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [GuidAttribute("4bcef0e6-4b5d-4c56-9c67-6944235a7cd6")]
@@ -29,7 +29,7 @@ namespace SOLRIFEN
         }
         public Domain CreateDBNDomain(Class cls, int numberOfSlices)
         {
-            return new Domain(cls, hhh13784.prune(numberOfSlices));
+            return new Domain(cls, hcs_TypePruner.prune(numberOfSlices));
         }
         public Domain DomainFromKBProtected(string hkbFileName, string password)
         {
@@ -455,9 +455,9 @@ namespace SOLRIFEN
         {
             return new IxsazoSize(width, height);
         }
-        public HModel HModel(Node belongsTo, NodeList modelNodes)
+        public Model HModel(Node belongsTo, NodeList modelNodes)
         {
-            return new HModel(belongsTo, modelNodes);
+            return new Model(belongsTo, modelNodes);
         }
 
         public class AttributeList: List<Attribute>, IAttributeList
