@@ -80,5 +80,41 @@ namespace HAPI.Tests
 			Assert.Throws<ExceptionUsage>(() => inner.Delete());	// it has instances
 			cc.Delete();
 		}
+
+		[Fact]
+		public void InstancesFollowTheirClass()
+		{
+			ClassCollection cc = new ClassCollection();
+			Class outer = Outer(cc);
+			Class inner = cc.GetClassByName("Inner");
+			InstanceNode i1 = (InstanceNode)outer.GetNodeByName("I1");
+			Node x = inner.GetNodeByName("X"), y = inner.GetNodeByName("Y");
+			Node yClone = i1.GetOutput(y);
+			y.RemoveFromOutputs();				// its output clones go, with their links
+			Assert.False(yClone.IsAlive());
+			Assert.Empty(outer.GetNodeByName("B").GetParents());
+			x.AddToOutputs();				// every instance gets a clone
+			Assert.Same(x, ((InstanceNode)outer.GetNodeByName("I2")).GetOutput(x).GetMaster());
+
+			// the substitute keeps the binding and the output clone of the inputs and outputs of the same name
+			Class other = new Class(cc, "Other");
+			Node(other, "X", new[] { 0.5, 0.5 }).AddToInputs();
+			Node(other, "X2", new[] { 0.5, 0.5 }).AddToOutputs();
+			Node xClone = i1.GetOutput(x);
+			i1.SubstituteClass(other);
+			Assert.Same(other, i1.GetInstanceClass());
+			Assert.Same(outer.GetNodeByName("A"), i1.GetInput(other.GetNodeByName("X")));
+			Assert.False(xClone.IsAlive());
+			Assert.Single(i1.GetOutputs());
+			Assert.Equal(new[] { "I2" }, inner.GetInstances().Select(n => n.GetName()));
+
+			i1.UnsetInput(other.GetNodeByName("X"));
+			Assert.Null(i1.GetInput(other.GetNodeByName("X")));
+			i1.Delete();
+			Assert.Empty(other.GetInstances());
+			other.Delete();
+			Assert.Equal(new[] { "Inner", "Outer" }, cc.GetMembers().Select(c => c.GetName()));
+			cc.Delete();
+		}
 	}
 }
