@@ -1,7 +1,8 @@
 using System;
 using HAPI;
 
-// The start of HAPI: builds a small sprinkler network in code and prints it.
+// The start of HAPI: builds a small sprinkler network in code, prints it, then compiles it and prints the
+// beliefs given an observation.
 class Program
 {
 	static LabelledDCNode NewNode(Domain domain, string name, params string[] states)
@@ -40,6 +41,20 @@ class Program
 				parents += (parents.Length > 0 ? ", " : "") + p.GetName();
 			Console.WriteLine(node.GetName() + ": states (" + states + "), parents (" + parents + ")");
 			Console.WriteLine("  table: " + string.Join(" ", d.GetTable().GetData()));
+		}
+
+		// compile, observe wet grass, propagate and print the posterior beliefs
+		domain.Compile();
+		grass.SelectState(1);
+		domain.Propagate();
+		Console.WriteLine("Beliefs given WetGrass = wet (P(evidence) = " + domain.GetNormalizationConstant().ToString("0.#####") + "):");
+		foreach (Node node in domain.GetNodes())
+		{
+			DiscreteNode d = (DiscreteNode)node;
+			string beliefs = "";
+			for (uint i = 0; i < d.GetNumberOfStates(); i++)
+				beliefs += (i > 0 ? ", " : "") + d.GetStateLabel(i) + " " + d.GetBelief(i).ToString("0.####");
+			Console.WriteLine("  " + node.GetName() + ": " + beliefs);
 		}
 		domain.Delete();
 	}

@@ -190,7 +190,7 @@ struct JT : Slot {
 	Clique* root = nullptr;
 	int equilibrium = EQ_NONE, mode = MODE_NORMAL;
 	bool propagated = false;
-	double conflict = 1;
+	double conflict = 1, norm_const = 1;	/* of the last propagation of this tree */
 	Lists lists;
 };
 

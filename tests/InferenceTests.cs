@@ -1,0 +1,134 @@
+using System.Linq;
+using HAPI;
+using Xunit;
+
+namespace HAPI.Tests
+{
+	public class InferenceTests
+	{
+		static DiscreteNode N(Domain d, string name) { return (DiscreteNode)d.GetNodeByName(name); }
+
+		[Fact]
+		public void BeliefsAreThePosteriorsForHardAndSoftEvidence()
+		{
+			Domain d = Nets.Sprinkler();
+			d.Compile();
+			Assert.True(d.IsCompiled());
+			// no evidence: P(Sprinkler=on) = .8*.4 + .2*.01 = .322
+			Assert.Equal(0.322, N(d, "Sprinkler").GetBelief(1), 9);
+
+			// WetGrass=wet: P(R,S,wet) = (no,off) 0, (no,on) .8*.4*.9 = .288, (yes,off) .2*.99*.8 = .1584,
+			// (yes,on) .2*.01*.99 = .00198; P(wet) = .44838
+			N(d, "WetGrass").SelectState(1);
+			Assert.True(d.EvidenceToPropagate());
+			d.Propagate();
+			Assert.Equal(0.44838, d.GetNormalizationConstant(), 9);
+			Assert.Equal(0.16038 / 0.44838, N(d, "Rain").GetBelief(1), 9);
+			Assert.Equal(0.28998 / 0.44838, N(d, "Sprinkler").GetBelief(1), 9);
+			Assert.Equal(0.0, N(d, "WetGrass").GetBelief(0));
+			Assert.False(d.EvidenceToPropagate());
+			Assert.True(d.EquilibriumIs(Domain.Equilibrium.H_EQUILIBRIUM_SUM));
+
+			// a likelihood (1, 3) on Rain alone: P(R=yes) = .2*3 / (.8 + .6) = 3/7,
+			// P(S=on) = (.8*.4 + .6*.01) / 1.4 = .326 / 1.4
+			N(d, "WetGrass").RetractFindings();
+			N(d, "Rain").EnterFinding(1, 3);
+			Assert.True(N(d, "Rain").LikelihoodIsEntered());
+			d.Propagate();
+			Assert.Equal(1.4, d.GetNormalizationConstant(), 9);
+			Assert.Equal(3.0 / 7, N(d, "Rain").GetBelief(1), 9);
+			Assert.Equal(0.326 / 1.4, N(d, "Sprinkler").GetBelief(1), 9);
+			Assert.True(d.GetJunctionTrees()[0].LikelihoodIsPropagated());
+		}
+
+		[Fact]
+		public void MaxPropagationGivesTheMostProbableConfigurations()
+		{
+			Domain d = Nets.Sprinkler();
+			d.Compile();
+			N(d, "WetGrass").SelectState(1);
+			d.Propagate(Domain.Equilibrium.H_EQUILIBRIUM_MAX);
+			// the most probable configuration with each state, over P(wet) = .44838 (see above):
+			// Rain=no, Sprinkler=on: .288; Rain=yes, Sprinkler=off: .1584
+			Assert.True(d.EquilibriumIs(Domain.Equilibrium.H_EQUILIBRIUM_MAX));
+			Assert.Equal(0.288 / 0.44838, N(d, "Rain").GetBelief(0), 9);
+			Assert.Equal(0.1584 / 0.44838, N(d, "Rain").GetBelief(1), 9);
+			Assert.Equal(0.1584 / 0.44838, N(d, "Sprinkler").GetBelief(0), 9);
+			Assert.Equal(0.288 / 0.44838, N(d, "WetGrass").GetBelief(1), 9);
+		}
+
+		[Fact]
+		public void RetractedEvidenceLeavesThePriors()
+		{
+			Domain d = Nets.Sprinkler();
+			d.Compile();
+			N(d, "Rain").SelectState(1);
+			N(d, "WetGrass").SelectState(0);
+			d.Propagate();
+			Assert.True(N(d, "Rain").EvidenceIsPropagated());
+
+			N(d, "Rain").RetractFindings();
+			Assert.False(N(d, "Rain").EvidenceIsEntered());
+			Assert.True(N(d, "Rain").EvidenceToPropagate());
+			d.RetractFindings();
+			d.Propagate();
+			// P(Rain=yes) = .2, P(WetGrass=wet) = .44838 (see above)
+			Assert.Equal(0.2, N(d, "Rain").GetBelief(1), 9);
+			Assert.Equal(0.44838, N(d, "WetGrass").GetBelief(1), 9);
+			Assert.Equal(1.0, d.GetNormalizationConstant(), 9);
+			Assert.False(d.EvidenceIsPropagated());
+		}
+
+		[Fact]
+		public void JunctionTreesFollowTheTriangulation()
+		{
+			// A -> B, A -> C, B -> D, C -> D, and E alone. Moral graph: AB AC BD CD BC.
+			Domain d = new Domain();
+			DiscreteNode[] n = "ABCDE".Select(c => (DiscreteNode)Nets.Node(d, c.ToString(), "0", "1")).ToArray();
+			n[1].AddParent(n[0]); n[2].AddParent(n[0]); n[3].AddParent(n[1]); n[3].AddParent(n[2]);
+			// clique size: E (1), then A (3, first of A and D), then B ({B,C,D}), C, D
+			d.Compile(Domain.TriangulationMethod.H_TM_CLIQUE_SIZE);
+			Assert.Equal("EABCD", string.Concat(d.GetEliminationOrder().Select(x => x.GetName())));
+			JunctionTreeList jts = d.GetJunctionTrees();
+			Assert.Equal(2, jts.Count);
+			Assert.Same(jts[0], n[4].GetJunctionTree());
+			Assert.Same(jts[1], n[3].GetJunctionTree());
+			Clique root = jts[1].GetRoot();
+			Assert.Equal("ABC", string.Concat(root.GetMembers().Select(x => x.GetName())));
+			Assert.Equal(2, jts[1].GetCliques().Count);
+			Clique other = root.GetNeighbors().Single();
+			Assert.Equal("BCD", string.Concat(other.GetMembers().Select(x => x.GetName())));
+			Assert.Same(root, other.GetNeighbors().Single());
+			Assert.Same(jts[1], other.GetJunctionTree());
+			Assert.Equal(16u, jts[1].GetTotalSize());
+
+			// a given order: D first makes {B,C,D} the first clique
+			d.Triangulate(new NodeList { n[3], n[0], n[1], n[2], n[4] });
+			Assert.False(d.IsCompiled());
+			d.Compile();
+			Assert.Equal("BCD", string.Concat(d.GetJunctionTrees()[0].GetRoot().GetMembers().Select(x => x.GetName())));
+			Assert.False(jts[0].IsAlive());
+		}
+
+		[Fact]
+		public void ErrorsForUncompiledDomainsAndImpossibleEvidence()
+		{
+			Domain d = Nets.Sprinkler();
+			Assert.Throws<ExceptionNotCompiled>(() => N(d, "Rain").GetBelief(0));
+			Assert.Throws<ExceptionNotCompiled>(() => d.Propagate());
+			d.Compile();
+			Nets.Node(d, "Extra", "a", "b");	// a structure change uncompiles
+			Assert.Throws<ExceptionNotCompiled>(() => N(d, "Rain").GetBelief(0));
+
+			d.Compile();
+			// Rain=no, Sprinkler=off gives dry grass for sure
+			N(d, "Rain").SelectState(0);
+			N(d, "Sprinkler").SelectState(0);
+			N(d, "WetGrass").SelectState(1);
+			Assert.Throws<ExceptionInconsistencyOrUnderflow>(() => d.Propagate());
+
+			new LabelledDCNode(d);	// a node without states can't be compiled
+			Assert.Throws<ExceptionUsage>(() => d.Compile());
+		}
+	}
+}
