@@ -3,15 +3,21 @@
 #include "engine.h"
 #include <set>
 
+/* The distance between the entries of n's states in its table's data (n's column runs base, base + stride, ...). */
+static size_t stride_of(Node* n) {
+	size_t stride = 1;
+	bool after = false;
+	for (Node* x : node_table(n)->nodes) {
+		if (after && is_discrete(x)) stride *= nstates(x);
+		after |= x == n;
+	}
+	return stride;
+}
+
 /* A node's table with each column (configuration of the other nodes) normalized over the node's states. */
 static std::vector<double> normalized_cpt(Node* n) {
-	Table* t = node_table(n);
-	std::vector<double> p = t->data;
-	size_t j = 0, stride = 1, k = nstates(n);
-	std::vector<Node*> d;
-	for (Node* x : t->nodes) if (is_discrete(x)) d.push_back(x);
-	while (j < d.size() && d[j] != n) j++;
-	for (size_t i = j + 1; i < d.size(); i++) stride *= nstates(d[i]);
+	std::vector<double> p = node_table(n)->data;
+	size_t stride = stride_of(n), k = nstates(n);
 	for (size_t base = 0; base < p.size(); base++) {
 		if ((base / stride) % k != 0) continue;
 		double s = 0;
@@ -879,4 +885,328 @@ API double h_node_get_belief(void* p, unsigned s) {
 	if (!n->home->compiled) return fail(E_NOT_COMPILED, -1.0);
 	if (!is_discrete(n) || s >= n->belief.size()) return fail(E_USAGE, -1.0);
 	return ok(n->belief[s]);
+}
+API double h_node_get_quantile(void* p, double q) {
+	Node* n = (Node*)p;
+	if (!n->home->compiled) return fail(E_NOT_COMPILED, -1.0);
+	if (!is_discrete(n) || (n->subtype != SUB_NUMBER && n->subtype != SUB_INTERVAL) || n->belief.size() != nstates(n) || !(q >= 0 && q <= 1))
+		return fail(E_USAGE, -1.0);
+	/* states by value (interval nodes: by lower bound); the quantile is the first value whose cumulative belief
+	 * reaches q, inside an interval by linear interpolation */
+	std::vector<size_t> ix(nstates(n));
+	for (size_t i = 0; i < ix.size(); i++) ix[i] = i;
+	std::stable_sort(ix.begin(), ix.end(), [&](size_t a, size_t b) { return n->state_values[a] < n->state_values[b]; });
+	double cum = 0;
+	for (size_t i : ix) {
+		double b = n->belief[i], lo = n->state_values[i];
+		if (cum + b < q - 1e-12 && i != ix.back()) { cum += b; continue; }
+		if (n->subtype == SUB_NUMBER) return ok(lo);
+		double hi = n->state_values[i + 1];
+		if (std::isinf(lo) || std::isinf(hi) || b <= 0) return ok(std::isinf(lo) ? hi : lo);
+		return ok(lo + (hi - lo) * std::min(1.0, std::max(0.0, (q - cum) / b)));
+	}
+	return ok(0.0);
+}
+
+/* ---------- marginals and CG tables (J4, J6) ---------- */
+/* Fills t with the joint of nodes given the propagated evidence: the discrete nodes' probabilities and, for each of
+ * their configurations, the mean and covariance of the continuous nodes (one Gaussian for the mixture). */
+static int fill_marginal(Network* net, Table* t, const std::vector<Node*>& nodes) {
+	std::vector<Node*> d, c;
+	for (Node* n : nodes) (is_discrete(n) ? d : c).push_back(n);
+	Joint j(net, &net->jts, true);
+	std::vector<int> dp, cp;
+	for (Node* n : d) dp.push_back(std::find(j.disc.begin(), j.disc.end(), n) - j.disc.begin());
+	for (Node* n : c) cp.push_back(std::find(j.cont.begin(), j.cont.end(), n) - j.cont.begin());
+	size_t size = table_size(d), k = c.size(), nc = j.cont.size();
+	std::vector<double> w(size, 0.0), m1(size * k, 0.0), m2(size * k * k, 0.0);
+	double z = 0;
+	int err = j.run(EV_PROPAGATED, [&](Joint& j) {
+		double x = j.weight();
+		size_t i = j.index(dp);
+		z += x; w[i] += x;
+		for (size_t a = 0; a < k; a++) {
+			m1[i * k + a] += x * j.mu[cp[a]];
+			for (size_t b = 0; b < k; b++) m2[(i * k + a) * k + b] += x * (j.cov[cp[a] * nc + cp[b]] + j.mu[cp[a]] * j.mu[cp[b]]);
+		}
+	});
+	if (err) return err;
+	if (!(z > 0)) return E_INCONSISTENCY_OR_UNDERFLOW;
+	d.insert(d.end(), c.begin(), c.end());
+	t->nodes = d;
+	t->dims.clear();
+	for (Node* n : d) if (is_discrete(n)) t->dims.push_back(nstates(n));
+	t->data.resize(size); t->cg_mean.assign(size * k, 0.0); t->cg_cov.assign(size * k * k, 0.0);
+	for (size_t i = 0; i < size; i++) {
+		t->data[i] = w[i] / z;
+		if (w[i] <= 0) continue;
+		for (size_t a = 0; a < k; a++) t->cg_mean[i * k + a] = m1[i * k + a] / w[i];
+		for (size_t a = 0; a < k; a++) for (size_t b = 0; b < k; b++)
+			t->cg_cov[(i * k + a) * k + b] = m2[(i * k + a) * k + b] / w[i] - t->cg_mean[i * k + a] * t->cg_mean[i * k + b];
+	}
+	return E_NONE;
+}
+
+API void* h_domain_get_marginal(void* d, void** list) {
+	Network* net = domain(d);
+	if (!net->compiled) return fail(E_NOT_COMPILED, (void*)nullptr);
+	std::vector<Node*> v = node_list(list);
+	for (Node* n : v)
+		if (n->home != net || !in_graph(n) || std::count(v.begin(), v.end(), n) > 1) return fail(E_USAGE, (void*)nullptr);
+	Table* t = new_table(net, {}, TABLE_MARGINAL);
+	if (int e = fill_marginal(net, t, v)) { delete_table(t); return fail(e, (void*)nullptr); }
+	net_log(net, "get marginal");
+	return ok((void*)t);
+}
+
+/* A continuous node's distribution: a mixture over the discrete parents of the continuous nodes of its junction
+ * tree (given those, the continuous nodes are Gaussian), kept by the node. */
+API void* h_node_get_distribution(void* p) {
+	Node* n = (Node*)p;
+	if (!n->home->compiled) return fail(E_NOT_COMPILED, (void*)nullptr);
+	if (!is_cont(n)) return fail(E_USAGE, (void*)nullptr);
+	JT* jt = jt_of(n);
+	std::vector<Node*> v;
+	for (Node* x : n->home->nodes)
+		if (is_discrete(x) && std::any_of(x->children.begin(), x->children.end(), [&](Node* c) { return is_cont(c) && jt_of(c) == jt; }))
+			v.push_back(x);
+	v.push_back(n);
+	if (!n->distribution) { n->distribution = new Table; n->distribution->kind = TABLE_DISTRIBUTION; n->distribution->owner = n; }
+	if (int e = fill_marginal(n->home, n->distribution, v)) return fail(e, (void*)nullptr);
+	return ok((void*)n->distribution);
+}
+
+/* position of a continuous node among the CG nodes of t, or -1 */
+static int cg_position(Table* t, Node* n) {
+	int j = 0;
+	for (Node* x : t->nodes) {
+		if (is_discrete(x)) continue;
+		if (x == n) return j;
+		j++;
+	}
+	return -1;
+}
+static size_t cg_count(Table* t) { return t->nodes.size() - t->dims.size(); }
+static bool has_cg(Table* t, unsigned i, std::initializer_list<int> pos) {
+	for (int q : pos) if (q < 0) return false;
+	return i < t->data.size() && t->cg_mean.size() == t->data.size() * cg_count(t);
+}
+API double h_table_get_mean(void* p, unsigned i, void* node) {
+	Table* t = (Table*)p;
+	int a = cg_position(t, (Node*)node);
+	if (!has_cg(t, i, {a})) return fail(E_USAGE, 0.0);
+	return ok(t->cg_mean[i * cg_count(t) + a]);
+}
+API double h_table_get_covariance(void* p, unsigned i, void* n1, void* n2) {
+	Table* t = (Table*)p;
+	int a = cg_position(t, (Node*)n1), b = cg_position(t, (Node*)n2);
+	if (!has_cg(t, i, {a, b})) return fail(E_USAGE, 0.0);
+	size_t k = cg_count(t);
+	return ok(t->cg_cov[(i * k + a) * k + b]);
+}
+API double h_table_get_variance(void* p, unsigned i, void* node) { return h_table_get_covariance(p, i, node, node); }
+/* doubles in the CG part: means and covariances of a marginal; alpha, gamma and betas of a continuous node's table */
+API unsigned h_table_get_cg_size(void* p) {
+	Table* t = (Table*)p;
+	size_t k = cg_count(t);
+	if (t->kind == TABLE_NODE && t->owner && is_cont(t->owner)) return ok((unsigned)(t->data.size() * (k + 1)));
+	return ok((unsigned)(t->cg_mean.empty() ? 0 : t->data.size() * (k + k * k)));
+}
+/* The probability of [x, y) for the one continuous node of a table: a mixture of Gaussians weighted by the table. */
+API double h_table_compute_probability_of_interval(void* p, double x, double y) {
+	Table* t = (Table*)p;
+	if (cg_count(t) != 1 || !has_cg(t, 0, {0}) || !(x <= y)) return fail(E_USAGE, 0.0);
+	double s = 0, z = 0;
+	for (size_t i = 0; i < t->data.size(); i++) {
+		double m = t->cg_mean[i], v = t->cg_cov[i];
+		auto cdf = [&](double a) { return v > 0 ? 0.5 * erfc((m - a) / sqrt(2 * v)) : (double)(m < a); };
+		s += t->data[i] * (cdf(y) - cdf(x));
+		z += t->data[i];
+	}
+	return ok(z > 0 ? s / z : 0.0);
+}
+
+/* ---------- exports: continuous nodes (J6) ---------- */
+static bool cg_index(Node* n, unsigned i) { return is_cont(n) && i < n->alpha.size(); }
+static int cg_changed(Node* n, const char* what, double v, unsigned i) {
+	net_tables_changed(n->home);
+	net_log(n->home, "set %s of %s to %g for configuration %u", what, n->name.c_str(), v, i);
+	return ok();
+}
+API int h_node_set_alpha(void* p, double v, unsigned i) {
+	Node* n = (Node*)p;
+	if (!cg_index(n, i)) return fail(E_USAGE);
+	n->alpha[i] = v;
+	return cg_changed(n, "alpha", v, i);
+}
+API double h_node_get_alpha(void* p, unsigned i) { Node* n = (Node*)p; return cg_index(n, i) ? ok(n->alpha[i]) : fail(E_USAGE, -1.0); }
+API int h_node_set_gamma(void* p, double v, unsigned i) {
+	Node* n = (Node*)p;
+	if (!cg_index(n, i) || !(v >= 0)) return fail(E_USAGE);
+	n->gamma[i] = v;
+	return cg_changed(n, "gamma", v, i);
+}
+API double h_node_get_gamma(void* p, unsigned i) { Node* n = (Node*)p; return cg_index(n, i) ? ok(n->gamma[i]) : fail(E_USAGE, -1.0); }
+static bool cg_parent(Node* n, Node* q, unsigned i) {
+	return cg_index(n, i) && is_cont(q) && std::find(n->parents.begin(), n->parents.end(), q) != n->parents.end();
+}
+API int h_node_set_beta(void* p, double v, void* parent, unsigned i) {
+	Node* n = (Node*)p;
+	if (!cg_parent(n, (Node*)parent, i)) return fail(E_USAGE);
+	std::vector<double>& b = n->beta[(Node*)parent];
+	b.resize(n->alpha.size(), 0.0);
+	b[i] = v;
+	return cg_changed(n, "beta", v, i);
+}
+API double h_node_get_beta(void* p, void* parent, unsigned i) {
+	Node* n = (Node*)p;
+	if (!cg_parent(n, (Node*)parent, i)) return fail(E_USAGE, -1.0);
+	auto it = n->beta.find((Node*)parent);
+	return ok(it == n->beta.end() ? 0.0 : it->second[i]);
+}
+API int h_node_enter_value(void* p, double v) {
+	Node* n = (Node*)p;
+	if (!is_cont(n) || !std::isfinite(v)) return fail(E_USAGE);
+	n->has_value = true;
+	n->value = v;
+	n->home->evidence_changed = true;
+	net_log(n->home, "enter value %g on %s", v, n->name.c_str());
+	return ok();
+}
+API double h_node_get_entered_value(void* p) { Node* n = (Node*)p; return is_cont(n) && n->has_value ? ok(n->value) : fail(E_USAGE, -1.0); }
+API double h_node_get_propagated_value(void* p) {
+	Node* n = (Node*)p;
+	return is_cont(n) && n->home->compiled && n->prop_has_value ? ok(n->prop_value) : fail(E_USAGE, -1.0);
+}
+static double cg_result(Node* n, double v) {
+	if (!n->home->compiled) return fail(E_NOT_COMPILED, -1.0);
+	return is_cont(n) ? ok(v) : fail(E_USAGE, -1.0);
+}
+API double h_node_get_mean(void* p) { return cg_result((Node*)p, ((Node*)p)->mean); }
+API double h_node_get_variance(void* p) { return cg_result((Node*)p, ((Node*)p)->variance); }
+
+/* ---------- exports: influence diagrams (J5) ---------- */
+static double utility_result(Node* n, double v) {
+	if (!n->home->compiled) return fail(E_NOT_COMPILED, -1.0);
+	return n->category == CAT_UTILITY && !n->eu.empty() ? ok(v) : fail(E_USAGE, -1.0);
+}
+API double h_node_get_expected_utility(void* p, unsigned s) {
+	Node* n = (Node*)p;
+	if (n->category == CAT_UTILITY) return utility_result(n, n->eu.empty() ? 0 : n->eu[0]);
+	if (!n->home->compiled) return fail(E_NOT_COMPILED, -1.0);
+	if (!is_discrete(n) || s >= n->eu.size()) return fail(E_USAGE, -1.0);
+	return ok(n->eu[s]);
+}
+API double h_node_get_variance_of_utility(void* p) { return utility_result((Node*)p, ((Node*)p)->eu_var); }
+API double h_node_get_min_utility(void* p) { return utility_result((Node*)p, ((Node*)p)->eu_min); }
+API double h_node_get_max_utility(void* p) { return utility_result((Node*)p, ((Node*)p)->eu_max); }
+API double h_domain_get_expected_utility(void* d) {
+	Network* net = domain(d);
+	return net->compiled ? ok(net->expected_utility) : fail(E_NOT_COMPILED, 0.0);
+}
+
+/* Single policy updating, the last decision (in topological order) first: for each configuration of its parents,
+ * the policy chooses the state with the largest expected utility given the entered evidence (the first on ties).
+ * Then the domain is propagated. */
+API int h_domain_update_policies(void* d) {
+	Network* net = domain(d);
+	if (!net->compiled) return fail(E_NOT_COMPILED);
+	sync(net);
+	std::vector<Node*> order = topo(net);
+	for (auto it = order.rbegin(); it != order.rend(); ++it) {
+		Node* n = *it;
+		if (n->category != CAT_DECISION) continue;
+		std::vector<JT*> one{jt_of(n)};
+		Joint j(net, &one, true);
+		j.stats = false;
+		size_t i = std::find(j.disc.begin(), j.disc.end(), n) - j.disc.begin();
+		Table* t = node_table(n);
+		std::vector<double> eu(t->data.size(), 0.0);
+		int err = j.run(EV_CURRENT, [&](Joint& j) {
+			double u = 0;
+			for (size_t k = 0; k < j.util.size(); k++) u += j.utility(k);
+			eu[j.index(j.tpos[i])] += j.weight_without(i) * u;
+		});
+		if (err) return fail(err);
+		size_t k = nstates(n), stride = stride_of(n);
+		for (size_t base = 0; base < eu.size(); base++) {
+			if ((base / stride) % k != 0) continue;
+			size_t best = 0;
+			for (size_t r = 1; r < k; r++) if (eu[base + r * stride] > eu[base + best * stride] + 1e-12 * fabs(eu[base + best * stride])) best = r;
+			for (size_t r = 0; r < k; r++) t->data[base + r * stride] = r == best;
+		}
+		net_tables_changed(net);
+		sync(net);
+	}
+	net_log(net, "update policies");
+	return fail(propagate(net, net->jts, EQ_SUM, MODE_NORMAL, EV_CURRENT));
+}
+
+/* Whether a node of a and a node of b are d-connected given z: connected in the moral graph of the ancestral set
+ * of a, b and z, once z is taken away. */
+static bool d_connected(const std::set<Node*>& a, const std::set<Node*>& b, const std::set<Node*>& z) {
+	std::set<Node*> anc;
+	std::vector<Node*> stack(a.begin(), a.end());
+	stack.insert(stack.end(), b.begin(), b.end());
+	stack.insert(stack.end(), z.begin(), z.end());
+	while (!stack.empty()) {
+		Node* x = stack.back(); stack.pop_back();
+		if (anc.insert(x).second) stack.insert(stack.end(), x->parents.begin(), x->parents.end());
+	}
+	std::map<Node*, std::set<Node*>> adj;
+	for (Node* x : anc) {
+		std::vector<Node*> f = x->parents;
+		f.push_back(x);
+		for (Node* u : f) for (Node* v : f) if (u != v) adj[u].insert(v);
+	}
+	std::set<Node*> seen;
+	for (Node* x : a) if (!z.count(x)) stack.push_back(x);
+	while (!stack.empty()) {
+		Node* x = stack.back(); stack.pop_back();
+		if (!seen.insert(x).second) continue;
+		if (b.count(x)) return true;
+		for (Node* y : adj[x]) if (!z.count(y)) stack.push_back(y);
+	}
+	return false;
+}
+
+/* The nodes of info whose observation can change decision n's optimal choice: those d-connected to the utility
+ * nodes below n given n and the rest of info. */
+static void** requisite(Node* n, const std::vector<Node*>& info, const char* key) {
+	std::set<Node*> u, down, rest(info.begin(), info.end());
+	std::vector<Node*> stack{n}, out;
+	while (!stack.empty()) {
+		Node* x = stack.back(); stack.pop_back();
+		if (!down.insert(x).second) continue;
+		if (x->category == CAT_UTILITY) u.insert(x);
+		stack.insert(stack.end(), x->children.begin(), x->children.end());
+	}
+	rest.insert(n);
+	for (Node* x : info) {
+		rest.erase(x);
+		if (d_connected({x}, u, rest)) out.push_back(x);
+		rest.insert(x);
+	}
+	return ok(n->lists.put(key, out));
+}
+API void** h_node_get_requisite_parents(void* p) {
+	Node* n = (Node*)p;
+	if (n->category != CAT_DECISION) return fail(E_USAGE, (void**)nullptr);
+	return requisite(n, n->parents, "requisite parents");
+}
+/* The informational ancestors of a decision: its parents, and the decisions above it with their parents (what was
+ * known when they were made). */
+API void** h_node_get_requisite_ancestors(void* p) {
+	Node* n = (Node*)p;
+	if (n->category != CAT_DECISION) return fail(E_USAGE, (void**)nullptr);
+	std::set<Node*> info(n->parents.begin(), n->parents.end()), up;
+	std::vector<Node*> stack(n->parents.begin(), n->parents.end()), v;
+	while (!stack.empty()) {
+		Node* x = stack.back(); stack.pop_back();
+		if (!up.insert(x).second) continue;
+		if (x->category == CAT_DECISION) { info.insert(x); info.insert(x->parents.begin(), x->parents.end()); }
+		stack.insert(stack.end(), x->parents.begin(), x->parents.end());
+	}
+	for (Node* x : n->home->nodes) if (info.count(x)) v.push_back(x);
+	return requisite(n, v, "requisite ancestors");
 }

@@ -101,6 +101,10 @@ namespace HAPI.Tests
 			Assert.Same(root, other.GetNeighbors().Single());
 			Assert.Same(jts[1], other.GetJunctionTree());
 			Assert.Equal(16u, jts[1].GetTotalSize());
+			n[4].SelectState(1);	// one tree propagates alone
+			jts[0].Propagate(Domain.Equilibrium.H_EQUILIBRIUM_SUM, Domain.EvidenceMode.H_EVIDENCE_MODE_NORMAL);
+			Assert.Equal(1.0, n[4].GetBelief(1));
+			Assert.False(jts[0].EvidenceToPropagate());
 
 			// a given order: D first makes {B,C,D} the first clique
 			d.Triangulate(new NodeList { n[3], n[0], n[1], n[2], n[4] });
@@ -108,6 +112,67 @@ namespace HAPI.Tests
 			d.Compile();
 			Assert.Equal("BCD", string.Concat(d.GetJunctionTrees()[0].GetRoot().GetMembers().Select(x => x.GetName())));
 			Assert.False(jts[0].IsAlive());
+		}
+
+		[Fact]
+		public void MarginalsConflictAndQuantiles()
+		{
+			Domain d = Nets.Sprinkler();
+			d.Compile();
+			N(d, "Rain").SelectState(1);
+			N(d, "WetGrass").SelectState(1);
+			d.Propagate();
+			// P(Rain=yes) = .2, P(wet) = .44838, P(yes, wet) = .16038
+			Assert.Equal(0.2 * 0.44838 / 0.16038, d.GetJunctionTrees()[0].GetConflict(), 9);
+			// given yes, wet: Sprinkler=off .99*.8 = .792, on .01*.99 = .0099, over .8019
+			double[] m = d.GetMarginal(new NodeList { N(d, "Sprinkler"), N(d, "WetGrass") }).GetData();
+			Assert.Equal(0.0, m[0]);
+			Assert.Equal(0.792 / 0.8019, m[1], 9);
+			Assert.Equal(0.0099 / 0.8019, m[3], 9);
+
+			Domain q = new Domain();
+			NumberedDCNode number = new NumberedDCNode(q);
+			number.SetNumberOfStates(3);
+			number.SetStateValue(0, 1); number.SetStateValue(1, 2); number.SetStateValue(2, 4);
+			number.GetTable().SetData(new[] { 0.2, 0.5, 0.3 });
+			IntervalDCNode interval = new IntervalDCNode(q);
+			interval.SetNumberOfStates(2);
+			interval.SetStateValue(0, 0); interval.SetStateValue(1, 10); interval.SetStateValue(2, 20);
+			interval.GetTable().SetData(new[] { 0.4, 0.6 });
+			q.Compile();
+			// cumulative .2, .7, 1: the .5 quantile is 2, the .8 quantile 4
+			Assert.Equal(2.0, number.GetQuantile(0.5));
+			Assert.Equal(4.0, number.GetQuantile(0.8));
+			// .4 on [0, 10), .6 on [10, 20): .7 is 10 + 10 * (.7 - .4) / .6 = 15
+			Assert.Equal(15.0, interval.GetQuantile(0.7), 9);
+		}
+
+		[Fact]
+		public void CompressApproximateSaveAndInitialize()
+		{
+			Domain d = Nets.Sprinkler();
+			d.Compile();
+			d.SaveToMemory();
+			// the one clique {Rain, Sprinkler, WetGrass}: .48 0 .032 .288 .0396 .1584 .00002 .00198
+			Assert.Equal(7.0, d.Compress());
+			Assert.True(d.IsCompressed());
+			// the two smallest (.00002 + .00198 = .002 <= .01) go: Rain=yes with Sprinkler=on
+			Assert.Equal(0.998, d.Approximate(0.01), 9);
+			Assert.True(d.TablesToPropagate());
+			d.Propagate();
+			Assert.Equal(0.32 / 0.998, N(d, "Sprinkler").GetBelief(1), 9);
+
+			N(d, "WetGrass").SelectState(1);
+			d.Initialize();	// the saved tables, no evidence
+			Assert.Equal(1.0, d.GetApproximationConstant());
+			Assert.False(N(d, "WetGrass").EvidenceIsEntered());
+			Assert.Equal(0.322, N(d, "Sprinkler").GetBelief(1), 9);
+
+			N(d, "WetGrass").SelectState(1);
+			d.Propagate();
+			d.ResetInferenceEngine();	// the initial state, the evidence kept
+			Assert.Equal(0.322, N(d, "Sprinkler").GetBelief(1), 9);
+			Assert.True(d.EvidenceToPropagate());
 		}
 
 		[Fact]
