@@ -297,7 +297,10 @@ static Network* unfold(Network* c, unsigned slices) {
 		Node* m = u.resolve(c.second, c.first->source.back()->temporal_master);
 		c.first->temporal_master = m;
 		m->temporal_clone = c.first;
-		if (slices && is_discrete(c.first)) u.dom->dbn_initial[c.first] = node_table(c.first)->data;
+		std::vector<double>& init = u.dom->dbn_initial[c.first];
+		if (is_discrete(c.first)) init = node_table(c.first)->data;
+		init.insert(init.end(), c.first->alpha.begin(), c.first->alpha.end());
+		init.insert(init.end(), c.first->gamma.begin(), c.first->gamma.end());
 	}
 	u.dom->dbn_class = slices ? c : nullptr;
 	u.dom->slices = slices;
@@ -343,39 +346,48 @@ static Node* in_slice(Network* d, Node* n, unsigned t) {
 	for (Node* o : d->nodes) if (o->slice == t && o->source == n->source) return o;
 	return nullptr;
 }
-/* beliefs of the discrete nodes given the findings in slices 1..last (by position in d->nodes); false if impossible */
-static bool beliefs(Network* d, unsigned last, std::vector<std::vector<double>>& m) {
-	std::vector<std::vector<double>> hidden(d->nodes.size());
-	m.assign(d->nodes.size(), {});
-	for (size_t i = 0; i < d->nodes.size(); i++) {
-		if (d->nodes[i]->slice > last) hidden[i].swap(d->nodes[i]->finding);
-		if (is_discrete(d->nodes[i])) m[i].assign(nstates(d->nodes[i]), 0.0);
+/* A compiled and propagated copy of d with the evidence of slices 1..last: its nodes stand in d's order. */
+API int h_domain_compile(void* d);
+static Network* propagated_copy(Network* d, unsigned last, int& err) {
+	Network* c = new_network(false);
+	std::map<Node*, Node*> map;
+	std::vector<Node*> v = clone_nodes(c, d->nodes, map);
+	for (size_t i = 0; i < v.size(); i++) {
+		Node *s = d->nodes[i], *n = v[i];
+		n->slice = s->slice; n->source = s->source;
+		if (s->temporal_master) n->temporal_master = map[s->temporal_master];
+		if (s->slice > last) continue;
+		n->finding = s->finding;
+		n->has_value = s->has_value; n->value = s->value;
 	}
-	double total = joint_enumerate(d, true, [&](const std::vector<int>& s, double w) {
-		for (size_t i = 0; i < s.size(); i++) if (s[i] >= 0) m[i][(size_t)s[i]] += w;
-	});
-	for (size_t i = 0; i < d->nodes.size(); i++) if (!hidden[i].empty()) hidden[i].swap(d->nodes[i]->finding);
-	for (auto& b : m) for (double& x : b) x /= total;
-	return total > 0;
+	err = h_domain_compile(c);
+	return c;
 }
-/* the first slice's temporal clones take the beliefs of their masters in slice t */
-static void carry(Network* d, unsigned t, const std::vector<std::vector<double>>& m) {
-	for (Node* c : d->nodes) {
-		if (!c->temporal_master || !is_discrete(c)) continue;
-		Node* x = in_slice(d, c->temporal_master, t);
-		size_t i = std::find(d->nodes.begin(), d->nodes.end(), x) - d->nodes.begin();
-		Table* tc = node_table(c);
-		for (size_t j = 0; j < tc->data.size() && i < m.size(); j++) tc->data[j] = m[i][j % nstates(c)];
+/* the first slice's temporal clones take the beliefs (or mean and variance) of their masters in slice t of c */
+static void carry(Network* d, Network* c, unsigned t) {
+	for (Node* n : d->nodes) {
+		if (!n->temporal_master) continue;
+		Node* x = c->nodes[std::find(d->nodes.begin(), d->nodes.end(), in_slice(d, n->temporal_master, t)) - d->nodes.begin()];
+		if (n->kind == KIND_CONTINUOUS) {
+			std::fill(n->alpha.begin(), n->alpha.end(), x->mean);
+			std::fill(n->gamma.begin(), n->gamma.end(), x->variance);
+			n->beta.clear();
+		} else if (is_discrete(n)) {
+			Table* t = node_table(n);
+			for (size_t j = 0; j < t->data.size(); j++) t->data[j] = x->belief[j % nstates(n)];
+		}
 	}
 }
 API int h_domain_move_dbn_window(void* p, unsigned delta) {
 	Network* d = dbn_of(p);
 	if (!d) return fail(E_USAGE);
-	std::vector<std::vector<double>> m;
 	for (unsigned step; delta > 0; delta -= step) {
 		step = std::min(delta, d->slices);
-		if (!beliefs(d, step, m)) return fail(E_INCONSISTENCY_OR_UNDERFLOW);
-		carry(d, step, m);
+		int e;
+		Network* c = propagated_copy(d, step, e);
+		if (!e) carry(d, c, step);
+		delete_network(c);
+		if (e) return fail(e);
 		for (unsigned t = 1; t <= d->slices; t++)	/* the evidence moves step slices back */
 			for (Node* n : d->nodes) {
 				if (n->slice != t) continue;
@@ -395,7 +407,12 @@ API int h_domain_initialize_dbn_window(void* p) {
 	if (!d) return fail(E_USAGE);
 	for (Node* n : d->nodes) {
 		auto it = d->dbn_initial.find(n);
-		if (it != d->dbn_initial.end()) node_table(n)->data = it->second;
+		if (it != d->dbn_initial.end() && is_discrete(n)) node_table(n)->data = it->second;
+		else if (it != d->dbn_initial.end()) {
+			size_t k = it->second.size() / 2;
+			n->alpha.assign(it->second.begin(), it->second.begin() + k);
+			n->gamma.assign(it->second.begin() + k, it->second.end());
+		}
 		n->finding.clear();
 		n->has_value = false;
 	}
@@ -404,40 +421,87 @@ API int h_domain_initialize_dbn_window(void* p) {
 	net_log(d, "initialize dbn window");
 	return ok();
 }
-/* Time point k (from 0) after the window: the last slice's beliefs are carried into the first slice and the
- * window's slices, without evidence, give the next time points. */
+/* Time point k (from 0) follows the window by k + 1 slices. The last slice's beliefs, given the evidence, are
+ * carried into the first slice; the window's slices, without evidence, then give the next time points. */
 API int h_domain_compute_dbn_predictions(void* p, unsigned count) {
 	Network* d = dbn_of(p);
 	if (!d) return fail(E_USAGE);
-	std::vector<std::vector<double>> m, findings, tables;
-	if (!beliefs(d, d->slices, m)) return fail(E_INCONSISTENCY_OR_UNDERFLOW);
-	for (Node* n : d->nodes) {
-		findings.push_back(n->finding);
-		tables.push_back(n->table ? n->table->data : std::vector<double>());
-		n->finding.clear();
-		n->predicted.clear();
-	}
-	for (unsigned k = 0; k < count; k += d->slices) {
-		carry(d, d->slices, m);
-		beliefs(d, 0, m);
-		for (unsigned t = 1; t <= d->slices && k + t <= count; t++)
+	int e;
+	Network* c = propagated_copy(d, d->slices, e);
+	for (Node* n : d->nodes) n->predicted.clear();
+	for (unsigned k = 0; !e && k < count; k += d->slices) {
+		for (Node* n : c->nodes) { n->finding.clear(); n->has_value = false; }
+		carry(c, c, d->slices);
+		uncompile(c);
+		e = h_domain_compile(c);
+		for (unsigned t = 1; !e && t <= d->slices && k + t <= count; t++)
 			for (size_t i = 0; i < d->nodes.size(); i++) {
-				Node* n = d->nodes[i];
-				if (n->slice != t || n->temporal_master || !is_discrete(n)) continue;
+				Node* x = c->nodes[i];
+				if (x->slice != t || x->temporal_master || !(is_discrete(x) || x->kind == KIND_CONTINUOUS)) continue;
+				std::vector<double> r = is_discrete(x) ? x->belief : std::vector<double>{x->mean, x->variance};
 				for (Node* o : d->nodes)
-					if (o->source == n->source) o->predicted.insert(o->predicted.end(), m[i].begin(), m[i].end());
+					if (o->source == x->source) o->predicted.insert(o->predicted.end(), r.begin(), r.end());
 			}
 	}
-	for (size_t i = 0; i < d->nodes.size(); i++) {
-		d->nodes[i]->finding.swap(findings[i]);
-		if (d->nodes[i]->table) d->nodes[i]->table->data.swap(tables[i]);
-	}
+	delete_network(c);
 	net_log(d, "compute dbn predictions for %u time points", count);
-	return ok();
+	return fail(e);
 }
-API double h_node_get_predicted_belief(void* p, unsigned state, unsigned time) {
+static double predicted(void* p, unsigned i, unsigned time, bool cont) {
 	Node* n = (Node*)p;
-	size_t k = nstates(n);
-	if (!is_discrete(n) || state >= k || (time + 1) * k > n->predicted.size()) return fail(E_USAGE, -1.0);
-	return ok(n->predicted[time * k + state]);
+	size_t k = cont ? 2 : nstates(n);
+	if (cont != (n->kind == KIND_CONTINUOUS) || !(cont || is_discrete(n)) || i >= k || (time + 1) * k > n->predicted.size()) return fail(E_USAGE, -1.0);
+	return ok(n->predicted[time * k + i]);
+}
+API double h_node_get_predicted_belief(void* p, unsigned state, unsigned time) { return predicted(p, state, time, false); }
+API double h_node_get_predicted_mean(void* p, unsigned time) { return predicted(p, 0, time, true); }
+API double h_node_get_predicted_variance(void* p, unsigned time) { return predicted(p, 1, time, true); }
+
+/* ---------- triangulating dynamic domains ---------- */
+API int h_domain_triangulate(void* d, int tm);
+API int h_domain_triangulate_with_order(void* d, void** order);
+API int h_domain_triangulate_dbn(void* p, int tm) {
+	Network* d = dbn_of(p);
+	return d ? fail(h_domain_triangulate(d, tm)) : fail(E_USAGE);
+}
+/* The interfaces of a dynamic domain: the first slice's temporal clones, and in each slice but the last, the
+ * nodes whose temporal clones stand for them in the next slice. For BK, each must be complete in the triangulated
+ * graph (the moral graph, with the IJT nodes complete, filled in along the elimination order). */
+static bool triangulated_for_bk(Network* d) {
+	std::set<std::pair<Node*, Node*>> e;
+	auto complete = [&](const std::vector<Node*>& v) { for (Node* a : v) for (Node* b : v) if (a != b) e.insert({a, b}); };
+	for (Node* n : d->nodes) { std::vector<Node*> f = n->parents; f.push_back(n); complete(f); }
+	complete(d->ijt_nodes);
+	std::set<Node*> gone;
+	for (Node* x : d->elim_order) {
+		std::vector<Node*> nb;
+		for (Node* y : d->elim_order) if (!gone.count(y) && e.count({x, y})) nb.push_back(y);
+		complete(nb);
+		gone.insert(x);
+	}
+	std::vector<std::vector<Node*>> faces(d->slices);
+	for (Node* c : d->nodes)
+		if (c->temporal_master) {
+			faces[0].push_back(c);
+			for (unsigned t = 1; t < d->slices; t++) faces[t].push_back(in_slice(d, c->temporal_master, t));
+		}
+	for (auto& f : faces) for (Node* a : f) for (Node* b : f) if (a != b && !e.count({a, b})) return false;
+	return true;
+}
+/* The method's order, with the continuous nodes first and then the slices from the last to the first (the first
+ * slice's temporal clones at the very end): eliminating the later slices, when they hang together, makes the
+ * interface they hang on complete. */
+API int h_domain_triangulate_dbn_for_bk(void* p, int tm) {
+	Network* d = dbn_of(p);
+	if (!d) return fail(E_USAGE);
+	if (int e = h_domain_triangulate(d, tm)) return fail(e);
+	std::vector<Node*> o = d->elim_order;
+	auto key = [](Node* n) { return std::make_tuple(is_discrete(n), -(int)n->slice, n->temporal_master != nullptr); };
+	std::stable_sort(o.begin(), o.end(), [&](Node* a, Node* b) { return key(a) < key(b); });
+	o.push_back(nullptr);
+	return fail(h_domain_triangulate_with_order(d, (void**)o.data()));
+}
+API int h_domain_is_triangulated_for_bk(void* p) {
+	Network* d = dbn_of(p);
+	return d ? ok((int)(d->triangulated && triangulated_for_bk(d))) : fail(E_USAGE, -1);
 }

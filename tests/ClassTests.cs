@@ -57,9 +57,63 @@ namespace HAPI.Tests
 			Assert.Equal(new[] { "A" }, d.GetNodeByName("I1.Y").GetParents().Select(n => n.GetName()));
 			Assert.Equal(new[] { "I1.Y" }, d.GetNodeByName("B").GetParents().Select(n => n.GetName()));
 			Assert.Equal(new Node[] { i1, inner.GetNodeByName("Y") }, d.GetNodeByName("I1.Y").GetSource());
+			d.Compile();
+			// I1.Y: .3 * .2 + .7 * .9 = .69; B: .31 * .5 + .69 * 1 = .845; I2.Y (X's own table): .9 * .2 + .1 * .9 = .27
+			Assert.Equal(0.69, ((DiscreteNode)d.GetNodeByName("I1.Y")).GetBelief(1), 9);
+			Assert.Equal(0.845, ((DiscreteNode)d.GetNodeByName("B")).GetBelief(1), 9);
+			Assert.Equal(0.27, ((DiscreteNode)d.GetNodeByName("I2.Y")).GetBelief(1), 9);
 			cc.Delete();
 			Assert.False(outer.IsAlive());
 			Assert.True(d.IsAlive());
+		}
+
+		// X0 (the temporal clone of X) -> X -> E
+		static Class Slice(ClassCollection cc)
+		{
+			Class slice = new Class(cc, "Slice");
+			LabelledDCNode x = Node(slice, "X", new[] { 0.5, 0.5 });
+			Node x0 = x.CreateTemporalClone();
+			x0.SetName("X0");
+			x0.GetTable().SetData(new[] { 0.8, 0.2 });
+			x.AddParent(x0);
+			x.GetTable().SetData(new[] { 0.9, 0.1, 0.3, 0.7 });
+			Node(slice, "E", new[] { 0.8, 0.2, 0.4, 0.6 }, x);
+			return slice;
+		}
+
+		[Fact]
+		public void DynamicDomainMovesItsWindowAndPredicts()
+		{
+			ClassCollection cc = new ClassCollection();
+			Domain d = new Domain(Slice(cc), 3);
+			DiscreteNode X(int t) => (DiscreteNode)d.GetNodeByName("T" + t + ".X");
+			Assert.Equal(new[] { "T1.X0", "T1.X", "T1.E", "T2.X", "T2.E", "T3.X", "T3.E" }, d.GetNodes().Select(n => n.GetName()));
+			Assert.Same(X(1), X(2).GetParents().Single());
+			Assert.Same(X(1), d.GetNodeByName("T1.X0").GetTemporalMaster());
+			d.Compile();
+			// P(X1 = no) = .8 * .9 + .2 * .3 = .78, P(X2 = no) = .78 * .9 + .22 * .3 = .768, P(X3 = no) = .7608
+			Assert.Equal(0.7608, X(3).GetBelief(0), 9);
+			((DiscreteNode)d.GetNodeByName("T1.E")).SelectState(1);
+			d.Propagate();
+			// P(X1 = no | E1) = .78 * .2 / (.78 * .2 + .22 * .6) = .541667, P(X2 = no | E1) = .541667 * .9 + .458333 * .3 = .625
+			Assert.Equal(0.625, X(2).GetBelief(0), 9);
+
+			d.MoveDBNWindow(1);				// times 2..4: X0 carries P(X1 | E1), E1 leaves the window
+			d.Propagate();
+			Assert.Equal(1u, d.GetDBNWindowOffset());
+			Assert.False(d.GetNodeByName("T1.E").EvidenceIsEntered());
+			Assert.Equal(0.625, X(1).GetBelief(0), 9);
+			// time 3: .625 * .9 + .375 * .3 = .675, time 4: .705, time 5: .723, time 6: .723 * .9 + .277 * .3 = .7338
+			d.ComputeDBNPredictions(2);
+			Assert.Equal(0.723, X(2).GetPredictedBelief(0, 0), 9);
+			Assert.Equal(0.7338, X(3).GetPredictedBelief(0, 1), 9);
+			Assert.Throws<ExceptionUsage>(() => X(3).GetPredictedBelief(0, 2));
+
+			d.InitializeDBNWindow();
+			d.Propagate();
+			Assert.Equal(0u, d.GetDBNWindowOffset());
+			Assert.Equal(0.7608, X(3).GetBelief(0), 9);
+			cc.Delete();
 		}
 
 		[Fact]
