@@ -117,6 +117,31 @@ namespace HAPI.Tests
 		}
 
 		[Fact]
+		public void DynamicDomainTriangulationAndMisuse()
+		{
+			// X0 -> X -> W -> Y <- Y0: the interface {X, Y} of a slice is joined only through the next slice
+			ClassCollection cc = new ClassCollection();
+			Class c = new Class(cc, "Chains");
+			LabelledDCNode x = Node(c, "X", new[] { 0.5, 0.5 }), y = Node(c, "Y", new[] { 0.5, 0.5 });
+			x.AddParent(x.CreateTemporalClone());
+			y.AddParent(y.CreateTemporalClone());
+			y.AddParent(Node(c, "W", new[] { 0.5, 0.5, 0.5, 0.5 }, x));
+			Assert.Throws<ExceptionUsage>(() => x.CreateTemporalClone());
+			Domain d = new Domain(c, 3);
+			d.TriangulateDBN(Domain.TriangulationMethod.H_TM_FILL_IN_SIZE);
+			Assert.False(d.IsTriangulatedForBK());		// the greedy order fills in a 5-cycle without the X - Y link
+			d.TriangulateDBNForBK(Domain.TriangulationMethod.H_TM_FILL_IN_SIZE);
+			Assert.True(d.IsTriangulatedForBK());
+			d.Compile();
+			Assert.True(d.IsTriangulatedForBK());
+			Assert.Throws<ExceptionUsage>(() => new Domain(c, 0));
+			Domain plain = c.CreateDomain();
+			Assert.Throws<ExceptionUsage>(() => plain.MoveDBNWindow(1));
+			Assert.Throws<ExceptionUsage>(() => plain.TriangulateDBN(Domain.TriangulationMethod.H_TM_CLIQUE_SIZE));
+			cc.Delete();
+		}
+
+		[Fact]
 		public void CyclesAndBadBindingsAreRefused()
 		{
 			ClassCollection cc = new ClassCollection();
