@@ -280,3 +280,9 @@ void refresh_tables(Node* n);			/* after its states or parents changed */
  * the decisions' policies (each column normalized) and, when evidence is true, the entered findings.
  * Returns the sum of the weights. */
 double joint_enumerate(Network* net, bool evidence, const std::function<void(const std::vector<int>& states, double weight)>& fn);
+
+/* ---- shared helpers, net.cpp ---- */
+Network* parse_net(const std::string& text, ParseErrorHandler h, void* data, int* err);	/* a new domain, or NULL and *err */
+std::string net_to_string(Network* net);		/* NET text that parse_net reads back */
+int kb_write(const char* file_name, const char* password, const std::string& text);	/* status */
+int kb_read(const char* file_name, const char* password, std::string& text);	/* status; text gets the NET text */
