@@ -1,7 +1,8 @@
 using System;
 using HAPI;
 
-// The start of HAPI: builds a small sprinkler network in code and prints it.
+// The start of HAPI: builds a small sprinkler network in code, or reads a NET file named on the command line
+// (e.g. example/sprinkler.net), and prints it.
 class Program
 {
 	static LabelledDCNode NewNode(Domain domain, string name, params string[] states)
@@ -14,7 +15,13 @@ class Program
 		return node;
 	}
 
-	static void Main(string[] args)
+	// Reports the syntax errors of a NET file with their line.
+	class PrintErrors : ParseListener
+	{
+		public void ParseError(uint line, string msg) { Console.Error.WriteLine("line " + line + ": " + msg); }
+	}
+
+	static Domain Sprinkler()
 	{
 		Domain domain = new Domain();
 		LabelledDCNode rain = NewNode(domain, "Rain", "no", "yes");
@@ -27,6 +34,12 @@ class Program
 		sprinkler.GetTable().SetData(new double[] { 0.6, 0.4, 0.99, 0.01 });
 		grass.GetTable().SetData(new double[] { 1.0, 0.0, 0.1, 0.9, 0.2, 0.8, 0.01, 0.99 });
 		domain.SetAttribute("author", "HAPI example");
+		return domain;
+	}
+
+	static void Main(string[] args)
+	{
+		Domain domain = args.Length > 0 ? new Domain(args[0], new PrintErrors()) : Sprinkler();
 
 		Console.WriteLine("Domain attribute author = " + domain.GetAttribute("author"));
 		foreach (Node node in domain.GetNodes())
