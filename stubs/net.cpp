@@ -12,7 +12,7 @@ struct NetError { unsigned line; std::string msg; };
 [[noreturn]] static void bad(const Tok& t, const std::string& msg) { throw NetError{t.line, msg}; }
 static bool is(const Tok& t, const char* punct) { return t.type == T_PUNCT && t.s == punct; }
 
-/* Names, numbers (also -infinity), "strings" with \" and \\ escapes, single-character punctuation;
+/* Names, numbers (strtod's, so also -infinity), "strings" with \" and \\ escapes, single-character punctuation;
  * % starts a comment that runs to the end of the line. */
 static std::vector<Tok> tokenize(const std::string& s) {
 	std::vector<Tok> v;
@@ -25,7 +25,8 @@ static std::vector<Tok> tokenize(const std::string& s) {
 		}
 		Tok t;
 		t.line = line; t.begin = i;
-		char c = i < n ? s[i] : 0, d = i + 1 < n ? s[i + 1] : 0;
+		char c = i < n ? s[i] : 0, *e = nullptr;
+		if (isdigit((unsigned char)c) || c == '-' || c == '+' || c == '.') t.num = strtod(s.c_str() + i, &e);
 		if (i >= n) { t.end = i; v.push_back(t); return v; }
 		if (c == '"') {
 			t.type = T_STR;
@@ -34,13 +35,9 @@ static std::vector<Tok> tokenize(const std::string& s) {
 				if (s[i] == '\n') line++;
 			}
 			if (i++ >= n) bad(t, "unterminated string");
-		} else if (isdigit((unsigned char)c) || ((c == '-' || c == '+' || c == '.') && (isdigit((unsigned char)d) || d == '.'))) {
-			char* e;
+		} else if (e && e > s.c_str() + i) {
 			t.type = T_NUM;
-			t.num = strtod(s.c_str() + i, &e);
 			i = e - s.c_str();
-		} else if (s.compare(i, 9, "-infinity") == 0) {
-			t.type = T_NUM; t.num = -INFINITY; i += 9;
 		} else if (isalpha((unsigned char)c) || c == '_') {
 			t.type = T_ID;
 			while (i < n && (isalnum((unsigned char)s[i]) || s[i] == '_')) t.s += s[i++];
@@ -88,7 +85,7 @@ static Val parse_assignment(Reader& r) {
 	r.expect("=");
 	Val seq;
 	seq.type = T_LIST; seq.line = r.peek().line; seq.begin = r.peek().begin;
-	do seq.items.push_back(parse_val(r)); while (!r.at(";") && r.peek().type != T_END);
+	do seq.items.push_back(parse_val(r)); while (!r.at(";") && !r.at("}") && r.peek().type != T_END);
 	seq.end = r.peek().begin;
 	r.expect(";");
 	return seq;
