@@ -2,7 +2,7 @@ using System;
 using HAPI;
 
 // The start of HAPI: builds a small sprinkler network in code, or reads a NET file named on the command line
-// (e.g. example/sprinkler.net), and prints it.
+// (e.g. example/sprinkler.net), prints it, then compiles it and prints the beliefs given an observation.
 class Program
 {
 	static LabelledDCNode NewNode(Domain domain, string name, params string[] states)
@@ -53,6 +53,21 @@ class Program
 				parents += (parents.Length > 0 ? ", " : "") + p.GetName();
 			Console.WriteLine(node.GetName() + ": states (" + states + "), parents (" + parents + ")");
 			Console.WriteLine("  table: " + string.Join(" ", d.GetTable().GetData()));
+		}
+
+		// compile, observe wet grass, propagate and print the posterior beliefs
+		DiscreteNode grass = (DiscreteNode)domain.GetNodeByName("WetGrass");	// observed when the network has it
+		domain.Compile();
+		if (grass != null) grass.SelectState(1);
+		domain.Propagate();
+		Console.WriteLine("Beliefs" + (grass != null ? " given WetGrass = wet" : "") + " (P(evidence) = " + domain.GetNormalizationConstant().ToString("0.#####") + "):");
+		foreach (Node node in domain.GetNodes())
+		{
+			DiscreteNode d = (DiscreteNode)node;
+			string beliefs = "";
+			for (uint i = 0; i < d.GetNumberOfStates(); i++)
+				beliefs += (i > 0 ? ", " : "") + d.GetStateLabel(i) + " " + d.GetBelief(i).ToString("0.####");
+			Console.WriteLine("  " + node.GetName() + ": " + beliefs);
 		}
 		domain.Delete();
 	}

@@ -241,17 +241,16 @@ static void parse_normal(Node* n, const Val& args, size_t k) {
 	}
 }
 
-/* data = (...) of a potential: the node's table, or the distributions of a continuous node */
+/* data = (...) of a potential: the node's table, or the distributions of a continuous node (indexed as its table) */
 static void set_data(Node* n, const Val& v) {
 	std::vector<Entry> e;
 	flatten(v, e);
-	Table* t = n->kind == KIND_CONTINUOUS ? nullptr : node_table(n);
-	size_t size = t ? t->data.size() : n->alpha.size();
-	if (!t && n->kind != KIND_CONTINUOUS) bad(v, n->name + " has no table");
-	if (e.size() != size) bad(v, "expected " + std::to_string(size) + " entries for " + n->name + ", found " + std::to_string(e.size()));
-	for (size_t i = 0; i < size; i++) if ((e[i].normal != nullptr) != !t) bad(v, t ? "expected numbers" : "expected normal distributions");
-	if (t) for_entries(n, t, [&](size_t i, size_t j) { t->data[j] = e[i].num; });
-	else for (size_t i = 0; i < size; i++) parse_normal(n, *e[i].normal, i);
+	Table* t = node_table(n);
+	bool cg = n->kind == KIND_CONTINUOUS;
+	if (!t) bad(v, n->name + " has no table");
+	if (e.size() != t->data.size()) bad(v, "expected " + std::to_string(t->data.size()) + " entries for " + n->name + ", found " + std::to_string(e.size()));
+	for (const Entry& x : e) if ((x.normal != nullptr) != cg) bad(v, cg ? "expected normal distributions" : "expected numbers");
+	for_entries(n, t, [&](size_t i, size_t j) { if (cg) parse_normal(n, *e[i].normal, j); else t->data[j] = e[i].num; });
 }
 
 /* An item "key = value;" of a potential */
@@ -377,22 +376,22 @@ static void write_node(std::string& out, Node* n) {
 	out += "}\n\n";
 }
 
-/* The entries in NET order, one level of parentheses per discrete node. */
-static void write_nested(std::string& out, const std::vector<size_t>& dims, size_t level, size_t& i, const std::function<std::string(size_t)>& entry) {
-	if (level == dims.size()) { out += entry(i++); return; }
-	out += "(";
-	for (size_t s = 0; s < dims[level]; s++) { if (s) out += " "; write_nested(out, dims, level + 1, i, entry); }
-	out += ")";
-}
-
 static std::string normal_str(Node* n, size_t k) {
-	std::string s = "normal (" + num_str(k < n->alpha.size() ? n->alpha[k] : 0);
+	std::string s = "normal (" + num_str(n->alpha[k]);
 	for (Node* p : n->parents) {
 		auto b = n->beta.find(p);
 		double v = b != n->beta.end() && k < b->second.size() ? b->second[k] : 0;
 		if (v != 0) s += (v < 0 ? " - " : " + ") + num_str(fabs(v)) + " * " + p->name;
 	}
-	return s + ", " + num_str(k < n->gamma.size() ? n->gamma[k] : 1) + ")";
+	return s + ", " + num_str(n->gamma[k]) + ")";
+}
+
+/* The entries in NET order, one level of parentheses per discrete node. */
+static void write_nested(std::string& out, const std::vector<size_t>& dims, size_t level, size_t& i, const std::vector<std::string>& entries) {
+	if (level == dims.size()) { out += entries[i++]; return; }
+	out += "(";
+	for (size_t s = 0; s < dims[level]; s++) { if (s) out += " "; write_nested(out, dims, level + 1, i, entries); }
+	out += ")";
 }
 
 static void write_potential(std::string& out, Node* n) {
@@ -400,21 +399,14 @@ static void write_potential(std::string& out, Node* n) {
 	if (!n->parents.empty()) out += " |";
 	for (Node* p : n->parents) out += " " + p->name;
 	out += ")\n{\n";
-	std::vector<size_t> dims;
-	for (Node* x : net_order(n)) dims.push_back(nstates(x));
-	std::function<std::string(size_t)> entry;
-	std::vector<double> v;
-	Table* t = n->kind == KIND_CONTINUOUS ? nullptr : node_table(n);
-	if (t) {
-		v.resize(t->data.size());
-		for_entries(n, t, [&](size_t i, size_t j) { v[i] = t->data[j]; });
-		entry = [&](size_t i) { return num_str(v[i]); };
-	} else if (n->kind == KIND_CONTINUOUS) entry = [&](size_t i) { return normal_str(n, i); };
-	if (entry) {
+	if (Table* t = node_table(n)) {
+		std::vector<size_t> dims;
+		for (Node* x : net_order(n)) dims.push_back(nstates(x));
+		std::vector<std::string> entries(t->data.size());
+		for_entries(n, t, [&](size_t i, size_t j) { entries[i] = n->kind == KIND_CONTINUOUS ? normal_str(n, j) : num_str(t->data[j]); });
 		size_t i = 0;
-		out += "\tdata = ";
-		if (dims.empty()) out += "(";
-		write_nested(out, dims, 0, i, entry);
+		out += dims.empty() ? "\tdata = (" : "\tdata = ";
+		write_nested(out, dims, 0, i, entries);
 		out += dims.empty() ? ");\n" : ";\n";
 	}
 	out += "}\n\n";

@@ -67,6 +67,18 @@ namespace HAPI.Tests
 			Assert.Equal("green", grass.GetAttribute("colour"));
 			Assert.Equal(double.NegativeInfinity, ((IntervalDCNode)back.GetNodeByName("Level")).GetStateValue(0));
 			Assert.Equal(new[] { 0.0, -5, -10, -15 }, ((UtilityNode)back.GetNodeByName("Cost")).GetTable().GetData());
+
+			// the same beliefs after propagation, in both:
+			// P(WetGrass = wet) = 0.8 * 0.4 * 0.9 + 0.2 * (0.99 * 0.8 + 0.01 * 0.99) = 0.44838
+			// P(Level = 0) = (0.5 + 0.25 + 1) / 3, Count being uniform
+			foreach (Domain x in new[] { d, back })
+			{
+				x.GetNodeByName("Height").Delete();	// a continuous node and a decision can't be compiled together
+				x.Compile();
+				x.Propagate();
+				Assert.Equal(0.44838, ((DiscreteNode)x.GetNodeByName("WetGrass")).GetBelief(1), 12);
+				Assert.Equal(1.75 / 3, ((DiscreteNode)x.GetNodeByName("Level")).GetBelief(0), 12);
+			}
 		}
 
 		[Fact]
@@ -85,6 +97,8 @@ namespace HAPI.Tests
 			// a continuous node: one normal distribution per state of its discrete parent A, with a continuous parent Y
 			Domain c = new Domain("node A { states = (\"a0\" \"a1\"); } continuous node Y { } continuous node X { }" +
 				" potential (Y) { data = normal(0, 1); } potential (X | A Y) { data = (normal(1 - 2*Y, 3) normal(-0.5, 4)); }", (ParseListener)null);
+			ContinuousChanceNode x = (ContinuousChanceNode)c.GetNodeByName("X"), y = (ContinuousChanceNode)c.GetNodeByName("Y");
+			Assert.Equal(new[] { 1, -2, 3, -0.5, 0, 4 }, new uint[] { 0, 1 }.SelectMany(i => new[] { x.GetAlpha(i), x.GetBeta(y, i), x.GetGamma(i) }));
 			Assert.Contains("potential (X | A Y)\n{\n\tdata = (normal (1 - 2 * Y, 3) normal (-0.5, 4));\n}", c.ToNetString());
 		}
 
