@@ -234,6 +234,7 @@ static void parse_normal(Node* n, const Val& args, size_t k) {
 	if (i + 2 != a.size()) bad(args, "expected normal (mean, variance)");
 	n->alpha[k] = alpha;
 	n->gamma[k] = number(a[i + 1]);
+	if (!(n->gamma[k] >= 0)) bad(a[i + 1], "a variance can't be negative");
 	for (auto& b : betas) {
 		std::vector<double>& v = n->beta[b.first];
 		v.resize(n->alpha.size(), 0.0);
