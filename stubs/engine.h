@@ -278,6 +278,18 @@ void refresh_tables(Node* n);			/* after its states or parents changed */
 
 /* ---- shared helpers, classes.cpp ---- */
 void unbind_node(Node* n);			/* delete_node's hook: drops n's bindings, output clones and instance links */
+/* exports that the NET reader uses to build class collections */
+API void* h_new_class_collection();
+API int h_cc_delete(void* cc);
+API void* h_cc_new_class(void* cc);
+API void* h_cc_get_class_by_name(void* cc, const char* name);
+API int h_class_set_name(void* cls, const char* name);
+API int h_class_delete(void* cls);
+API void* h_class_new_instance(void* home, void* cls);
+API int h_node_set_input(void* instance, void* input, void* node);
+API int h_node_add_to_inputs(void* node);
+API int h_node_add_to_outputs(void* node);
+API void* h_node_create_temporal_clone(void* node);
 
 /* ---- shared helpers, inference.cpp ---- */
 /* The joint of the discrete nodes of net: fn is called for each configuration, with states indexed by position
@@ -291,3 +303,5 @@ Network* parse_net(const std::string& text, ParseErrorHandler h, void* data, int
 std::string net_to_string(Network* net);		/* NET text that parse_net reads back */
 int kb_write(const char* file_name, const char* password, const std::string& text);	/* status */
 int kb_read(const char* file_name, const char* password, std::string& text);	/* status; text gets the NET text */
+int read_classes(CC* cc, const std::string& text, GetClassHandler get_class, ParseErrorHandler h, void* data);	/* status */
+std::string cc_to_string(CC* cc);			/* the classes as NET text, each after those it instantiates */

@@ -57,6 +57,12 @@ struct Reader {
 	bool nodes_only;		/* h_domain_parse_nodes: skip the network's own items */
 	std::vector<Node*> created;	/* the nodes declared so far */
 	std::set<Node*> with_potential;
+	/* h_net_parse_classes: the collection, its class handler, the classes made; in a class: inputs = (...) and
+	 * outputs = (...), and the input bindings (instance, formal = actual), done at its end */
+	CC* cc = nullptr; GetClassHandler get_class = nullptr; void* data = nullptr;
+	std::vector<Network*> classes;
+	std::vector<std::pair<Val, bool>> interface;
+	std::vector<std::pair<Node*, std::pair<Tok, Tok>>> bindings;
 	Reader(const std::string& text, Network* n, bool only) : src(text), net(n), nodes_only(only) {}
 	const Tok& peek() const { return toks[i]; }
 	const Tok& next() { return toks[i < toks.size() - 1 ? i++ : i]; }
@@ -113,7 +119,9 @@ static std::vector<double> numbers(const Val& seq, size_t count, const char* wha
 /* An item "key = value;" of the network: node_size, or an attribute. */
 static void net_item(Reader& r, const std::string& key, const Val& v) {
 	if (r.nodes_only) return;
-	if (key == "node_size") {
+	if (!r.net) bad(v, "expected a class");
+	if ((key == "inputs" || key == "outputs") && r.net->is_class) r.interface.push_back({v, key == "outputs"});
+	else if (key == "node_size") {
 		std::vector<double> s = numbers(v, 2, "(width height)");
 		r.net->node_w = (unsigned)s[0]; r.net->node_h = (unsigned)s[1];
 	} else if (const std::string* s = string_value(v)) r.net->attrs.set(key.c_str(), s->c_str());
@@ -149,6 +157,19 @@ static void node_item(Node* n, const std::string& key, const Val& v) {
 	} else if (const std::string* s = string_value(v)) n->attrs.set(key.c_str(), s->c_str());
 }
 
+/* { key = value; ... } */
+static std::vector<std::pair<std::string, Val>> parse_items(Reader& r) {
+	r.expect("{");
+	std::vector<std::pair<std::string, Val>> items;
+	while (!r.at("}")) {
+		Tok key = r.next();
+		if (key.type != T_ID) bad(key, "expected '}', found " + r.text(key));
+		items.push_back({key.s, parse_assignment(r)});
+	}
+	r.next();
+	return items;
+}
+
 /* [discrete | continuous] node, decision, utility, [discrete] function NAME { items } */
 static void parse_node(Reader& r, const Tok& first) {
 	std::string word = first.s;
@@ -166,14 +187,7 @@ static void parse_node(Reader& r, const Tok& first) {
 	Tok name = r.next();
 	if (name.type != T_ID) bad(name, "expected a node name, found " + r.text(name));
 	if (find_node(r.net, name.s)) bad(name, "node " + name.s + " is declared twice");
-	r.expect("{");
-	std::vector<std::pair<std::string, Val>> items;
-	while (!r.at("}")) {
-		Tok key = r.next();
-		if (key.type != T_ID) bad(key, "expected '}', found " + r.text(key));
-		items.push_back({key.s, parse_assignment(r)});
-	}
-	r.next();
+	std::vector<std::pair<std::string, Val>> items = parse_items(r);
 	Node* n = new_node(r.net, category, kind, SUB_LABEL);
 	n->name = name.s;
 	r.created.push_back(n);
@@ -289,6 +303,87 @@ static void parse_potential(Reader& r) {
 	r.next();
 }
 
+/* ---------- reading: classes ---------- */
+static Tok name_token(Reader& r, const char* what) {
+	Tok t = r.next();
+	if (t.type != T_ID) bad(t, std::string("expected ") + what + ", found " + r.text(t));
+	if (r.net && find_node(r.net, t.s)) bad(t, "node " + t.s + " is declared twice");
+	return t;
+}
+
+/* instance NAME : CLASS (formal = actual, ...; clone = output, ...) { items }; a class the collection lacks is
+ * asked of the class handler (with the collection's backpointer, NATIVE_API.md section 6), then looked up again. */
+static void parse_instance(Reader& r) {
+	Tok name = name_token(r, "an instance name");
+	r.expect(":");
+	Tok cn = r.next();
+	Network* c = cn.type == T_ID ? (Network*)h_cc_get_class_by_name(r.cc, cn.s.c_str()) : nullptr;
+	if (!c && cn.type == T_ID && r.get_class) {
+		r.get_class(cn.s.c_str(), (void*)(intptr_t)r.cc->bp, r.data);
+		c = (Network*)h_cc_get_class_by_name(r.cc, cn.s.c_str());
+	}
+	if (!c) bad(cn, "expected a class, found " + r.text(cn));
+	Node* inst = (Node*)h_class_new_instance(r.net, c);
+	if (!inst) bad(cn, "class " + c->class_name + " contains class " + r.net->class_name);
+	inst->name = name.s;
+	r.created.push_back(inst);
+	for (auto& o : inst->output_clones) o.second->name.clear();	/* named by the output bindings */
+	r.expect("(");
+	for (bool outputs = false; !r.at(")");) {
+		if (r.at(",") || (r.at(";") && !outputs)) { outputs |= r.next().s == ";"; continue; }
+		Tok a = r.next();
+		r.expect("=");
+		Tok b = r.next();
+		if (a.type != T_ID || b.type != T_ID) bad(a, "expected a binding name = name");
+		if (!outputs) { r.bindings.push_back({inst, {a, b}}); continue; }
+		Node* o = find_node(c, b.s);
+		auto clone = o ? inst->output_clones.find(o) : inst->output_clones.end();
+		if (clone == inst->output_clones.end()) bad(b, b.s + " is not an output of class " + c->class_name);
+		if (find_node(r.net, a.s)) bad(a, "node " + a.s + " is declared twice");
+		clone->second->name = a.s;
+	}
+	r.next();
+	for (auto& o : inst->output_clones) if (o.second->name.empty()) o.second->name = unique_name(r.net, "C");
+	for (auto& it : parse_items(r)) node_item(inst, it.first, it.second);
+}
+
+/* temporal NAME : MASTER { items } */
+static void parse_temporal(Reader& r) {
+	Tok name = name_token(r, "a node name");
+	r.expect(":");
+	Tok mt = r.next();
+	Node* n = (Node*)h_node_create_temporal_clone(named_node(r, mt));
+	if (!n) bad(mt, mt.s + " can't have a temporal clone");
+	n->name = name.s;
+	r.created.push_back(n);
+	for (auto& it : parse_items(r)) node_item(n, it.first, it.second);
+}
+
+/* class NAME { items, nodes, instances, temporal clones, potentials } */
+static void parse_body(Reader& r, bool block);
+static void parse_class(Reader& r) {
+	Tok name = name_token(r, "a class name");
+	if (h_cc_get_class_by_name(r.cc, name.s.c_str())) bad(name, "class " + name.s + " is defined twice");
+	r.net = (Network*)h_cc_new_class(r.cc);
+	r.classes.push_back(r.net);
+	if (h_class_set_name(r.net, name.s.c_str())) bad(name, "bad class name " + name.s);
+	r.created.clear();
+	r.with_potential.clear();
+	r.expect("{");
+	parse_body(r, true);
+	for (auto& b : r.bindings) {
+		Node* f = find_node(b.first->instance_of, b.second.first.s);
+		if (!f || h_node_set_input(b.first, f, named_node(r, b.second.second)))
+			bad(b.second.first, "can't bind " + b.second.first.s + " of " + b.first->name + " to " + b.second.second.s);
+	}
+	for (auto& i : r.interface)
+		for (const Val& x : single(i.first, T_LIST, "a list of nodes").items)
+			if ((i.second ? h_node_add_to_outputs : h_node_add_to_inputs)(named_node(r, x))) bad(x, r.text(x) + " can't be an input or output");
+	r.bindings.clear();
+	r.interface.clear();
+	r.net = nullptr;
+}
+
 /* The declarations until the end of the text, or until '}' in a block: net { ... }, nodes, potentials, items. */
 static void parse_body(Reader& r, bool block) {
 	for (;;) {
@@ -300,6 +395,9 @@ static void parse_body(Reader& r, bool block) {
 		Tok t = r.next();
 		if (t.type != T_ID) bad(t, "expected a declaration, found " + r.text(t));
 		if (r.at("=")) net_item(r, t.s, parse_assignment(r));
+		else if (r.cc && !r.net) { if (t.s != "class") bad(t, "expected a class, found " + r.text(t)); parse_class(r); }
+		else if (t.s == "instance" && r.cc) parse_instance(r);
+		else if (t.s == "temporal" && r.net->is_class) parse_temporal(r);
 		else if (t.s == "net" && r.at("{")) { r.next(); parse_body(r, true); }
 		else if (t.s == "potential") parse_potential(r);
 		else parse_node(r, t);
@@ -318,6 +416,22 @@ static int read_net(Network* net, const std::string& text, bool nodes_only, Pars
 	} catch (const NetError& e) {
 		if (h) h(e.line, e.msg.c_str(), data);
 		for (Node* n : r.created) delete_node(n);
+		return E_PARSE;
+	}
+}
+
+/* Reads the class blocks of NET text into cc. On a syntax error, calls the handler, deletes the classes it read
+ * and returns E_PARSE. */
+int read_classes(CC* cc, const std::string& text, GetClassHandler get_class, ParseErrorHandler h, void* data) {
+	Reader r(text, nullptr, false);
+	r.cc = cc; r.get_class = get_class; r.data = data;
+	try {
+		r.toks = tokenize(text);
+		parse_body(r, false);
+		return E_NONE;
+	} catch (const NetError& e) {
+		if (h) h(e.line, e.msg.c_str(), data);
+		for (size_t i = r.classes.size(); i-- > 0;) h_class_delete(r.classes[i]);
 		return E_PARSE;
 	}
 }
@@ -357,9 +471,27 @@ static const char* declaration(const Node* n) {
 	}
 }
 
+/* instance NAME : CLASS (formal = actual, ...; clone = output, ...) */
+static std::string instance_header(Node* n) {
+	std::string s = "instance " + n->name + " : " + n->instance_of->class_name + " (", sep;
+	for (Node* f : n->instance_of->inputs) {
+		auto b = n->input_bindings.find(f);
+		if (b != n->input_bindings.end()) { s += sep + f->name + " = " + b->second->name; sep = ", "; }
+	}
+	s += "; ";
+	sep = "";
+	for (Node* o : n->instance_of->outputs) { s += sep + n->output_clones[o]->name + " = " + o->name; sep = ", "; }
+	return s + ")";
+}
+
+/* Output clones are named in their instance's header; temporal clones in classes name their master. */
 static void write_node(std::string& out, Node* n) {
 	static const char* const subtypes[] = {"label", "boolean", "number", "interval"};
-	out += std::string(declaration(n)) + " " + n->name + "\n{\n";
+	if (n->master) return;
+	if (n->instance_of) out += instance_header(n);
+	else if (n->temporal_master && n->home->is_class) out += "temporal " + n->name + " : " + n->temporal_master->name;
+	else out += std::string(declaration(n)) + " " + n->name;
+	out += "\n{\n";
 	if (n->has_label) out += "\tlabel = " + quoted(n->label) + ";\n";
 	out += "\tposition = (" + std::to_string(n->x) + " " + std::to_string(n->y) + ");\n";
 	if (is_discrete(n)) {
@@ -396,6 +528,7 @@ static void write_nested(std::string& out, const std::vector<size_t>& dims, size
 }
 
 static void write_potential(std::string& out, Node* n) {
+	if (n->master || n->instance_of) return;
 	out += "potential (" + n->name;
 	if (!n->parents.empty()) out += " |";
 	for (Node* p : n->parents) out += " " + p->name;
@@ -413,13 +546,35 @@ static void write_potential(std::string& out, Node* n) {
 	out += "}\n\n";
 }
 
+static std::string name_list(const std::vector<Node*>& v) {
+	std::string s;
+	for (Node* n : v) s += (s.empty() ? "" : " ") + n->name;
+	return "(" + s + ")";
+}
+
+/* A domain: net { items } and the nodes and potentials. A class: all of them in class NAME { ... }. */
 std::string net_to_string(Network* net) {
-	std::string out = "net\n{\n";
+	std::string out = net->is_class ? "class " + net->class_name + "\n{\n" : "net\n{\n";
+	if (net->is_class) out += "\tinputs = " + name_list(net->inputs) + ";\n\toutputs = " + name_list(net->outputs) + ";\n";
 	if (net->node_w || net->node_h) out += "\tnode_size = (" + std::to_string(net->node_w) + " " + std::to_string(net->node_h) + ");\n";
 	write_attrs(out, net->attrs);
-	out += "}\n\n";
+	out += net->is_class ? "\n" : "}\n\n";
 	for (Node* n : net->nodes) write_node(out, n);
 	for (Node* n : net->nodes) write_potential(out, n);
+	return net->is_class ? out + "}\n\n" : out;
+}
+
+/* The classes of cc, each after the classes it instantiates. */
+std::string cc_to_string(CC* cc) {
+	std::vector<Network*> done;
+	std::string out;
+	std::function<void(Network*)> write = [&](Network* c) {
+		if (std::find(done.begin(), done.end(), c) != done.end()) return;
+		done.push_back(c);
+		for (Node* n : c->nodes) if (n->instance_of) write(n->instance_of);
+		out += net_to_string(c);
+	};
+	for (Network* c : cc->classes) write(c);
 	return out;
 }
 
@@ -528,4 +683,27 @@ API void* h_kb_load_domain(const char* file_name, const char* password) {
 	if (!net) return fail(e == E_PARSE ? E_BAD_KB_FORMAT : e, (void*)nullptr);
 	set_file_name(net, file_name);
 	return ok((void*)net);
+}
+
+/* ---------- exports: class collections as NET text and knowledge bases (J7, J9) ---------- */
+API int h_net_parse_classes(const char* s, void* cc, GetClassHandler get_class, ParseErrorHandler h, void* data) {
+	std::string text;
+	bool is_file;
+	int e = read_source(s, text, is_file);
+	if (!e) e = read_classes((CC*)cc, text, get_class, h, data);
+	return fail(e);
+}
+API int h_cc_save_as_net(void* cc, const char* file_name) {
+	return file_name ? fail(write_file(file_name, cc_to_string((CC*)cc))) : fail(E_USAGE);
+}
+API char* h_cc_to_net_string(void* cc) { return ok(strdup(cc_to_string((CC*)cc).c_str())); }
+API int h_cc_save_as_kb(void* cc, const char* file_name, const char* password) {
+	return fail(kb_write(file_name, password, cc_to_string((CC*)cc)));
+}
+API void* h_kb_load_class_collection(const char* file_name, const char* password) {
+	std::string text;
+	int e = kb_read(file_name, password, text);
+	CC* cc = e ? nullptr : (CC*)h_new_class_collection();
+	if (cc && (e = read_classes(cc, text, nullptr, nullptr, nullptr))) h_cc_delete(cc);
+	return e ? fail(e == E_PARSE ? E_BAD_KB_FORMAT : e, (void*)nullptr) : ok((void*)cc);
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using HAPI;
@@ -142,6 +144,71 @@ namespace HAPI.Tests
 		}
 
 		[Fact]
+		public void ParsedClassesFetchAMissingClassFromItsFile()
+		{
+			string leaf = "Leaf_" + Guid.NewGuid().ToString("N");	// DefaultClassParseListener reads <name>.net
+			File.WriteAllText(leaf + ".net", "class " + leaf + " { inputs = (); outputs = (Z);" +
+				" node Z { states = (\"no\" \"yes\"); } potential (Z) { data = (0.25 0.75); } }");
+			try
+			{
+				ClassCollection cc = new ClassCollection();
+				cc.ParseClasses("class Top { instance L : " + leaf + " (; Z1 = Z) { } node B { states = (\"no\" \"yes\"); }" +
+					" potential (B | Z1) { data = ((0.9 0.1) (0.2 0.8)); } }");
+				Assert.Equal(new[] { "Top", leaf }, cc.GetMembers().Select(c => c.GetName()));
+				Domain d = cc.GetClassByName("Top").CreateDomain();
+				d.Compile();
+				// P(B = yes) = .25 * .1 + .75 * .8 = .625
+				Assert.Equal(0.625, ((DiscreteNode)d.GetNodeByName("B")).GetBelief(1), 9);
+				cc.Delete();
+			}
+			finally
+			{
+				File.Delete(leaf + ".net");
+			}
+		}
+
+		[Fact]
+		public void ClassCollectionRoundTrip()
+		{
+			ClassCollection cc = new ClassCollection();
+			Outer(cc);
+			Slice(cc);
+			string text = cc.ToNetString();
+			Assert.Equal("{ Inner Outer Slice }", cc.ToString());
+			string net = Path.GetTempFileName(), kb = Path.GetTempFileName();
+			try
+			{
+				cc.SaveAsNet(net);
+				cc.SaveAsKB(kb, "secret");
+				foreach (ClassCollection back in new[] { new ClassCollection(), new ClassCollection(kb, "secret") })
+				{
+					if (back.GetMembers().Count == 0)
+						back.ParseClasses(net);
+					Assert.Equal(text, back.ToNetString());
+					Domain d = back.GetClassByName("Outer").CreateDomain();
+					d.Compile();
+					Assert.Equal(0.845, ((DiscreteNode)d.GetNodeByName("B")).GetBelief(1), 9);	// as in ClassWithInputAndInstanceBecomesDomain
+					Assert.Equal("X", back.GetClassByName("Slice").GetNodeByName("X0").GetTemporalMaster().GetName());
+					back.Delete();
+				}
+				Assert.Throws<ExceptionBadKBPassword>(() => new ClassCollection(kb));
+			}
+			finally
+			{
+				File.Delete(net);
+				File.Delete(kb);
+			}
+			cc.Delete();
+		}
+
+		class Messages : ClassParseListener
+		{
+			public List<string> Errors = new List<string>();
+			public void ParseError(uint line, string msg) { Errors.Add(line + ": " + msg); }
+			public void InsertClass(string className, ClassCollection cc) { }
+		}
+
+		[Fact]
 		public void CyclesAndBadBindingsAreRefused()
 		{
 			ClassCollection cc = new ClassCollection();
@@ -157,6 +224,14 @@ namespace HAPI.Tests
 			Assert.Throws<ExceptionIllegalBinding>(() => i2.SetInput(x, new ContinuousChanceNode(outer)));
 			Assert.Null(i2.GetInput(x));
 			Assert.Throws<ExceptionUsage>(() => inner.Delete());	// it has instances
+
+			// in NET text too; a class that fails to parse is dropped
+			Messages m = new Messages();
+			Assert.Throws<ExceptionParse>(() => cc.ParseClasses("class Loop {\n instance I : Loop (;) { } }", m));
+			Assert.Throws<ExceptionParse>(() => cc.ParseClasses("class Bad { instance I : Inner (X = T;) { }\n node T { states = (\"a\" \"b\" \"c\"); } }", m));
+			Assert.Throws<ExceptionParse>(() => cc.ParseClasses("class Lost { instance I : Nowhere (;) { } }", m));
+			Assert.Equal(new[] { "2: class Loop contains class Loop", "1: can't bind X of I to T", "1: expected a class, found 'Nowhere'" }, m.Errors);
+			Assert.Equal(new[] { "Inner", "Outer" }, cc.GetMembers().Select(c => c.GetName()));
 			cc.Delete();
 		}
 
