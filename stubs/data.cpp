@@ -34,7 +34,7 @@ static int check_case(Node* n, unsigned c) {
 	fit_cases(n);
 	return E_NONE;
 }
-static void evidence_changed(Network* net) { net->evidence_changed = true; net->propagated = false; }
+static void evidence_changed(Network* net) { net->evidence_changed = true; }
 static void retract_all(Network* net) { for (Node* n : net->nodes) { n->finding.clear(); n->has_value = false; } evidence_changed(net); }
 static void enter_state(Node* n, size_t s) { n->finding.assign(nstates(n), 0.0); n->finding[s] = 1; }
 

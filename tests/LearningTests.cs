@@ -101,5 +101,91 @@ namespace HAPI.Tests
 			for (int i = 0; i < 4; i++)
 				Assert.Equal(expected[i], data[i], 12);
 		}
+		// A -> B, tables uniform; cases (a, b) x count: (0,0) x3, (0,1) x1, (1,1) x2.
+		static Domain Pair(out LabelledDCNode a, out LabelledDCNode b)
+		{
+			Domain d = new Domain();
+			a = Nets.Node(d, "A", "0", "1");
+			b = Nets.Node(d, "B", "0", "1");
+			b.AddParent(a);
+			Cases(d, new[] { a, b }, new[] { 0, 0, 3 }, new[] { 0, 1, 1 }, new[] { 1, 1, 2 });
+			return d;
+		}
+
+		static void Near(double[] expected, double[] actual)
+		{
+			Assert.Equal(expected.Length, actual.Length);
+			for (int i = 0; i < expected.Length; i++)
+				Assert.Equal(expected[i], actual[i], 5);
+		}
+
+		[Fact]
+		public void TablesAndScoresFromCompleteData()
+		{
+			Domain d = Pair(out LabelledDCNode a, out LabelledDCNode b);
+			Assert.Throws<ExceptionNotCompiled>(() => d.LearnTables());
+			d.Compile();
+			d.LearnTables();
+			// relative frequencies: A 4:2, B given a0 3:1, given a1 0:2
+			Near(new[] { 4 / 6.0, 2 / 6.0 }, a.GetTable().GetData());
+			Near(new[] { .75, .25, 0, 1 }, b.GetTable().GetData());
+			// l = 3 ln(4/6 * 3/4) + ln(4/6 * 1/4) + 2 ln(2/6 * 1) = -6.068426; k = 1 + 2 free parameters; n = 6 cases
+			Assert.Equal(-6.068426, d.GetLogLikelihood(), 6);
+			Assert.Equal(-6.068426 - 3, d.GetAIC(), 6);
+			Assert.Equal(-6.068426 - 1.5 * System.Math.Log(6), d.GetBIC(), 6);
+			// experience counts are prior cases at the current table: 4 at (.5, .5) given a0 give (2 + 3, 2 + 1) / 8;
+			// the experience table then holds all the counts
+			b.GetTable().SetData(new[] { .5, .5, .5, .5 });
+			Table experience = b.GetExperienceTable();
+			experience.SetData(new double[] { 4, 0 });
+			d.LearnTables();
+			Near(new[] { .625, .375, 0, 1 }, b.GetTable().GetData());
+			Near(new[] { 8.0, 2 }, experience.GetData());
+			// a case that the learned tables call impossible
+			Cases(d, new[] { a, b }, new[] { 1, 0, 1 });
+			Assert.Throws<ExceptionInconsistencyOrUnderflow>(() => d.GetLogLikelihood());
+		}
+
+		[Fact]
+		public void EMWithAMissingValue()
+		{
+			// four more cases with B = 1 and A missing
+			Domain d = Pair(out LabelledDCNode a, out LabelledDCNode b);
+			Cases(d, new[] { a, b }, new[] { -1, 1, 4 });
+			d.Compile();
+			// one iteration from uniform tables: P(a0 | b1) = .5, so A gets 3 + 1 + 2 : 2 + 2 = .6 : .4,
+			// B given a0 3 : 1 + 2, given a1 0 : 2 + 2
+			d.SetMaxNumberOfEMIterations(1);
+			d.LearnTables();
+			Near(new[] { .6, .4 }, a.GetTable().GetData());
+			Near(new[] { .5, .5, 0, 1 }, b.GetTable().GetData());
+			// to convergence: the fixed point P(a0) = 8/15, P(b1 | a0) = 7/16, where P(a0 | b1) = 1/3:
+			// A (4 + 4/3) : (2 + 8/3), B given a0 3 : (1 + 4/3)
+			d.SetMaxNumberOfEMIterations(0);
+			d.SetLogLikelihoodTolerance(1e-12);
+			d.LearnTables();
+			Near(new[] { 8 / 15.0, 7 / 15.0 }, a.GetTable().GetData());
+			Near(new[] { 9 / 16.0, 7 / 16.0, 0, 1 }, b.GetTable().GetData());
+		}
+
+		[Fact]
+		public void AdaptMovesTablesTowardsTheEvidence()
+		{
+			Domain d = Pair(out LabelledDCNode a, out LabelledDCNode b);
+			d.Compile();
+			Table experience = b.GetExperienceTable();
+			experience.SetData(new double[] { 10, 10 });
+			a.SelectState(0);
+			b.SelectState(1);
+			d.Adapt();
+			// column a0: (10 * .5 + 0, 10 * .5 + 1) / 11; column a1 has no weight in the evidence
+			Near(new[] { 5 / 11.0, 6 / 11.0, .5, .5 }, b.GetTable().GetData());
+			Near(new[] { 11.0, 10 }, experience.GetData());
+			// fading .5 on a0: the 11 count as 5.5: (5.5 * 5/11, 5.5 * 6/11 + 1) / 6.5
+			b.GetFadingTable().SetData(new double[] { .5, 1 });
+			d.Adapt();
+			Near(new[] { 2.5 / 6.5, 4 / 6.5, .5, .5 }, b.GetTable().GetData());
+			Assert.False(a.HasExperienceTable());
+		}
 	}
 }
