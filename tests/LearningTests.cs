@@ -1,0 +1,191 @@
+using System.Linq;
+using HAPI;
+using Xunit;
+
+namespace HAPI.Tests
+{
+	public class LearningTests
+	{
+		// One case per row: the states of the nodes (-1 = missing), then the case count.
+		static void Cases(Domain d, DiscreteNode[] nodes, params int[][] rows)
+		{
+			foreach (int[] row in rows) {
+				uint c = d.NewCase();
+				for (int i = 0; i < nodes.Length; i++)
+					if (row[i] >= 0) nodes[i].SetCaseState(c, (uint)row[i]);
+				d.SetCaseCount(c, row[nodes.Length]);
+			}
+		}
+
+		static string Parents(Node n) { return string.Join(",", n.GetParents().Select(p => p.GetName())); }
+
+		// The chain A -> B -> C with P(a1) = .5, P(b1|a0) = .1, P(b1|a1) = .9, P(c1|b0) = .2, P(c1|b1) = .8:
+		// 1000 cases in the exact proportions, so A and C are independent given B.
+		static Domain Chain(out DiscreteNode[] n)
+		{
+			Domain d = new Domain();
+			n = new DiscreteNode[] { Nets.Node(d, "A", "0", "1"), Nets.Node(d, "B", "0", "1"), Nets.Node(d, "C", "0", "1") };
+			Cases(d, n, new[] { 0, 0, 0, 360 }, new[] { 0, 0, 1, 90 }, new[] { 0, 1, 0, 10 }, new[] { 0, 1, 1, 40 },
+				new[] { 1, 0, 0, 40 }, new[] { 1, 0, 1, 10 }, new[] { 1, 1, 0, 90 }, new[] { 1, 1, 1, 360 });
+			return d;
+		}
+
+		[Fact]
+		public void StructureOfAChain()
+		{
+			// PC: A-B and B-C are dependent (G^2 in the hundreds, p ~ 0); A-C is dependent alone but
+			// independent given B (G^2 = 0, p = 1), so it goes; B separates A and C: no v-structure.
+			Domain d = Chain(out DiscreteNode[] n);
+			n[2].AddParent(n[0]);
+			d.LearnStructure();
+			Assert.Equal(new[] { "", "A", "B" }, n.Select(Parents));
+
+			// a required direction C -> B: then B -> A (Meek's rule 1: C -> B - A, C and A not adjacent)
+			n[2].SetEdgeConstraint(n[1], NetworkModel.Constraint.H_CONSTRAINT_FORWARD_EDGE_REQUIRED);
+			Assert.Equal(NetworkModel.Constraint.H_CONSTRAINT_BACKWARD_EDGE_REQUIRED, n[1].GetEdgeConstraint(n[2]));
+			Assert.Equal(NetworkModel.Constraint.H_CONSTRAINT_NONE, n[0].GetEdgeConstraint(n[1]));
+			d.LearnStructure();
+			Assert.Equal(new[] { "B", "C", "" }, n.Select(Parents));
+
+			// A-B forbidden: A's only neighbour is C, which B separates from it
+			n[0].SetEdgeConstraint(n[1], NetworkModel.Constraint.H_CONSTRAINT_EDGE_FORBIDDEN);
+			d.LearnStructure();
+			Assert.Equal(new[] { "", "C", "" }, n.Select(Parents));
+			Assert.Throws<ExceptionUsage>(() => n[0].SetEdgeConstraint(n[0], NetworkModel.Constraint.H_CONSTRAINT_EDGE_REQUIRED));
+		}
+
+		[Fact]
+		public void TreeStructure()
+		{
+			// Chow-Liu: I(A;B) = 1 - H(.1) = .53 bits, I(B;C) = 1 - H(.2) = .28 > I(A;C) = 1 - H(.26) = .17: the tree A - B - C.
+			Domain d = Chain(out DiscreteNode[] n);
+			d.LearnTreeStructure(n[2]);
+			Assert.Equal(new[] { "B", "C", "" }, n.Select(Parents));
+			d.LearnTreeStructure();			// root: the first node
+			Assert.Equal(new[] { "", "A", "B" }, n.Select(Parents));
+			// TAN with target C: the tree A -> B over the others, and C a parent of both
+			d.LearnTreeStructure(n[0], n[2]);
+			Assert.Equal(new[] { "C", "A,C", "" }, n.Select(Parents));
+			Assert.Throws<ExceptionUsage>(() => d.LearnTreeStructure(null, n[2]));
+		}
+
+		[Fact]
+		public void NaiveBayesStructureAndFineTuning()
+		{
+			// X = Y always, P(x1|t0) = .2, P(x1|t1) = .8, Z independent of all: X, Y are dependent given T
+			// (G^2 = 2 * 100 * I(X;Y|T) = 2 * 100 * .5 nats = 100, 2 df), Z is not; a hidden node H1 over the
+			// pairs of X's and Y's states goes between T and them.
+			Domain d = new Domain();
+			DiscreteNode[] n = { Nets.Node(d, "T", "0", "1"), Nets.Node(d, "X", "0", "1"), Nets.Node(d, "Y", "0", "1"), Nets.Node(d, "Z", "0", "1") };
+			Cases(d, n, new[] { 0, 0, 0, 0, 20 }, new[] { 0, 0, 0, 1, 20 }, new[] { 0, 1, 1, 0, 5 }, new[] { 0, 1, 1, 1, 5 },
+				new[] { 1, 0, 0, 0, 5 }, new[] { 1, 0, 0, 1, 5 }, new[] { 1, 1, 1, 0, 20 }, new[] { 1, 1, 1, 1, 20 });
+			d.LearnHNBStructure(n[0]);
+			DiscreteNode h = (DiscreteNode)d.GetNodeByName("H1");
+			Assert.Equal(new[] { "", "H1", "H1", "T" }, n.Select(Parents));
+			Assert.Equal("T", Parents(h));
+			Assert.Equal("1&0", h.GetStateLabel(2));
+			Assert.Equal(new double[] { 1, 0, 1, 0, 0, 1, 0, 1 }, n[1].GetTable().GetData());	// X is H1's first part
+			Assert.False(h.CaseIsSet(0));
+
+			// One gradient step of the conditional log-likelihood log P(T=0 | X=0), uniform tables, rate .1:
+			// d/d P(x0|t0) = (1 - .5) / .5 = 1, d/d P(x0|t1) = (0 - .5) / .5 = -1; then the columns are normalized:
+			// (.6, .5) / 1.1 and (.4, .5) / .9.
+			Domain nb = new Domain();
+			DiscreteNode t = Nets.Node(nb, "T", "0", "1"), x = Nets.Node(nb, "X", "0", "1");
+			x.AddParent(t);
+			Cases(nb, new[] { t, x }, new[] { 0, 0, 1 });
+			nb.SetNBFineTuneLearningRate(0.1);
+			nb.SetNBFineTuneIterationsLimit(1);
+			nb.FineTuneNBTables(t);
+			double[] expected = { .6 / 1.1, .5 / 1.1, .4 / .9, .5 / .9 }, data = x.GetTable().GetData();
+			for (int i = 0; i < 4; i++)
+				Assert.Equal(expected[i], data[i], 12);
+		}
+		// A -> B, tables uniform; cases (a, b) x count: (0,0) x3, (0,1) x1, (1,1) x2.
+		static Domain Pair(out LabelledDCNode a, out LabelledDCNode b)
+		{
+			Domain d = new Domain();
+			a = Nets.Node(d, "A", "0", "1");
+			b = Nets.Node(d, "B", "0", "1");
+			b.AddParent(a);
+			Cases(d, new[] { a, b }, new[] { 0, 0, 3 }, new[] { 0, 1, 1 }, new[] { 1, 1, 2 });
+			return d;
+		}
+
+		static void Near(double[] expected, double[] actual)
+		{
+			Assert.Equal(expected.Length, actual.Length);
+			for (int i = 0; i < expected.Length; i++)
+				Assert.Equal(expected[i], actual[i], 5);
+		}
+
+		[Fact]
+		public void TablesAndScoresFromCompleteData()
+		{
+			Domain d = Pair(out LabelledDCNode a, out LabelledDCNode b);
+			Assert.Throws<ExceptionNotCompiled>(() => d.LearnTables());
+			d.Compile();
+			d.LearnTables();
+			// relative frequencies: A 4:2, B given a0 3:1, given a1 0:2
+			Near(new[] { 4 / 6.0, 2 / 6.0 }, a.GetTable().GetData());
+			Near(new[] { .75, .25, 0, 1 }, b.GetTable().GetData());
+			// l = 3 ln(4/6 * 3/4) + ln(4/6 * 1/4) + 2 ln(2/6 * 1) = -6.068426; k = 1 + 2 free parameters; n = 6 cases
+			Assert.Equal(-6.068426, d.GetLogLikelihood(), 6);
+			Assert.Equal(-6.068426 - 3, d.GetAIC(), 6);
+			Assert.Equal(-6.068426 - 1.5 * System.Math.Log(6), d.GetBIC(), 6);
+			// experience counts are prior cases at the current table: 4 at (.5, .5) given a0 give (2 + 3, 2 + 1) / 8;
+			// the experience table then holds all the counts
+			b.GetTable().SetData(new[] { .5, .5, .5, .5 });
+			Table experience = b.GetExperienceTable();
+			experience.SetData(new double[] { 4, 0 });
+			d.LearnTables();
+			Near(new[] { .625, .375, 0, 1 }, b.GetTable().GetData());
+			Near(new[] { 8.0, 2 }, experience.GetData());
+			// a case that the learned tables call impossible
+			Cases(d, new[] { a, b }, new[] { 1, 0, 1 });
+			Assert.Throws<ExceptionInconsistencyOrUnderflow>(() => d.GetLogLikelihood());
+		}
+
+		[Fact]
+		public void EMWithAMissingValue()
+		{
+			// four more cases with B = 1 and A missing
+			Domain d = Pair(out LabelledDCNode a, out LabelledDCNode b);
+			Cases(d, new[] { a, b }, new[] { -1, 1, 4 });
+			d.Compile();
+			// one iteration from uniform tables: P(a0 | b1) = .5, so A gets 3 + 1 + 2 : 2 + 2 = .6 : .4,
+			// B given a0 3 : 1 + 2, given a1 0 : 2 + 2
+			d.SetMaxNumberOfEMIterations(1);
+			d.LearnTables();
+			Near(new[] { .6, .4 }, a.GetTable().GetData());
+			Near(new[] { .5, .5, 0, 1 }, b.GetTable().GetData());
+			// to convergence: the fixed point P(a0) = 8/15, P(b1 | a0) = 7/16, where P(a0 | b1) = 1/3:
+			// A (4 + 4/3) : (2 + 8/3), B given a0 3 : (1 + 4/3)
+			d.SetMaxNumberOfEMIterations(0);
+			d.SetLogLikelihoodTolerance(1e-12);
+			d.LearnTables();
+			Near(new[] { 8 / 15.0, 7 / 15.0 }, a.GetTable().GetData());
+			Near(new[] { 9 / 16.0, 7 / 16.0, 0, 1 }, b.GetTable().GetData());
+		}
+
+		[Fact]
+		public void AdaptMovesTablesTowardsTheEvidence()
+		{
+			Domain d = Pair(out LabelledDCNode a, out LabelledDCNode b);
+			d.Compile();
+			Table experience = b.GetExperienceTable();
+			experience.SetData(new double[] { 10, 10 });
+			a.SelectState(0);
+			b.SelectState(1);
+			d.Adapt();
+			// column a0: (10 * .5 + 0, 10 * .5 + 1) / 11; column a1 has no weight in the evidence
+			Near(new[] { 5 / 11.0, 6 / 11.0, .5, .5 }, b.GetTable().GetData());
+			Near(new[] { 11.0, 10 }, experience.GetData());
+			// fading .5 on a0: the 11 count as 5.5: (5.5 * 5/11, 5.5 * 6/11 + 1) / 6.5
+			b.GetFadingTable().SetData(new double[] { .5, 1 });
+			d.Adapt();
+			Near(new[] { 2.5 / 6.5, 4 / 6.5, .5, .5 }, b.GetTable().GetData());
+			Assert.False(a.HasExperienceTable());
+		}
+	}
+}
