@@ -170,6 +170,29 @@ namespace HAPI.Tests
 		}
 
 		[Fact]
+		public void FunctionNodeValueOnThePropagatedState()
+		{
+			Domain d = new Domain();
+			NumberedDCNode n = Numbered(d, "N", 1, 3);
+			LabelledDCNode l = Nets.Node(d, "L", "a", "b");
+			n.GetTable().SetData(new[] { 0.25, 0.75 });
+			FunctionNode f = new FunctionNode(d);
+			f.AddParent(n);
+			f.AddParent(l);
+			new Model(f, new NodeList()).SetExpression(0, "if(L == \"b\", 2 * N + 1, 0)", new Listener());
+			Assert.Throws<ExceptionNotCompiled>(() => f.GetValue());
+			d.Compile();
+			Assert.Throws<ExceptionNoValue>(() => f.GetValue());	// L is not known
+			l.SelectState(1);
+			d.Propagate();
+			Assert.Equal(6, f.GetValue(), 9);	// E[N] = 0.25 * 1 + 0.75 * 3 = 2.5; 2 * 2.5 + 1
+			n.SelectState(0);
+			d.Propagate();
+			Assert.Equal(3, f.GetValue(), 9);	// N = 1: 2 * 1 + 1
+			d.Delete();
+		}
+
+		[Fact]
 		public void InvalidExpressionsAndDivisionByZero()
 		{
 			Domain d = Nets.Sprinkler();
