@@ -7,6 +7,7 @@
  *   is right-associative; comparisons don't chain), and calls Name(a, b, ...) for the other operators with the
  *   names of h_operator_t (Normal, Binomial, Distribution, NoisyOR, min, log, if, and, not, ...).
  *
+ * An expression may refer only to the parents of its node (else h_error_invalid_expression when it is evaluated).
  * Generating a table evaluates the model's expression for each configuration of the node's discrete parents;
  * an interval parent takes the given number of equally spaced values ("samples") in each bounded interval (the
  * finite bound of an unbounded one) and the results are averaged. A chance node's expression gives:
