@@ -477,7 +477,7 @@ static bool refers_to(const Expr* e, const Node* n) {
 	return false;
 }
 
-static int generate_table(Node* n) {
+int generate_table(Node* n) {
 	Model* m = n->model;
 	Table* t = node_table(n);
 	if (!m || !t) return E_USAGE;
@@ -687,4 +687,52 @@ API double h_node_get_value(void* p) {
 	int r = function_value(n, propagated, v);
 	if (r) return fail(r, 0.0);
 	return v.t == V_NUM ? ok(v.x) : fail(E_INVALID_EXPRESSION, 0.0);
+}
+
+/* ---------- NET text: the model items of a potential (net.cpp) ---------- */
+std::string net_model_items(Node* n) {
+	Model* m = n->model;
+	std::string s = "\tmodel_nodes = (";
+	for (size_t i = 0; i < m->nodes.size(); i++) s += (i ? " " : "") + m->nodes[i]->name;
+	s += ");\n\tsamples_per_interval = " + std::to_string(m->samples) + ";\n\tmodel_data = (";
+	for (size_t i = 0; i < m->exprs.size(); i++) {
+		if (i) s += ",\n\t\t";
+		if (m->exprs[i]) write(m->exprs[i], s);	/* a missing expression is left empty */
+	}
+	return s + ");\n";
+}
+
+std::string net_model_item(Node* n, const std::string& key, const std::string& text) {
+	Parser p{text.c_str(), 0, n->home};
+	try {
+		if (key == "model_nodes") {
+			std::vector<void*> v;
+			if (!p.eat("(")) p.error("expected '('");
+			while (!p.eat(")")) v.push_back(p.node(p.name()));
+			v.push_back(nullptr);
+			if (!h_node_new_model(n, v.data())) p.error("bad model nodes for " + n->name);
+		} else if (key == "samples_per_interval") {
+			char* end;
+			double x = strtod(text.c_str(), &end);
+			while (isspace((unsigned char)*end)) end++;
+			if (!n->model || x < 1 || x != floor(x) || *end) p.error("bad samples_per_interval for " + n->name);
+			n->model->samples = (unsigned)x;
+		} else if (key == "model_data") {
+			void* none = nullptr;
+			if (!n->model && !h_node_new_model(n, &none)) p.error(n->name + " can't have a model");
+			std::vector<Expr*> v;
+			if (!p.eat("(")) p.error("expected '('");
+			do {
+				p.ws();
+				v.push_back(text[p.i] == ',' || text[p.i] == ')' ? nullptr : p.comparison());
+			} while (p.eat(","));
+			if (!p.eat(")")) p.error("expected ')' or ','");
+			if (v.size() != n->model->exprs.size()) p.error("expected " + std::to_string(n->model->exprs.size()) + " expressions for " + n->name);
+			for (size_t i = 0; i < v.size(); i++) { delete n->model->exprs[i]; n->model->exprs[i] = v[i]; }
+		}
+		return "";
+	} catch (const std::string& msg) {
+		for (Expr* e : p.made) { e->operands.clear(); delete e; }
+		return msg;
+	}
 }
