@@ -281,6 +281,11 @@ void refresh_tables(Node* n);			/* after its states or parents changed */
  * Returns the sum of the weights. */
 double joint_enumerate(Network* net, bool evidence, const std::function<void(const std::vector<int>& states, double weight)>& fn);
 
+/* ---- shared helpers, expressions.cpp ---- */
+int generate_table(Node* n);			/* status; n's table from its model */
+std::string net_model_items(Node* n);		/* the model_nodes, samples_per_interval and model_data items of n's potential */
+std::string net_model_item(Node* n, const std::string& key, const std::string& text);	/* reads one: "" or an error message */
+
 /* ---- shared helpers, net.cpp ---- */
 Network* parse_net(const std::string& text, ParseErrorHandler h, void* data, int* err);	/* a new domain, or NULL and *err */
 std::string net_to_string(Network* net);		/* NET text that parse_net reads back */

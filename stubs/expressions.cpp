@@ -115,6 +115,7 @@ static void write(const Expr* e, std::string& s) {
 }
 
 /* ---------- from text ---------- */
+namespace {	/* this file's own types */
 struct Parser {
 	const char* s; size_t i = 0; Network* net;
 	std::vector<Expr*> made;	/* everything made, to free it after an error */
@@ -227,6 +228,7 @@ struct Parser {
 /* ---------- evaluation ---------- */
 enum { V_NUM, V_BOOL, V_LABEL, V_DIST };
 struct Val { int t = V_NUM; double x = 0; std::string s; std::vector<double> d; };
+}
 /* How a node referred to by an expression is valued: its value v, and its state s (-1 when not known). */
 typedef std::function<int(Node* n, Val& v, int& s)> Lookup;
 

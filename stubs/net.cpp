@@ -255,8 +255,12 @@ static void set_data(Node* n, const Val& v) {
 }
 
 /* An item "key = value;" of a potential */
-static void potential_item(Node* n, const std::string& key, const Val& v) {
+static void potential_item(Node* n, const std::string& key, const Val& v, const std::string& text) {
 	if (key == "data") set_data(n, v);
+	else if (key == "model_nodes" || key == "samples_per_interval" || key == "model_data") {
+		std::string e = net_model_item(n, key, text);
+		if (!e.empty()) bad(v, e);
+	}
 }
 
 static Node* named_node(Reader& r, const Tok& t) {
@@ -284,7 +288,8 @@ static void parse_potential(Reader& r) {
 	while (!r.at("}")) {
 		Tok key = r.next();
 		if (key.type != T_ID) bad(key, "expected '}', found " + r.text(key));
-		potential_item(n, key.s, parse_assignment(r));
+		Val v = parse_assignment(r);
+		potential_item(n, key.s, v, r.src.substr(v.begin, v.end - v.begin));
 	}
 	r.next();
 }
@@ -313,6 +318,7 @@ static int read_net(Network* net, const std::string& text, bool nodes_only, Pars
 	try {
 		r.toks = tokenize(text);
 		parse_body(r, false);
+		for (Node* n : r.created) if (n->model && node_table(n)) generate_table(n);	/* from the model; if it can't, the data read stays */
 		created = r.created;
 		return E_NONE;
 	} catch (const NetError& e) {
@@ -400,6 +406,7 @@ static void write_potential(std::string& out, Node* n) {
 	if (!n->parents.empty()) out += " |";
 	for (Node* p : n->parents) out += " " + p->name;
 	out += ")\n{\n";
+	if (n->model) out += net_model_items(n);
 	if (Table* t = node_table(n)) {
 		std::vector<size_t> dims;
 		for (Node* x : net_order(n)) dims.push_back(nstates(x));

@@ -193,6 +193,36 @@ namespace HAPI.Tests
 		}
 
 		[Fact]
+		public void NetTextCarriesModels()
+		{
+			Domain d = new Domain();
+			LabelledDCNode a = Nets.Node(d, "A", "no", "yes");
+			IntervalDCNode x = Interval(d, "X", double.NegativeInfinity, 0, double.PositiveInfinity);
+			x.AddParent(a);
+			Listener l = new Listener();
+			Model m = new Model(x, new NodeList { a });
+			m.SetNumberOfSamplesPerInterval(7);
+			m.SetExpression(1, "Normal(1, 4)", l);		// no expression for A = no: the table can't be generated
+			string text = d.ToNetString();
+			Assert.Contains("model_nodes = (A);", text);
+			Domain back = new Domain(text, l);
+			Model mb = back.GetNodeByName("X").GetModel();
+			Assert.Equal(new[] { "A" }, mb.GetNodes().ConvertAll(n => n.GetName()));
+			Assert.Equal(7u, mb.GetNumberOfSamplesPerInterval());
+			Assert.Null(mb.GetExpression(0));
+			Assert.Equal("Normal(1, 4)", mb.GetExpression(1).ExpressionToString());
+			Assert.Equal(text, back.ToNetString());
+
+			// a model without data: the table is generated when the text is read
+			Domain g = new Domain("node A { states = (\"no\" \"yes\"); } node B { states = (\"low\" \"high\"); }" +
+				"potential (A) { } potential (B | A) { model_nodes = (); model_data = (if(A == \"yes\", Distribution(0.2, 0.8), \"low\")); }", l);
+			AssertData(new[] { 1, 0, 0.2, 0.8 }, ((DiscreteNode)g.GetNodeByName("B")).GetTable().GetData());
+			Assert.Throws<ExceptionParse>(() => new Domain("node A { states = (\"a\"); } potential (A) { model_data = (1 +); }", l));
+			Assert.Contains("unexpected ')'", Assert.Single(l.Errors).msg);
+			d.Delete(); back.Delete(); g.Delete();
+		}
+
+		[Fact]
 		public void InvalidExpressionsAndDivisionByZero()
 		{
 			Domain d = Nets.Sprinkler();
