@@ -421,6 +421,7 @@ API int h_domain_initialize_dbn_window(void* p) {
 	net_log(d, "initialize dbn window");
 	return ok();
 }
+API double h_node_get_value(void* p);
 /* Time point k (from 0) follows the window by k + 1 slices. The last slice's beliefs, given the evidence, are
  * carried into the first slice; the window's slices, without evidence, then give the next time points. */
 API int h_domain_compute_dbn_predictions(void* p, unsigned count) {
@@ -437,8 +438,12 @@ API int h_domain_compute_dbn_predictions(void* p, unsigned count) {
 		for (unsigned t = 1; !e && t <= d->slices && k + t <= count; t++)
 			for (size_t i = 0; i < d->nodes.size(); i++) {
 				Node* x = c->nodes[i];
-				if (x->slice != t || x->temporal_master || !(is_discrete(x) || x->kind == KIND_CONTINUOUS)) continue;
+				if (x->slice != t || x->temporal_master || !(is_discrete(x) || x->kind == KIND_CONTINUOUS || x->category == CAT_FUNCTION)) continue;
 				std::vector<double> r = is_discrete(x) ? x->belief : std::vector<double>{x->mean, x->variance};
+				if (!is_discrete(x) && x->category == CAT_FUNCTION) {
+					double v = h_node_get_value(x);
+					r = {g_err ? NAN : v};
+				}
 				for (Node* o : d->nodes)
 					if (o->source == x->source) o->predicted.insert(o->predicted.end(), r.begin(), r.end());
 			}
@@ -447,15 +452,20 @@ API int h_domain_compute_dbn_predictions(void* p, unsigned count) {
 	net_log(d, "compute dbn predictions for %u time points", count);
 	return fail(e);
 }
-static double predicted(void* p, unsigned i, unsigned time, bool cont) {
+/* predictions per time point: a discrete node's beliefs, a continuous node's mean and variance, a function
+ * node's value (NaN when it has none) */
+static double predicted(void* p, unsigned i, unsigned time, int kind) {
 	Node* n = (Node*)p;
-	size_t k = cont ? 2 : nstates(n);
-	if (cont != (n->kind == KIND_CONTINUOUS) || !(cont || is_discrete(n)) || i >= k || (time + 1) * k > n->predicted.size()) return fail(E_USAGE, -1.0);
-	return ok(n->predicted[time * k + i]);
+	int nk = is_discrete(n) ? KIND_DISCRETE : n->category == CAT_FUNCTION || n->kind == KIND_CONTINUOUS ? n->kind : KIND_ERROR;
+	size_t k = nk == KIND_DISCRETE ? nstates(n) : nk == KIND_CONTINUOUS ? 2 : 1;
+	if (nk != kind || i >= k || (time + 1) * k > n->predicted.size()) return fail(E_USAGE, -1.0);
+	double v = n->predicted[time * k + i];
+	return std::isnan(v) ? fail(E_NO_VALUE, -1.0) : ok(v);
 }
-API double h_node_get_predicted_belief(void* p, unsigned state, unsigned time) { return predicted(p, state, time, false); }
-API double h_node_get_predicted_mean(void* p, unsigned time) { return predicted(p, 0, time, true); }
-API double h_node_get_predicted_variance(void* p, unsigned time) { return predicted(p, 1, time, true); }
+API double h_node_get_predicted_belief(void* p, unsigned state, unsigned time) { return predicted(p, state, time, KIND_DISCRETE); }
+API double h_node_get_predicted_mean(void* p, unsigned time) { return predicted(p, 0, time, KIND_CONTINUOUS); }
+API double h_node_get_predicted_variance(void* p, unsigned time) { return predicted(p, 1, time, KIND_CONTINUOUS); }
+API double h_node_get_predicted_value(void* p, unsigned time) { return predicted(p, 0, time, KIND_OTHER); }
 
 /* ---------- triangulating dynamic domains ---------- */
 API int h_domain_triangulate(void* d, int tm);

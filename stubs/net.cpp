@@ -376,6 +376,7 @@ static void parse_class(Reader& r) {
 	r.with_potential.clear();
 	r.expect("{");
 	parse_body(r, true);
+	for (Node* n : r.created) if (n->model && node_table(n)) generate_table(n);
 	for (auto& b : r.bindings) {
 		Node* f = find_node(b.first->instance_of, b.second.first.s);
 		if (!f || h_node_set_input(b.first, f, named_node(r, b.second.second)))

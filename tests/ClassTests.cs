@@ -119,6 +119,35 @@ namespace HAPI.Tests
 		}
 
 		[Fact]
+		public void DynamicDomainPredictsMeansAndValues()
+		{
+			// C0 -> C -> F: C0 ~ N(4, 1), C | C0 ~ N(1 + C0 / 2, 1), F = 2 C
+			ClassCollection cc = new ClassCollection();
+			Class level = new Class(cc, "Level");
+			ContinuousChanceNode c = new ContinuousChanceNode(level);
+			c.SetName("C");
+			ContinuousChanceNode c0 = (ContinuousChanceNode)c.CreateTemporalClone();
+			c0.SetAlpha(4, 0);
+			c.AddParent(c0);
+			c.SetAlpha(1, 0);
+			c.SetBeta(0.5, c0, 0);
+			FunctionNode f = new FunctionNode(level);
+			f.SetName("F");
+			f.AddParent(c);
+			new Model(f, new NodeList()).SetExpression(0, "2 * C", new Messages());
+			Domain d = new Domain(level, 2);
+			((ContinuousChanceNode)d.GetNodeByName("T2.C")).EnterValue(6);
+			d.ComputeDBNPredictions(2);
+			// time 3: 1 + 6 / 2 = 4, variance 1; time 4: 1 + 4 / 2 = 3, variance 1 / 4 + 1 = 1.25
+			ContinuousChanceNode c1 = (ContinuousChanceNode)d.GetNodeByName("T1.C");
+			Assert.Equal(4, c1.GetPredictedMean(0), 9);
+			Assert.Equal(1.25, c1.GetPredictedVariance(1), 9);
+			Assert.Equal(6, ((FunctionNode)d.GetNodeByName("T2.F")).GetPredictedValue(1), 9);
+			Assert.Throws<ExceptionUsage>(() => c1.GetPredictedMean(2));
+			cc.Delete();
+		}
+
+		[Fact]
 		public void DynamicDomainTriangulationAndMisuse()
 		{
 			// X0 -> X -> W -> Y <- Y0: the interface {X, Y} of a slice is joined only through the next slice
