@@ -23,11 +23,16 @@ static bool contains(Network* c, Network* target) {
 	return false;
 }
 
+/* a new node in net of m's category, kind, subtype and states */
+static Node* node_like(Network* net, Node* m) {
+	Node* n = new_node(net, m->category, m->kind, m->subtype);
+	set_states(n, nstates(m));
+	n->state_labels = m->state_labels;
+	n->state_values = m->state_values;
+	return n;
+}
 static Node* new_output_clone(Node* inst, Node* output) {
-	Node* n = new_node(inst->home, output->category, output->kind, output->subtype);
-	set_states(n, nstates(output));
-	n->state_labels = output->state_labels;
-	n->state_values = output->state_values;
+	Node* n = node_like(inst->home, output);
 	n->master = output;
 	n->instance = inst;
 	inst->output_clones[output] = n;
@@ -112,40 +117,25 @@ API void** h_class_get_instances(void* p) { Network* c = cls_of(p); return c ? o
 
 /* ---------- inputs and outputs ---------- */
 static bool interface_node(const Node* n) { return n->home->is_class && !is_instance(n) && !is_output_clone(n) && n->category != CAT_UTILITY; }
-API int h_node_add_to_inputs(void* p) {
-	Node* n = (Node*)p;
-	if (!interface_node(n) || has(n->home->inputs, n)) return fail(E_USAGE);
-	n->home->inputs.push_back(n);
-	net_log(n->home, "add %s to inputs", n->name.c_str());
-	return ok();
-}
-API int h_node_remove_from_inputs(void* p) {
-	Node* n = (Node*)p;
-	if (!has(n->home->inputs, n)) return fail(E_USAGE);
-	unlink(n->home->inputs, n);
-	for (Node* i : n->home->instances) i->input_bindings.erase(n);
-	net_log(n->home, "remove %s from inputs", n->name.c_str());
-	return ok();
-}
-API int h_node_add_to_outputs(void* p) {
-	Node* n = (Node*)p;
-	if (!interface_node(n) || has(n->home->outputs, n)) return fail(E_USAGE);
-	n->home->outputs.push_back(n);
-	for (Node* i : n->home->instances) new_output_clone(i, n);
-	net_log(n->home, "add %s to outputs", n->name.c_str());
-	return ok();
-}
-API int h_node_remove_from_outputs(void* p) {
-	Node* n = (Node*)p;
-	if (!has(n->home->outputs, n)) return fail(E_USAGE);
-	unlink(n->home->outputs, n);
+/* adds n to (or removes it from) its class's inputs or outputs; the instances drop its bindings, and get (or
+ * lose) output clones */
+static int change_interface(Node* n, bool output, bool add) {
+	std::vector<Node*>& v = output ? n->home->outputs : n->home->inputs;
+	if (add ? !interface_node(n) || has(v, n) : !has(v, n)) return fail(E_USAGE);
+	if (add) v.push_back(n);
+	else unlink(v, n);
 	for (Node* i : std::vector<Node*>(n->home->instances)) {
-		auto c = i->output_clones.find(n);
-		if (c != i->output_clones.end()) delete_node(c->second);
+		if (!output) i->input_bindings.erase(n);
+		else if (add) new_output_clone(i, n);
+		else if (i->output_clones.count(n)) delete_node(i->output_clones[n]);
 	}
-	net_log(n->home, "remove %s from outputs", n->name.c_str());
+	net_log(n->home, "%s %s %s", add ? "add" : "remove", n->name.c_str(), output ? "outputs" : "inputs");
 	return ok();
 }
+API int h_node_add_to_inputs(void* p) { return change_interface((Node*)p, false, true); }
+API int h_node_remove_from_inputs(void* p) { return change_interface((Node*)p, false, false); }
+API int h_node_add_to_outputs(void* p) { return change_interface((Node*)p, true, true); }
+API int h_node_remove_from_outputs(void* p) { return change_interface((Node*)p, true, false); }
 
 /* ---------- instances ---------- */
 API void* h_class_new_instance(void* p1, void* p2) {
@@ -320,10 +310,7 @@ API void* h_node_create_temporal_clone(void* p) {
 	Node* m = (Node*)p;
 	if (!interface_node(m) || m->temporal_clone || m->temporal_master || (m->category != CAT_CHANCE && m->category != CAT_DECISION))
 		return fail(E_USAGE, (void*)nullptr);
-	Node* n = new_node(m->home, m->category, m->kind, m->subtype);
-	set_states(n, nstates(m));
-	n->state_labels = m->state_labels;
-	n->state_values = m->state_values;
+	Node* n = node_like(m->home, m);
 	n->temporal_master = m;
 	m->temporal_clone = n;
 	net_log(m->home, "create temporal clone %s of %s", n->name.c_str(), m->name.c_str());

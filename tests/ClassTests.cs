@@ -268,10 +268,9 @@ namespace HAPI.Tests
 		public void InstancesFollowTheirClass()
 		{
 			ClassCollection cc = new ClassCollection();
-			Class outer = Outer(cc);
-			Class inner = cc.GetClassByName("Inner");
-			InstanceNode i1 = (InstanceNode)outer.GetNodeByName("I1");
+			Class outer = Outer(cc), inner = cc.GetClassByName("Inner");
 			Node x = inner.GetNodeByName("X"), y = inner.GetNodeByName("Y");
+			InstanceNode i1 = (InstanceNode)outer.GetNodeByName("I1");
 			Node yClone = i1.GetOutput(y);
 			y.RemoveFromOutputs();				// its output clones go, with their links
 			Assert.False(yClone.IsAlive());
