@@ -393,15 +393,16 @@ API int h_domain_initialize_dbn_window(void* p) {
 	Network* d = dbn_of(p);
 	if (!d) return fail(E_USAGE);
 	for (Node* n : d->nodes) {
-		auto it = d->dbn_initial.find(n);
-		if (it != d->dbn_initial.end() && is_discrete(n)) node_table(n)->data = it->second;
-		else if (it != d->dbn_initial.end()) {
-			size_t k = it->second.size() / 2;
-			n->alpha.assign(it->second.begin(), it->second.begin() + k);
-			n->gamma.assign(it->second.begin() + k, it->second.end());
-		}
 		n->finding.clear();
 		n->has_value = false;
+		auto it = d->dbn_initial.find(n);
+		if (it == d->dbn_initial.end()) continue;
+		const std::vector<double>& v = it->second;
+		if (is_discrete(n) && node_table(n)->data.size() == v.size()) n->table->data = v;
+		else if (n->kind == KIND_CONTINUOUS) {
+			n->alpha.assign(v.begin(), v.begin() + v.size() / 2);
+			n->gamma.assign(v.begin() + v.size() / 2, v.end());
+		}
 	}
 	d->window_offset = 0;
 	net_tables_changed(d);
