@@ -72,14 +72,14 @@ static Network* class_by_name(CC* cc, const char* name) {
 	for (Network* c : cc->classes) if (c->class_name == name) return c;
 	return nullptr;
 }
-Network* new_class(CC* cc) {
+static Network* new_class(CC* cc) {
 	Network* c = new_network(true);
 	c->cc = cc;
 	for (int i = 1; !c->class_name.size() || class_by_name(cc, c->class_name.c_str()); i++) c->class_name = "Class" + std::to_string(i);
 	cc->classes.push_back(c);
 	return c;
 }
-void delete_cc(CC* cc) {
+static void delete_cc(CC* cc) {
 	for (Network* c : cc->classes) for (Node* n : c->nodes) n->instance_of = nullptr;
 	for (Network* c : std::vector<Network*>(cc->classes)) delete_class(c);
 	cc->kill();
