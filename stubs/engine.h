@@ -143,7 +143,7 @@ struct Node : Slot {
 	std::map<Node*, int> constraints;	/* edge constraints to other nodes */
 
 	/* analysis.cpp */
-	int sampled_state = -1; double sampled_value = 0;
+	int sampled_state = -1; bool has_sampled_value = false; double sampled_value = 0;
 	std::vector<std::vector<double>> sensitivity;	/* per output state: alpha, beta, gamma, delta per parameter */
 	std::vector<double> predicted;		/* DBN predictions, per time and state (or mean/variance) */
 

@@ -1,0 +1,432 @@
+/* STAND-IN for the native engine, not the engine: analysis (entropy, mutual information, conflict, sensitivity,
+ * MAP configurations, explanations, d-separation) and simulation (NATIVE_API.md J15, J16). Everything but
+ * d-separation is computed from the compiled network and the entered findings by enumerating the discrete joint
+ * (joint_enumerate); continuous evidence is not taken into account. */
+#include "engine.h"
+#include <set>
+
+static size_t position(Network* net, Node* n) { return std::find(net->nodes.begin(), net->nodes.end(), n) - net->nodes.begin(); }
+
+/* The nodes of a NULL-terminated list; false if the list is NULL or holds a node of another network. */
+static bool read_nodes(Network* net, void** l, std::vector<Node*>& v) {
+	if (!l) return false;
+	for (; *l; l++) {
+		if (((Node*)*l)->home != net) return false;
+		v.push_back((Node*)*l);
+	}
+	return true;
+}
+
+/* The distribution of the given discrete nodes given the entered evidence (or the prior when evidence is false),
+ * one entry per configuration (row-major, the last node varies fastest). Returns the probability of the evidence. */
+static double distribution(Network* net, const std::vector<Node*>& nodes, std::vector<double>& p, bool evidence = true) {
+	std::vector<size_t> pos;
+	for (Node* n : nodes) pos.push_back(position(net, n));
+	p.assign(table_size(nodes), 0.0);
+	double z = joint_enumerate(net, evidence, [&](const std::vector<int>& s, double w) {
+		size_t i = 0;
+		for (size_t k = 0; k < nodes.size(); k++) i = i * nstates(nodes[k]) + (size_t)s[pos[k]];
+		p[i] += w;
+	});
+	if (z > 0) for (double& x : p) x /= z;
+	return z;
+}
+
+/* ---------- entropy, mutual information, conflict ---------- */
+API double h_node_get_entropy(void* p) {
+	Node* n = (Node*)p;
+	if (!is_discrete(n)) return fail(E_USAGE, -1.0);
+	if (!n->home->compiled) return fail(E_NOT_COMPILED, -1.0);
+	std::vector<double> q;
+	if (distribution(n->home, {n}, q) <= 0) return fail(E_INCONSISTENCY_OR_UNDERFLOW, -1.0);
+	double h = 0;
+	for (double x : q) if (x > 0) h -= x * log(x);
+	net_log(n->home, "entropy of %s", n->name.c_str());
+	return ok(h);
+}
+
+API double h_node_get_mutual_information(void* p1, void* p2) {
+	Node *x = (Node*)p1, *y = (Node*)p2;
+	if (!is_discrete(x) || !is_discrete(y) || x->home != y->home) return fail(E_USAGE, -1.0);
+	if (!x->home->compiled) return fail(E_NOT_COMPILED, -1.0);
+	std::vector<double> q;
+	if (distribution(x->home, {x, y}, q) <= 0) return fail(E_INCONSISTENCY_OR_UNDERFLOW, -1.0);
+	size_t kx = nstates(x), ky = nstates(y);
+	std::vector<double> px(kx, 0.0), py(ky, 0.0);
+	for (size_t i = 0; i < kx; i++)
+		for (size_t j = 0; j < ky; j++) { px[i] += q[i * ky + j]; py[j] += q[i * ky + j]; }
+	double mi = 0;
+	for (size_t i = 0; i < kx; i++)
+		for (size_t j = 0; j < ky; j++)
+			if (q[i * ky + j] > 0) mi += q[i * ky + j] * log(q[i * ky + j] / (px[i] * py[j]));
+	net_log(x->home, "mutual information of %s and %s", x->name.c_str(), y->name.c_str());
+	return ok(std::max(mi, 0.0));
+}
+
+/* log( P(e_1) ... P(e_n) / P(e) ): the prior probabilities of the findings of the n evidence nodes over the
+ * probability of all of the evidence together (0 without evidence, positive when the findings conflict). */
+API double h_domain_get_conflict(void* d) {
+	Network* net = (Network*)d;
+	if (!net->compiled) return fail(E_NOT_COMPILED, -1.0);
+	size_t n = net->nodes.size();
+	std::vector<double> pf(n, 0.0);		/* prior probability of each node's finding */
+	double z = joint_enumerate(net, false, [&](const std::vector<int>& s, double w) {
+		for (size_t i = 0; i < n; i++)
+			if (!net->nodes[i]->finding.empty()) pf[i] += w * net->nodes[i]->finding[(size_t)s[i]];
+	});
+	double pe = joint_enumerate(net, true, [](const std::vector<int>&, double) {});
+	if (z <= 0 || pe <= 0) return fail(E_INCONSISTENCY_OR_UNDERFLOW, -1.0);
+	double c = -log(pe / z);
+	for (size_t i = 0; i < n; i++)
+		if (!net->nodes[i]->finding.empty()) c += log(pf[i] / z);
+	net_log(net, "conflict");
+	return ok(c);
+}
+
+/* ---------- sensitivity ----------
+ * Parameter `input` of a chance node X is entry `input` of X's table (the index of Table.GetData), t = P(X = x | u)
+ * for the configuration (u, x) of that entry (each column taken normalized, as in inference). When t changes, the
+ * other entries of its column are rescaled in proportion so that the column still sums to 1 (shared equally when
+ * they are all 0). Then P(output, e) = alpha * t + beta and P(e) = gamma * t + delta, and the output probability is
+ * (alpha * t + beta) / (gamma * t + delta). The constants come from evaluating the joint at t = 0 and t = 1.
+ * Node::sensitivity[output] holds alpha, beta, gamma, delta for each parameter. */
+
+/* P(output k, e) for each output, then P(e), for the tables as they are. */
+static std::vector<double> output_probabilities(Network* net, const std::vector<size_t>& pos, const std::vector<unsigned>& states) {
+	std::vector<double> r(pos.size() + 1, 0.0);
+	joint_enumerate(net, true, [&](const std::vector<int>& s, double w) {
+		for (size_t k = 0; k < pos.size(); k++) if (s[pos[k]] == (int)states[k]) r[k] += w;
+		r.back() += w;
+	});
+	return r;
+}
+
+/* Whether the output probability depends on the parameters of n (alpha * delta != beta * gamma for one of them). */
+static bool sensitive(const Node* n, size_t output) {
+	if (output >= n->sensitivity.size()) return false;
+	const std::vector<double>& c = n->sensitivity[output];
+	for (size_t i = 0; i < c.size(); i += 4)
+		if (fabs(c[i] * c[i + 3] - c[i + 1] * c[i + 2]) > 1e-9 * (fabs(c[i]) + fabs(c[i + 1])) * (fabs(c[i + 2]) + fabs(c[i + 3])))
+			return true;
+	return false;
+}
+
+static int compute_sensitivity(Network* net, const std::vector<Node*>& out, const std::vector<unsigned>& states) {
+	if (!net->compiled) return fail(E_NOT_COMPILED);
+	if (out.empty()) return fail(E_USAGE);
+	std::vector<size_t> pos;
+	for (size_t k = 0; k < out.size(); k++) {
+		if (out[k]->home != net || !is_discrete(out[k]) || states[k] >= nstates(out[k])) return fail(E_USAGE);
+		pos.push_back(position(net, out[k]));
+	}
+	std::vector<double> now = output_probabilities(net, pos, states);
+	if (now.back() <= 0) return fail(E_INCONSISTENCY_OR_UNDERFLOW);
+	net->sensitivity_nodes.clear();
+	for (Node* n : net->nodes) {
+		n->sensitivity.clear();
+		if (n->category != CAT_CHANCE || !is_discrete(n)) continue;
+		Table* t = node_table(n);
+		std::vector<double> saved = t->data;
+		size_t k = nstates(n), stride = 1;
+		bool after = false;
+		for (Node* x : t->nodes)
+			if (is_discrete(x)) { if (after) stride *= nstates(x); if (x == n) after = true; }
+		n->sensitivity.assign(out.size(), std::vector<double>(4 * saved.size()));
+		for (size_t i = 0; i < saved.size(); i++) {
+			size_t r = i / stride % k, base = i - r * stride;
+			double sum = 0;
+			for (size_t j = 0; j < k; j++) sum += saved[base + j * stride];
+			std::vector<double> col(k);	/* the column, normalized */
+			for (size_t j = 0; j < k; j++) col[j] = sum > 0 ? saved[base + j * stride] / sum : 1.0 / k;
+			std::vector<double> at[2];	/* at t = 0 and t = 1 */
+			for (int v = 0; v < 2; v++) {
+				if (k == 1) { at[v] = now; continue; }	/* a single state: the parameter is fixed */
+				for (size_t j = 0; j < k; j++)
+					t->data[base + j * stride] = j == r ? v : (1 - v) * (col[r] < 1 ? col[j] / (1 - col[r]) : 1.0 / (k - 1));
+				at[v] = output_probabilities(net, pos, states);
+				for (size_t j = 0; j < k; j++) t->data[base + j * stride] = saved[base + j * stride];
+			}
+			for (size_t o = 0; o < out.size(); o++) {
+				double* c = &n->sensitivity[o][4 * i];
+				c[0] = at[1][o] - at[0][o]; c[1] = at[0][o];
+				c[2] = at[1].back() - at[0].back(); c[3] = at[0].back();
+			}
+		}
+		for (size_t o = 0; o < out.size(); o++)
+			if (sensitive(n, o)) { net->sensitivity_nodes.push_back(n); break; }
+	}
+	net_log(net, "compute sensitivity data for %u outputs", (unsigned)out.size());
+	return ok();
+}
+
+API int h_node_compute_sensitivity_data(void* p, unsigned state) {
+	Node* n = (Node*)p;
+	return compute_sensitivity(n->home, {n}, {state});
+}
+
+API int h_domain_compute_sensitivity_data(void* d, void** nodes, unsigned* states) {
+	Network* net = (Network*)d;
+	std::vector<Node*> out;
+	if (!read_nodes(net, nodes, out) || !states) return fail(E_USAGE);
+	return compute_sensitivity(net, out, std::vector<unsigned>(states, states + out.size()));
+}
+
+API int h_node_get_sensitivity_constants_by_output(void* p, unsigned input, unsigned output, double* alpha, double* beta, double* gamma, double* delta) {
+	Node* n = (Node*)p;
+	if (!n->home->compiled) return fail(E_NOT_COMPILED);
+	if (output >= n->sensitivity.size() || 4 * (size_t)input >= n->sensitivity[output].size()) return fail(E_USAGE);
+	const double* c = &n->sensitivity[output][4 * (size_t)input];
+	*alpha = c[0]; *beta = c[1]; *gamma = c[2]; *delta = c[3];
+	return ok();
+}
+
+API int h_node_get_sensitivity_constants(void* p, unsigned input, double* alpha, double* beta, double* gamma, double* delta) {
+	return h_node_get_sensitivity_constants_by_output(p, input, 0, alpha, beta, gamma, delta);
+}
+
+API void** h_domain_get_sensitivity_set(void* d) {
+	Network* net = (Network*)d;
+	if (!net->compiled) return fail(E_NOT_COMPILED, (void**)nullptr);
+	return ok(net->lists.put("sensitivity set", net->sensitivity_nodes));
+}
+
+API void** h_domain_get_sensitivity_set_by_output(void* d, unsigned output) {
+	Network* net = (Network*)d;
+	if (!net->compiled) return fail(E_NOT_COMPILED, (void**)nullptr);
+	std::vector<Node*> v;
+	for (Node* n : net->nodes) if (sensitive(n, output)) v.push_back(n);
+	return ok(net->lists.put("sensitivity set", v));
+}
+
+/* ---------- MAP configurations: every configuration of the nodes with posterior probability >= the minimum ---------- */
+API int h_domain_find_map_configurations(void* d, void** nodes, double min_probability) {
+	Network* net = (Network*)d;
+	if (!net->compiled) return fail(E_NOT_COMPILED);
+	std::vector<Node*> v;
+	if (!read_nodes(net, nodes, v) || v.empty() || !(min_probability > 0)) return fail(E_USAGE);
+	for (Node* n : v) if (!is_discrete(n)) return fail(E_USAGE);
+	std::vector<double> p;
+	if (distribution(net, v, p) <= 0) return fail(E_INCONSISTENCY_OR_UNDERFLOW);
+	std::vector<size_t> order;
+	for (size_t i = 0; i < p.size(); i++) if (p[i] >= min_probability) order.push_back(i);
+	std::stable_sort(order.begin(), order.end(), [&](size_t a, size_t b) { return p[a] > p[b]; });
+	net->map_configs.clear();
+	net->map_probs.clear();
+	std::vector<int> c;
+	for (size_t i : order) {
+		config_of(v, i, c);
+		net->map_configs.push_back(std::vector<unsigned>(c.begin(), c.end()));
+		net->map_probs.push_back(p[i]);
+	}
+	net_log(net, "find MAP configurations of %u nodes: %u found", (unsigned)v.size(), (unsigned)order.size());
+	return ok();
+}
+
+API int h_domain_get_number_of_map_configurations(void* d) {
+	Network* net = (Network*)d;
+	if (!net->compiled) return fail(E_NOT_COMPILED, -1);
+	return ok((int)net->map_configs.size());
+}
+
+API unsigned* h_domain_get_map_configuration(void* d, unsigned index) {
+	Network* net = (Network*)d;
+	if (!net->compiled) return fail(E_NOT_COMPILED, (unsigned*)nullptr);
+	if (index >= net->map_configs.size()) return fail(E_USAGE, (unsigned*)nullptr);
+	return ok(net->map_configs[index].data());
+}
+
+API double h_domain_get_probability_of_map_configuration(void* d, unsigned index) {
+	Network* net = (Network*)d;
+	if (!net->compiled) return fail(E_NOT_COMPILED, -1.0);
+	if (index >= net->map_probs.size()) return fail(E_USAGE, -1.0);
+	return ok(net->map_probs[index]);
+}
+
+/* ---------- explanations ----------
+ * The candidates are the nonempty subsets e' of the evidence nodes (nodes with a finding, except X and Y) with at
+ * most max_subset_size nodes. The score of e' is the Bayes factor P(e' | X = x) / P(e' | Y = y), or
+ * P(e' | X = x) / P(e' | X != x) when Y is NULL, where P is the prior (no other evidence) and e' stands for the
+ * findings of its nodes; the score is 0 when the numerator is 0, and infinite when only the denominator is.
+ * Explanations are ranked by decreasing score; equal scores keep smaller subsets, then earlier nodes, first. */
+API int h_node_compute_explanation_data(void* px, unsigned x, void* py, unsigned y, unsigned max_subset_size) {
+	Node *X = (Node*)px, *Y = (Node*)py;
+	Network* net = X->home;
+	if (!is_discrete(X) || x >= nstates(X) || (Y && (Y->home != net || !is_discrete(Y) || y >= nstates(Y)))) return fail(E_USAGE);
+	if (!net->compiled) return fail(E_NOT_COMPILED);
+	std::vector<size_t> ev;
+	for (size_t i = 0; i < net->nodes.size(); i++)
+		if (!net->nodes[i]->finding.empty() && net->nodes[i] != X && net->nodes[i] != Y) ev.push_back(i);
+	if (ev.size() > 20) return fail(E_SIZE_TOO_LARGE);
+	std::vector<unsigned> masks;	/* the subsets as bit masks over ev */
+	for (unsigned m = 1; m < (1u << ev.size()); m++)
+		if ((unsigned)__builtin_popcount(m) <= max_subset_size) masks.push_back(m);
+	std::stable_sort(masks.begin(), masks.end(), [](unsigned a, unsigned b) { return __builtin_popcount(a) < __builtin_popcount(b); });
+	size_t ix = position(net, X), iy = Y ? position(net, Y) : 0;
+	std::vector<double> num(masks.size(), 0.0), den(masks.size(), 0.0);	/* P(e', x), P(e', y) */
+	double p1 = 0, p2 = 0;	/* P(x), P(y) */
+	joint_enumerate(net, false, [&](const std::vector<int>& s, double w) {
+		bool h1 = s[ix] == (int)x, h2 = Y ? s[iy] == (int)y : !h1;
+		if (!h1 && !h2) return;
+		p1 += h1 ? w : 0; p2 += h2 ? w : 0;
+		for (size_t m = 0; m < masks.size(); m++) {
+			double l = w;
+			for (size_t j = 0; j < ev.size(); j++)
+				if (masks[m] >> j & 1) l *= net->nodes[ev[j]]->finding[(size_t)s[ev[j]]];
+			if (h1) num[m] += l;
+			if (h2) den[m] += l;
+		}
+	});
+	std::vector<double> score(masks.size());
+	for (size_t m = 0; m < masks.size(); m++) {
+		double a = p1 > 0 ? num[m] / p1 : 0, b = p2 > 0 ? den[m] / p2 : 0;
+		score[m] = a == 0 ? 0 : b == 0 ? HUGE_VAL : a / b;
+	}
+	std::vector<size_t> rank(masks.size());
+	for (size_t m = 0; m < rank.size(); m++) rank[m] = m;
+	std::stable_sort(rank.begin(), rank.end(), [&](size_t a, size_t b) { return score[a] > score[b]; });
+	net->explanations.clear();
+	net->explanation_scores.clear();
+	for (size_t m : rank) {
+		std::vector<Node*> e;
+		for (size_t j = 0; j < ev.size(); j++) if (masks[m] >> j & 1) e.push_back(net->nodes[ev[j]]);
+		net->explanations.push_back(e);
+		net->explanation_scores.push_back(score[m]);
+	}
+	net_log(net, "compute explanation data for %s = %u: %u explanations", X->name.c_str(), x, (unsigned)rank.size());
+	return ok();
+}
+
+API int h_domain_get_number_of_explanations(void* d) {
+	Network* net = (Network*)d;
+	if (!net->compiled) return fail(E_NOT_COMPILED, -1);
+	return ok((int)net->explanations.size());
+}
+
+API void** h_domain_get_explanation(void* d, unsigned rank) {
+	Network* net = (Network*)d;
+	if (!net->compiled) return fail(E_NOT_COMPILED, (void**)nullptr);
+	if (rank >= net->explanations.size()) return fail(E_USAGE, (void**)nullptr);
+	return ok(net->lists.put("explanation", net->explanations[rank]));
+}
+
+API double h_domain_get_explanation_score(void* d, unsigned index) {
+	Network* net = (Network*)d;
+	if (!net->compiled) return fail(E_NOT_COMPILED, -1.0);
+	if (index >= net->explanation_scores.size()) return fail(E_USAGE, -1.0);
+	return ok(net->explanation_scores[index]);
+}
+
+/* ---------- d-separation ----------
+ * The nodes d-connected to the sources given hard evidence (an observed node: blocks chains and forks) and soft
+ * evidence (a likelihood, like an observed hidden child: only opens v-structures at the node and its ancestors), by
+ * the reachability ("Bayes ball") algorithm of Koller and Friedman. A source is d-connected to itself unless it has
+ * hard evidence; nodes with hard evidence are d-separated from everything. */
+static int d_connected(Network* net, void** source, void** hard, void** soft, std::set<Node*>& out) {
+	std::vector<Node*> src, h, s;
+	if (!read_nodes(net, source, src) || !read_nodes(net, hard, h) || !read_nodes(net, soft, s)) return E_USAGE;
+	std::set<Node*> z(h.begin(), h.end()), anc;	/* anc: the evidence nodes and their ancestors */
+	std::vector<Node*> todo = h;
+	todo.insert(todo.end(), s.begin(), s.end());
+	while (!todo.empty()) {
+		Node* n = todo.back(); todo.pop_back();
+		if (anc.insert(n).second) todo.insert(todo.end(), n->parents.begin(), n->parents.end());
+	}
+	std::set<std::pair<Node*, bool>> seen;	/* (node, reached from a child) */
+	std::vector<std::pair<Node*, bool>> stack;
+	for (Node* n : src) stack.push_back({n, true});
+	while (!stack.empty()) {
+		auto v = stack.back(); stack.pop_back();
+		if (!seen.insert(v).second) continue;
+		Node* n = v.first;
+		bool open = !z.count(n);
+		if (open) out.insert(n);
+		if (open) for (Node* c : n->children) stack.push_back({c, false});
+		if (v.second ? open : anc.count(n) > 0) for (Node* p : n->parents) stack.push_back({p, true});
+	}
+	return E_NONE;
+}
+
+static void** d_separation(void* d, void** source, void** hard, void** soft, bool connected) {
+	Network* net = (Network*)d;
+	std::set<Node*> c;
+	if (int e = d_connected(net, source, hard, soft, c)) return fail(e, (void**)nullptr);
+	std::vector<Node*> v;
+	for (Node* n : net->nodes) if ((c.count(n) > 0) == connected) v.push_back(n);
+	net_log(net, "d-%s nodes: %u", connected ? "connected" : "separated", (unsigned)v.size());
+	return ok(net->lists.put("d-separation", v));
+}
+
+API void** h_domain_get_d_connected_nodes(void* d, void** source, void** hard, void** soft) { return d_separation(d, source, hard, soft, true); }
+API void** h_domain_get_d_separated_nodes(void* d, void** source, void** hard, void** soft) { return d_separation(d, source, hard, soft, false); }
+
+/* ---------- simulation and random numbers (splitmix64 generator in Network::rng) ---------- */
+static double uniform(Network* net) {
+	uint64_t z = (net->rng += 0x9E3779B97F4A7C15ull);
+	z = (z ^ (z >> 30)) * 0xBF58476D1CE4E5B9ull;
+	z = (z ^ (z >> 27)) * 0x94D049BB133111EBull;
+	return (double)((z ^ (z >> 31)) >> 11) * 0x1.0p-53;
+}
+
+API int h_domain_seed_random(void* d, unsigned seed) {
+	Network* net = (Network*)d;
+	net->rng = seed;
+	net_log(net, "seed random %u", seed);
+	return ok();
+}
+
+API double h_domain_get_uniform_deviate(void* d) { return ok(uniform((Network*)d)); }
+
+/* Box-Muller */
+API double h_domain_get_normal_deviate(void* d, double mean, double variance) {
+	Network* net = (Network*)d;
+	if (!(variance >= 0)) return fail(E_USAGE, -1.0);
+	double u1 = 1 - uniform(net), u2 = uniform(net);
+	return ok(mean + sqrt(variance) * sqrt(-2 * log(u1)) * cos(2 * M_PI * u2));
+}
+
+/* Draws one configuration of the discrete nodes from the posterior given the entered findings. Utility nodes get the
+ * utility of the drawn configuration of their parents; continuous and real-valued function nodes get no value
+ * (their values need the CG and expression parts, which this file doesn't have). */
+API int h_domain_simulate(void* d) {
+	Network* net = (Network*)d;
+	if (!net->compiled) return fail(E_NOT_COMPILED);
+	std::vector<std::vector<int>> configs;
+	std::vector<double> cum;
+	double z = joint_enumerate(net, true, [&](const std::vector<int>& s, double w) {
+		configs.push_back(s);
+		cum.push_back((cum.empty() ? 0 : cum.back()) + w);
+	});
+	if (z <= 0) return fail(E_INCONSISTENCY_OR_UNDERFLOW);
+	size_t i = std::upper_bound(cum.begin(), cum.end(), uniform(net) * z) - cum.begin();
+	const std::vector<int>& s = configs[std::min(i, configs.size() - 1)];
+	for (size_t j = 0; j < net->nodes.size(); j++) {
+		Node* n = net->nodes[j];
+		n->sampled_state = s[j];
+		n->has_sampled_value = n->category == CAT_UTILITY;
+		if (!n->has_sampled_value) continue;
+		Table* t = node_table(n);
+		std::vector<int> c;
+		for (Node* x : t->nodes) if (is_discrete(x)) c.push_back(s[position(net, x)]);
+		n->sampled_value = t->data[index_of(t->nodes, c)];
+	}
+	net_log(net, "simulate");
+	return ok();
+}
+
+API int h_node_get_sampled_state(void* p) {
+	Node* n = (Node*)p;
+	if (!is_discrete(n)) return fail(E_USAGE, -1);
+	if (!n->home->compiled) return fail(E_NOT_COMPILED, -1);
+	if (n->sampled_state < 0 || (size_t)n->sampled_state >= nstates(n)) return fail(E_NO_VALUE, -1);
+	return ok(n->sampled_state);
+}
+
+static double sampled_value(Node* n, int category) {
+	if (n->category != category || is_discrete(n)) return fail(E_USAGE, -1.0);
+	if (!n->home->compiled) return fail(E_NOT_COMPILED, -1.0);
+	if (!n->has_sampled_value) return fail(E_NO_VALUE, -1.0);
+	return ok(n->sampled_value);
+}
+
+API double h_node_get_sampled_value(void* p) { Node* n = (Node*)p; return sampled_value(n, n->category == CAT_FUNCTION ? CAT_FUNCTION : CAT_CHANCE); }
+API double h_node_get_sampled_utility(void* p) { return sampled_value((Node*)p, CAT_UTILITY); }
