@@ -190,7 +190,7 @@ struct JT : Slot {
 	Clique* root = nullptr;
 	int equilibrium = EQ_NONE, mode = MODE_NORMAL;
 	bool propagated = false;
-	double conflict = 1;
+	double conflict = 1, norm_const = 1;	/* of the last propagation of this tree */
 	Lists lists;
 };
 
@@ -280,3 +280,9 @@ void refresh_tables(Node* n);			/* after its states or parents changed */
  * the decisions' policies (each column normalized) and, when evidence is true, the entered findings.
  * Returns the sum of the weights. */
 double joint_enumerate(Network* net, bool evidence, const std::function<void(const std::vector<int>& states, double weight)>& fn);
+
+/* ---- shared helpers, net.cpp ---- */
+Network* parse_net(const std::string& text, ParseErrorHandler h, void* data, int* err);	/* a new domain, or NULL and *err */
+std::string net_to_string(Network* net);		/* NET text that parse_net reads back */
+int kb_write(const char* file_name, const char* password, const std::string& text);	/* status */
+int kb_read(const char* file_name, const char* password, std::string& text);	/* status; text gets the NET text */
