@@ -376,38 +376,64 @@ API int h_domain_seed_random(void* d, unsigned seed) {
 
 API double h_domain_get_uniform_deviate(void* d) { return ok(uniform((Network*)d)); }
 
-/* Box-Muller */
-API double h_domain_get_normal_deviate(void* d, double mean, double variance) {
-	Network* net = (Network*)d;
-	if (!(variance >= 0)) return fail(E_USAGE, -1.0);
+/* Box-Muller: a standard normal deviate */
+static double normal(Network* net) {
 	double u1 = 1 - uniform(net), u2 = uniform(net);
-	return ok(mean + sqrt(variance) * sqrt(-2 * log(u1)) * cos(2 * M_PI * u2));
+	return sqrt(-2 * log(u1)) * cos(2 * M_PI * u2);
 }
 
-/* Draws one configuration of the discrete nodes from the posterior given the entered findings. Utility nodes get the
- * utility of the drawn configuration of their parents; continuous and real-valued function nodes get no value
- * (their values need the CG and expression parts, which this file doesn't have). */
+API double h_domain_get_normal_deviate(void* d, double mean, double variance) {
+	if (!(variance >= 0)) return fail(E_USAGE, -1.0);
+	return ok(mean + sqrt(variance) * normal((Network*)d));
+}
+
+extern "C" void* h_domain_get_marginal(void* domain, void** nodes);	/* inference.cpp */
+
+/* Draws one configuration from the distribution of the junction trees (the evidence as of the last propagation):
+ * the marginal over every discrete and continuous chance node gives the probability of each configuration of the
+ * discrete nodes and, given it, the mean and covariance of the continuous nodes. The continuous values are drawn as
+ * mean + L z (L L^T = covariance, z standard normal); a node with a propagated value gets that value. Utility nodes
+ * get the utility of their parents' drawn states; real-valued function nodes get no value (that needs expressions). */
 API int h_domain_simulate(void* d) {
 	Network* net = (Network*)d;
-	if (!net->compiled) return fail(E_NOT_COMPILED);
-	std::vector<std::vector<int>> configs;
-	std::vector<double> cum;
-	double z = joint_enumerate(net, true, [&](const std::vector<int>& s, double w) {
-		configs.push_back(s);
-		cum.push_back((cum.empty() ? 0 : cum.back()) + w);
-	});
-	if (z <= 0) return fail(E_INCONSISTENCY_OR_UNDERFLOW);
-	size_t i = std::upper_bound(cum.begin(), cum.end(), uniform(net) * z) - cum.begin();
-	const std::vector<int>& s = configs[std::min(i, configs.size() - 1)];
-	for (size_t j = 0; j < net->nodes.size(); j++) {
-		Node* n = net->nodes[j];
-		n->sampled_state = s[j];
-		n->has_sampled_value = n->category == CAT_UTILITY;
-		if (!n->has_sampled_value) continue;
-		Table* t = node_table(n);
-		std::vector<int> c;
-		for (Node* x : t->nodes) if (is_discrete(x)) c.push_back(s[position(net, x)]);
-		n->sampled_value = t->data[index_of(t->nodes, c)];
+	std::vector<Node*> v;
+	for (Node* n : net->nodes) if (is_discrete(n)) v.push_back(n);
+	size_t nd = v.size();
+	for (Node* n : net->nodes) if (n->category == CAT_CHANCE && n->kind == KIND_CONTINUOUS) v.push_back(n);
+	v.push_back(nullptr);
+	Table* t = (Table*)h_domain_get_marginal(net, (void**)v.data());
+	if (!t) return fail(g_err);
+	v.pop_back();
+	double total = 0, acc = 0;
+	for (double x : t->data) total += x;
+	double r = uniform(net) * total;
+	size_t i = 0;
+	while ((acc += t->data[i]) <= r) i++;
+	std::vector<int> c;
+	config_of(t->nodes, i, c);
+	for (size_t j = 0; j < nd; j++) v[j]->sampled_state = c[j];
+	size_t nc = v.size() - nd;
+	const double *mean = &t->cg_mean[i * nc], *cov = &t->cg_cov[i * nc * nc];
+	std::vector<double> L(nc * nc, 0.0), z(nc);
+	for (size_t a = 0; a < nc; a++) {
+		Node* n = v[nd + a];
+		z[a] = normal(net);
+		for (size_t b = 0; b <= a && !n->prop_has_value; b++) {
+			double s = cov[a * nc + b];
+			for (size_t k = 0; k < b; k++) s -= L[a * nc + k] * L[b * nc + k];
+			L[a * nc + b] = b < a ? (L[b * nc + b] > 0 ? s / L[b * nc + b] : 0) : s > 0 ? sqrt(s) : 0;
+		}
+		n->sampled_value = n->prop_has_value ? n->prop_value : mean[a];
+		for (size_t b = 0; b <= a; b++) n->sampled_value += L[a * nc + b] * z[b];
+	}
+	delete_table(t);
+	for (Node* n : net->nodes) {
+		n->has_sampled_value = n->category == CAT_UTILITY || (n->category == CAT_CHANCE && n->kind == KIND_CONTINUOUS);
+		if (n->category != CAT_UTILITY) continue;
+		Table* u = node_table(n);
+		c.clear();
+		for (Node* x : u->nodes) if (is_discrete(x)) c.push_back(x->sampled_state);
+		n->sampled_value = u->data[index_of(u->nodes, c)];
 	}
 	net_log(net, "simulate");
 	return ok();
@@ -421,12 +447,15 @@ API int h_node_get_sampled_state(void* p) {
 	return ok(n->sampled_state);
 }
 
-static double sampled_value(Node* n, int category) {
-	if (n->category != category || is_discrete(n)) return fail(E_USAGE, -1.0);
+static double sampled_value(Node* n, bool right_kind) {
+	if (!right_kind) return fail(E_USAGE, -1.0);
 	if (!n->home->compiled) return fail(E_NOT_COMPILED, -1.0);
 	if (!n->has_sampled_value) return fail(E_NO_VALUE, -1.0);
 	return ok(n->sampled_value);
 }
 
-API double h_node_get_sampled_value(void* p) { Node* n = (Node*)p; return sampled_value(n, n->category == CAT_FUNCTION ? CAT_FUNCTION : CAT_CHANCE); }
-API double h_node_get_sampled_utility(void* p) { return sampled_value((Node*)p, CAT_UTILITY); }
+API double h_node_get_sampled_value(void* p) {
+	Node* n = (Node*)p;
+	return sampled_value(n, !is_discrete(n) && (n->category == CAT_CHANCE || n->category == CAT_FUNCTION));
+}
+API double h_node_get_sampled_utility(void* p) { return sampled_value((Node*)p, ((Node*)p)->category == CAT_UTILITY); }

@@ -136,8 +136,12 @@ namespace HAPI.Tests
 		{
 			Domain d = Nets.Sprinkler();
 			DiscreteNode rain = (DiscreteNode)d.GetNodeByName("Rain"), sprinkler = (DiscreteNode)d.GetNodeByName("Sprinkler");
+			UtilityNode cost = new UtilityNode(d);
+			cost.AddParent(rain);
+			cost.GetTable().SetData(new double[] { -1, 5 });
 			d.Compile();
 			((DiscreteNode)d.GetNodeByName("WetGrass")).SelectState(1);
+			d.Propagate();
 			d.SeedRandom(7);
 			const int n = 4000;
 			int[] first = new int[20], rainy = new int[n];
@@ -145,6 +149,7 @@ namespace HAPI.Tests
 				d.Simulate();
 				rainy[i] = (int)rain.GetSampledState();
 				Assert.False(rainy[i] == 0 && sprinkler.GetSampledState() == 0);	// impossible given wet
+				Assert.Equal(rainy[i] == 1 ? 5 : -1, cost.GetSampledUtility());
 			}
 			// P(Rain = yes | wet) = .1584 / .44838 + .00198 / .44838 = .357688; the sd of the frequency is .0076
 			Assert.InRange(rainy.Average(), 0.335, 0.38);
@@ -159,6 +164,40 @@ namespace HAPI.Tests
 			double mean = z.Average(), variance = z.Select(x => (x - mean) * (x - mean)).Average();
 			Assert.InRange(mean, 2.9, 3.1);		// sd of the mean 2 / sqrt(4000) = .032
 			Assert.InRange(variance, 3.7, 4.3);	// sd of the variance about 4 * sqrt(2 / 4000) = .09
+		}
+
+		[Fact]
+		public void SimulatedValuesOfContinuousNodes()
+		{
+			// B (low, high) .5/.5; X | B ~ N(0, 1) or N(4, 1); Y = 1 + 2X + N(0, 1)
+			Domain d = new Domain();
+			LabelledDCNode b = Nets.Node(d, "B", "low", "high");
+			b.GetTable().SetData(new[] { 0.5, 0.5 });
+			ContinuousChanceNode x = new ContinuousChanceNode(d), y = new ContinuousChanceNode(d);
+			x.AddParent(b);
+			x.SetAlpha(4, 1);
+			y.AddParent(x);
+			y.SetAlpha(1, 0);
+			y.SetBeta(2, x, 0);
+			d.Compile();
+			y.EnterValue(9);
+			d.Propagate();
+			d.SeedRandom(3);
+			const int n = 2000;
+			double[] xs = new double[n];
+			int high = 0;
+			for (int i = 0; i < n; i++) {
+				d.Simulate();
+				xs[i] = x.GetSampledValue();
+				high += (int)b.GetSampledState();
+				Assert.Equal(9, y.GetSampledValue());
+			}
+			// P(B = high | Y = 9) = 1 / (1 + e^-6.4) = .99834; X | B, Y = 9 ~ N(3.2 or 4, .2):
+			// mean 3.2 + .8 * .99834 = 3.99867, variance .2 + .64 * .99834 * .00166 = .20106 (sd of the mean .01)
+			Assert.InRange(high, 1985, 2000);
+			double mean = xs.Average(), variance = xs.Select(v => (v - mean) * (v - mean)).Average();
+			Assert.InRange(mean, 3.96, 4.04);
+			Assert.InRange(variance, 0.18, 0.22);
 		}
 
 		[Fact]
@@ -179,7 +218,7 @@ namespace HAPI.Tests
 			rain.SelectState(0);
 			((DiscreteNode)d.GetNodeByName("Sprinkler")).SelectState(0);
 			((DiscreteNode)d.GetNodeByName("WetGrass")).SelectState(1);	// P(no rain, off, wet) = 0
-			Assert.Throws<ExceptionInconsistencyOrUnderflow>(() => d.Simulate());
+			Assert.Throws<ExceptionInconsistencyOrUnderflow>(() => d.GetConflict());
 		}
 	}
 }
