@@ -1,7 +1,7 @@
 /* STAND-IN for the native engine, not the engine: analysis (entropy, mutual information, conflict, sensitivity,
- * MAP configurations, explanations, d-separation) and simulation (NATIVE_API.md J15, J16). Everything but
- * d-separation is computed from the compiled network and the entered findings by enumerating the discrete joint
- * (joint_enumerate); continuous evidence is not taken into account. */
+ * MAP configurations, explanations, d-separation) and simulation (NATIVE_API.md J15, J16). The analyses are
+ * computed from the compiled network and the entered evidence by enumerating the discrete joint (joint_enumerate);
+ * d-separation from the graph alone; simulation from the junction trees' marginal (see h_domain_simulate). */
 #include "engine.h"
 #include <set>
 
@@ -401,7 +401,10 @@ API int h_domain_simulate(void* d) {
 	size_t nd = v.size();
 	for (Node* n : net->nodes) if (n->category == CAT_CHANCE && n->kind == KIND_CONTINUOUS) v.push_back(n);
 	v.push_back(nullptr);
+	FILE* log = net->log;	/* Simulate logs one line, not the marginal's */
+	net->log = nullptr;
 	Table* t = (Table*)h_domain_get_marginal(net, (void**)v.data());
+	net->log = log;
 	if (!t) return fail(g_err);
 	v.pop_back();
 	double total = 0, acc = 0;
