@@ -438,6 +438,8 @@ API int h_domain_simulate(void* d) {
 		for (Node* x : u->nodes) if (is_discrete(x)) c.push_back(x->sampled_state);
 		n->sampled_value = u->data[index_of(u->nodes, c)];
 	}
+	for (Node* n : net->nodes)
+		if (n->category == CAT_FUNCTION && n->kind == KIND_OTHER) n->has_sampled_value = !sampled_function_value(n, n->sampled_value);
 	net_log(net, "simulate");
 	return ok();
 }

@@ -285,6 +285,7 @@ double joint_enumerate(Network* net, bool evidence, const std::function<void(con
 int generate_table(Node* n);			/* status; n's table from its model */
 std::string net_model_items(Node* n);		/* the model_nodes, samples_per_interval and model_data items of n's potential */
 std::string net_model_item(Node* n, const std::string& key, const std::string& text);	/* reads one: "" or an error message */
+int sampled_function_value(Node* f, double& value);	/* status; f's value on the sampled states and values */
 
 /* ---- shared helpers, net.cpp ---- */
 Network* parse_net(const std::string& text, ParseErrorHandler h, void* data, int* err);	/* a new domain, or NULL and *err */

@@ -691,6 +691,26 @@ API double h_node_get_value(void* p) {
 	return v.t == V_NUM ? ok(v.x) : fail(E_INVALID_EXPRESSION, 0.0);
 }
 
+/* the value of x in the last simulation (analysis.cpp) */
+static int sampled(Node* x, Val& v, int& s) {
+	if (x->category == CAT_FUNCTION && x->kind == KIND_OTHER) return function_value(x, sampled, v);
+	v = Val();
+	if (x->kind == KIND_CONTINUOUS) { v.x = x->sampled_value; return x->has_sampled_value ? E_NONE : E_NO_VALUE; }
+	if (!is_discrete(x) || x->sampled_state < 0) return E_NO_VALUE;
+	s = x->sampled_state;
+	double lo = x->state_values[s], hi = x->subtype == SUB_INTERVAL ? x->state_values[s + 1] : lo;
+	state_val(x, s, std::isinf(lo) ? hi : std::isinf(hi) ? lo : (lo + hi) / 2, v);
+	return E_NONE;
+}
+
+int sampled_function_value(Node* f, double& value) {
+	Val v;
+	int r = function_value(f, sampled, v);
+	if (!r && v.t != V_NUM) r = E_INVALID_EXPRESSION;
+	value = v.x;
+	return r;
+}
+
 /* ---------- NET text: the model items of a potential (net.cpp) ---------- */
 std::string net_model_items(Node* n) {
 	Model* m = n->model;

@@ -139,6 +139,10 @@ namespace HAPI.Tests
 			UtilityNode cost = new UtilityNode(d);
 			cost.AddParent(rain);
 			cost.GetTable().SetData(new double[] { -1, 5 });
+			FunctionNode f = new FunctionNode(d);
+			f.AddParent(rain);
+			new Model(f, new NodeList()).SetExpression(0, new IfExpression(new EqualsExpression(new NodeExpression(rain),
+				new LabelExpression("yes")), new NumberExpression(5), new NumberExpression(-1)));
 			d.Compile();
 			((DiscreteNode)d.GetNodeByName("WetGrass")).SelectState(1);
 			d.Propagate();
@@ -150,6 +154,7 @@ namespace HAPI.Tests
 				rainy[i] = (int)rain.GetSampledState();
 				Assert.False(rainy[i] == 0 && sprinkler.GetSampledState() == 0);	// impossible given wet
 				Assert.Equal(rainy[i] == 1 ? 5 : -1, cost.GetSampledUtility());
+				Assert.Equal(rainy[i] == 1 ? 5 : -1, f.GetSampledValue());
 			}
 			// P(Rain = yes | wet) = .1584 / .44838 + .00198 / .44838 = .357688; the sd of the frequency is .0076
 			Assert.InRange(rainy.Average(), 0.335, 0.38);
