@@ -274,7 +274,7 @@ void delete_network(Network* net) {
 bool valid_name(const char* s) {
 	if (!s || !(isalpha((unsigned char)*s) || *s == '_')) return false;
 	for (const char* p = s + 1; *p; p++)
-		if (!(isalnum((unsigned char)*p) || *p == '_')) return false;
+		if (!(isalnum((unsigned char)*p) || *p == '_' || *p == '.')) return false;
 	return true;
 }
 

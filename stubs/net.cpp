@@ -40,7 +40,7 @@ static std::vector<Tok> tokenize(const std::string& s) {
 			i = e - s.c_str();
 		} else if (isalpha((unsigned char)c) || c == '_') {
 			t.type = T_ID;
-			while (i < n && (isalnum((unsigned char)s[i]) || s[i] == '_')) t.s += s[i++];
+			while (i < n && (isalnum((unsigned char)s[i]) || s[i] == '_' || s[i] == '.')) t.s += s[i++];
 		} else {
 			t.type = T_PUNCT; t.s = c; i++;
 		}

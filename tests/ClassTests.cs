@@ -67,6 +67,9 @@ namespace HAPI.Tests
 			cc.Delete();
 			Assert.False(outer.IsAlive());
 			Assert.True(d.IsAlive());
+			Domain back = new Domain(d.ToNetString(), (ParseListener)null);	// dotted names read back
+			back.Compile();
+			Assert.Equal(0.845, ((DiscreteNode)back.GetNodeByName("B")).GetBelief(1), 9);
 		}
 
 		// X0 (the temporal clone of X) -> X -> E

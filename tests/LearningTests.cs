@@ -187,5 +187,38 @@ namespace HAPI.Tests
 			Near(new[] { 2.5 / 6.5, 4 / 6.5, .5, .5 }, b.GetTable().GetData());
 			Assert.False(a.HasExperienceTable());
 		}
+
+		[Fact]
+		public void ClassTablesFromTheInstances()
+		{
+			// Inner: X -> Y; two instances I1, I2 in Outer share its tables
+			ClassCollection cc = new ClassCollection();
+			Class inner = new Class(cc, "Inner"), outer = new Class(cc, "Outer");
+			LabelledDCNode x = new LabelledDCNode(inner), y = new LabelledDCNode(inner);
+			x.SetName("X"); x.SetNumberOfStates(2);
+			y.SetName("Y"); y.SetNumberOfStates(2);
+			y.AddParent(x);
+			new InstanceNode(outer, inner).SetName("I1");
+			new InstanceNode(outer, inner).SetName("I2");
+			Domain d = outer.CreateDomain();
+			DiscreteNode[] n = new[] { "I1.X", "I1.Y", "I2.X", "I2.Y" }.Select(s => (DiscreteNode)d.GetNodeByName(s)).ToArray();
+			Cases(d, n, new[] { 1, 1, 0, 0, 1 }, new[] { 1, 0, 1, 1, 1 });
+			d.Compile();
+			d.LearnClassTables();
+			// pooled over both instances: X yes 3 of 4; Y given X = no 1 : 0, given X = yes 1 : 2
+			Near(new[] { .25, .75 }, x.GetTable().GetData());
+			Near(new[] { 1, 0, 1 / 3.0, 2 / 3.0 }, y.GetTable().GetData());
+			Near(new[] { .25, .75 }, n[2].GetTable().GetData());
+
+			d.Compile();
+			n[0].SelectState(1);
+			// online EM, alpha .5: X's average posterior over I1.X, I2.X is (1 + .75) / 2 = .875: .75 + .5 (.875 - .75)
+			d.AdaptClassTablesUsingOnlineEM(.5);
+			Near(new[] { .1875, .8125 }, x.GetTable().GetData());
+			// fractional update with 4 counts: X gains P(I1.X = yes) + P(I2.X = yes) = 1 + .8125 of 2 cases
+			x.GetExperienceTable().SetData(new double[] { 4 });
+			d.AdaptClassTablesUsingFractionalUpdate();
+			Near(new[] { (4 * .1875 + .1875) / 6, (4 * .8125 + 1.8125) / 6 }, x.GetTable().GetData());
+		}
 	}
 }
