@@ -68,12 +68,13 @@ static int prec(const Expr* e) {
 	}
 }
 
-static std::string number_text(double x) {
+static std::string number_text(double x) {	/* the shortest text that reads back as x, without an exponent if one does */
 	char b[40];
-	for (int p = 1; p <= 17; p++) {
-		snprintf(b, sizeof b, "%.*g", p, x);
-		if (strtod(b, nullptr) == x) break;
-	}
+	for (int pass = 0; pass < 2; pass++)
+		for (int p = 1; p <= 17; p++) {
+			snprintf(b, sizeof b, "%.*g", p, x);
+			if (strtod(b, nullptr) == x && (pass || !strchr(b, 'e'))) return b;
+		}
 	return b;
 }
 

@@ -138,7 +138,7 @@ namespace HAPI.Tests
 			Domain d = Nets.Sprinkler();
 			Node rain = d.GetNodeByName("Rain"), sprinkler = d.GetNodeByName("Sprinkler");
 			Model m = new Model(d.GetNodeByName("WetGrass"), new NodeList());
-			string text = "if(Rain == \"yes\", -(#Sprinkler + 1) * 2 ^ -3, max(#Rain, 4.5) / (2 - 0.5))";
+			string text = "if(Rain == \"yes\", -(#Sprinkler + 1) * 2 ^ -3, max(#Rain, 4.5, 10) / (2 - 0.5))";
 			Expression e = Expression.StringToExpression(text, m, new Listener());
 			Assert.Equal(text, e.ExpressionToString());
 			MultiplyExpression times = Assert.IsType<MultiplyExpression>(((IfExpression)e).GetOperands()[1]);
