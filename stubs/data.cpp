@@ -787,27 +787,6 @@ static int scores(Network* net, double& ll, double& k, double& n) {
 }
 
 /* ---------- learning: structure ---------- */
-/* Regularized lower incomplete gamma P(a, x): series below a + 1, continued fraction above (Numerical Recipes). */
-static double gamma_p(double a, double x) {
-	if (x <= 0) return 0;
-	double f = exp(-x + a * log(x) - lgamma(a));
-	if (x < a + 1) {
-		double t = 1 / a, s = t;
-		for (int n = 1; n < 1000 && t > s * 1e-16; n++) { t *= x / (a + n); s += t; }
-		return s * f;
-	}
-	double b = x + 1 - a, c = 1e300, d = 1 / b, h = d;
-	for (int i = 1; i < 1000; i++) {
-		double an = -i * (i - a);
-		b += 2;
-		d = an * d + b; if (fabs(d) < 1e-300) d = 1e-300;
-		c = b + an / c; if (fabs(c) < 1e-300) c = 1e-300;
-		d = 1 / d;
-		h *= d * c;
-		if (fabs(d * c - 1) < 1e-16) break;
-	}
-	return 1 - f * h;
-}
 static double chi2_sf(double x, double df) { return 1 - gamma_p(df / 2, x / 2); }
 
 /* Counts (weighted by case counts) of the joint states of vars, the last fastest, over the cases that observe all. */

@@ -303,6 +303,7 @@ int generate_table(Node* n);			/* status; n's table from its model */
 std::string net_model_items(Node* n);		/* the model_nodes, samples_per_interval and model_data items of n's potential */
 std::string net_model_item(Node* n, const std::string& key, const std::string& text);	/* reads one: "" or an error message */
 int sampled_function_value(Node* f, double& value);	/* status; f's value on the sampled states and values */
+double gamma_p(double a, double x);		/* the regularized lower incomplete gamma function P(a, x) */
 
 /* ---- shared helpers, net.cpp ---- */
 Network* parse_net(const std::string& text, ParseErrorHandler h, void* data, int* err);	/* a new domain, or NULL and *err */

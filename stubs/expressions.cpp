@@ -268,24 +268,29 @@ static int function_value(Node* f, const Lookup& look, Val& v) {
 	return e ? eval(e, f, look, v) : E_NO_VALUE;
 }
 
-/* regularized incomplete gamma P(a, x) and beta I_x(a, b) (series and continued fractions) */
-static double gamma_p(double a, double x) {
+/* Regularized lower incomplete gamma P(a, x): series below a + 1, continued fraction above (Numerical Recipes);
+ * data.cpp uses it too. */
+double gamma_p(double a, double x) {
 	if (x <= 0) return 0;
-	double lg = -x + a * log(x) - lgamma(a);
+	double f = exp(-x + a * log(x) - lgamma(a));
 	if (x < a + 1) {
-		double sum = 1 / a, del = sum;
-		for (int n = 1; n < 1000 && fabs(del) > fabs(sum) * 1e-16; n++) { del *= x / (a + n); sum += del; }
-		return sum * exp(lg);
+		double t = 1 / a, s = t;
+		for (int n = 1; n < 1000 && t > s * 1e-16; n++) { t *= x / (a + n); s += t; }
+		return s * f;
 	}
 	double b = x + 1 - a, c = 1e300, d = 1 / b, h = d;
-	for (int n = 1; n < 1000; n++) {
-		double an = -n * (n - a);
-		b += 2; d = an * d + b; c = b + an / c; d = 1 / d;
+	for (int i = 1; i < 1000; i++) {
+		double an = -i * (i - a);
+		b += 2;
+		d = an * d + b; if (fabs(d) < 1e-300) d = 1e-300;
+		c = b + an / c; if (fabs(c) < 1e-300) c = 1e-300;
+		d = 1 / d;
 		h *= d * c;
 		if (fabs(d * c - 1) < 1e-16) break;
 	}
-	return 1 - exp(lg) * h;
+	return 1 - f * h;
 }
+/* regularized incomplete beta I_x(a, b) (continued fraction) */
 static double beta_cf(double a, double b, double x) {
 	double c = 1, d = 1 - (a + b) * x / (a + 1), h;
 	d = 1 / d; h = d;
