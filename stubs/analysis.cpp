@@ -127,10 +127,7 @@ static int compute_sensitivity(Network* net, const std::vector<Node*>& out, cons
 		if (n->category != CAT_CHANCE || !is_discrete(n)) continue;
 		Table* t = node_table(n);
 		std::vector<double> saved = t->data;
-		size_t k = nstates(n), stride = 1;
-		bool after = false;
-		for (Node* x : t->nodes)
-			if (is_discrete(x)) { if (after) stride *= nstates(x); if (x == n) after = true; }
+		size_t k = nstates(n), stride = stride_in(t, n);
 		n->sensitivity.assign(out.size(), std::vector<double>(4 * saved.size()));
 		for (size_t i = 0; i < saved.size(); i++) {
 			size_t r = i / stride % k, base = i - r * stride;

@@ -555,23 +555,6 @@ static bool has_continuous(Network* net) {
 	for (Node* n : net->nodes) if (n->kind == KIND_CONTINUOUS) return true;
 	return false;
 }
-/* The stride of discrete node n in table t, and fn(base, stride) for each column of n (entries base + s * stride). */
-static size_t stride_in(const Table* t, const Node* n) {
-	size_t s = 1;
-	for (size_t i = t->nodes.size(); i-- > 0 && t->nodes[i] != n;) if (is_discrete(t->nodes[i])) s *= nstates(t->nodes[i]);
-	return s;
-}
-static void for_columns(const Table* t, const Node* n, const std::function<void(size_t, size_t)>& fn) {
-	size_t st = stride_in(t, n), k = nstates(n);
-	for (size_t b = 0; b < t->data.size(); b++) if ((b / st) % k == 0) fn(b, st);
-}
-static void normalize(const Table* t, const Node* n, std::vector<double>& v) {
-	for_columns(t, n, [&](size_t b, size_t st) {
-		double s = 0;
-		for (size_t r = 0; r < nstates(n); r++) s += v[b + r * st];
-		for (size_t r = 0; r < nstates(n); r++) v[b + r * st] = s > 0 ? v[b + r * st] / s : 1.0 / nstates(n);
-	});
-}
 /* The index in t of a configuration given by st (state of each discrete node of t); -1 if a state is missing. */
 static long index_in(const Table* t, const std::function<int(Node*)>& st) {
 	long i = 0;

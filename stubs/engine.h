@@ -275,6 +275,9 @@ void uncompile(Network* net);			/* kills junction trees and cliques */
 void delete_model(Model* m);			/* detaches it from its node, kills and frees it */
 Expr* clone_expr(const Expr* e, const std::map<Node*, Node*>& map);
 void refresh_tables(Node* n);			/* after its states or parents changed */
+size_t stride_in(const Table* t, const Node* n);	/* the distance between the entries of n's states in t's data */
+void for_columns(const Table* t, const Node* n, const std::function<void(size_t, size_t)>& fn);	/* fn(base, stride) per column of n */
+void normalize(const Table* t, const Node* n, std::vector<double>& v);	/* each column of n in v (laid out as t) sums to 1 */
 
 /* ---- shared helpers, classes.cpp ---- */
 void unbind_node(Node* n);			/* delete_node's hook: drops n's bindings, output clones and instance links */

@@ -3,27 +3,10 @@
 #include "engine.h"
 #include <set>
 
-/* The distance between the entries of n's states in its table's data (n's column runs base, base + stride, ...). */
-static size_t stride_of(Node* n) {
-	size_t stride = 1;
-	bool after = false;
-	for (Node* x : node_table(n)->nodes) {
-		if (after && is_discrete(x)) stride *= nstates(x);
-		after |= x == n;
-	}
-	return stride;
-}
-
 /* A node's table with each column (configuration of the other nodes) normalized over the node's states. */
 static std::vector<double> normalized_cpt(Node* n) {
 	std::vector<double> p = node_table(n)->data;
-	size_t stride = stride_of(n), k = nstates(n);
-	for (size_t base = 0; base < p.size(); base++) {
-		if ((base / stride) % k != 0) continue;
-		double s = 0;
-		for (size_t r = 0; r < k; r++) s += p[base + r * stride];
-		for (size_t r = 0; r < k; r++) p[base + r * stride] = s > 0 ? p[base + r * stride] / s : 1.0 / k;
-	}
+	normalize(n->table, n, p);
 	return p;
 }
 
@@ -1128,7 +1111,7 @@ API int h_domain_update_policies(void* d) {
 			eu[j.index(j.tpos[i])] += j.weight_without(i) * u;
 		});
 		if (err) return fail(err);
-		size_t k = nstates(n), stride = stride_of(n);
+		size_t k = nstates(n), stride = stride_in(node_table(n), n);
 		for (size_t base = 0; base < eu.size(); base++) {
 			if ((base / stride) % k != 0) continue;
 			size_t best = 0;
