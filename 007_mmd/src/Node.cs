@@ -593,6 +593,13 @@ namespace HAPI
 			ExceptionIxsazo.ThrowException(hcs_CApi.hcs_C.h_node_set_position(this.hcs_myPointer(), position.X, position.Y));
 		}
 
+		/// <summary> Set position from an HVBA point. </summary>
+		public void SetPosition(HVBA.IPoint position)
+		{
+			ExceptionIxsazo.ThrowArgumentIsNull(position);
+			SetPosition(new Point(position.X, position.Y));
+		}
+
 		/// <summary>
 		/// Get user data.
 		///
@@ -862,7 +869,7 @@ namespace HAPI
 		}
 	}
 
-	public class NodeList : List<Node> 
+	public class NodeList : List<Node>, HVBA.INodeList
 	{
 		/// <summary>
 		/// Constructor for Node list.
@@ -896,6 +903,12 @@ namespace HAPI
 			nodes[i] = null; 
 			return nodes;
 		}
+
+		Node HVBA.INodeList.this[int index] { get { return this[index]; } set { this[index] = value; } }
+		int HVBA.INodeList.IndexOf(Node e, int first) { return IndexOf(e, first); }
+		int HVBA.INodeList.IndexOf(Node e, int first, int count) { return IndexOf(e, first, count); }
+		void HVBA.INodeList.Reverse() { Reverse(); }
+		System.Collections.IEnumerator HVBA.INodeList.GetEnumerator() { return GetEnumerator(); }
 	}
 
 	public class NumberedDCNode : DiscreteChanceNode, NumericDiscreteNode

@@ -15,7 +15,7 @@ namespace HAPI
     /// <seealso cref= JunctionTree ></seealso>
     /// </ul> </p>
     /// </summary>
-    public class JunctionTreeList : List<JunctionTree> {
+    public class JunctionTreeList : List<JunctionTree>, HVBA.IJunctionTreeList {
 
         /// <summary>
         /// Create an empty junction tree list.
@@ -40,5 +40,11 @@ namespace HAPI
 
             return returnValue;
         }
+
+        JunctionTree HVBA.IJunctionTreeList.this[int index] { get { return this[index]; } set { this[index] = value; } }
+        int HVBA.IJunctionTreeList.IndexOf(JunctionTree e, int first) { return IndexOf(e, first); }
+        int HVBA.IJunctionTreeList.IndexOf(JunctionTree e, int first, int count) { return IndexOf(e, first, count); }
+        void HVBA.IJunctionTreeList.Reverse() { Reverse(); }
+        System.Collections.IEnumerator HVBA.IJunctionTreeList.GetEnumerator() { return GetEnumerator(); }
     }
 }

@@ -202,6 +202,12 @@ namespace HAPI
             ExceptionIxsazo.ThrowException(hcs_CApi.hcs_C.h_domain_set_node_size(hcs_myPointer(), width, height));
         }
 
+        /// <summary> Set the size of nodes from an HVBA size. </summary>
+        public void SetNodeSize(HVBA.ISize nodesize) {
+            ExceptionIxsazo.ThrowArgumentIsNull(nodesize);
+            SetNodeSize(new Size(nodesize.Width, nodesize.Height));
+        }
+
         /// <summary>
         /// Get the user defined data associated with this network object.
         /// To avoid leaking memory, you must explicitly remove your reference to the user data by calling

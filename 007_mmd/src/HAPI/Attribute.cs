@@ -22,7 +22,7 @@ namespace HAPI{
         }
 
         internal static unsafe List<Attribute> hcs_createAttributeList(void* hcs_attrPtr){
-	        List<Attribute> hcs_attributeList = new List<Attribute>();
+	        List<Attribute> hcs_attributeList = new HVBA.AttributeList();
 	        while((UIntPtr) hcs_attrPtr != UIntPtr.Zero) {
 	            hcs_attributeList.Add(new Attribute(hcs_attrPtr));
 		        hcs_attrPtr = hcs_CApi.hcs_C.h_attribute_get_next(hcs_attrPtr);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using hcs_CSCallback;
 
 namespace HAPI{
-    public class ClassList : List<Class>{
+    public class ClassList : List<Class>, HVBA.IClassList{
 	    public ClassList() : base(){
 	    }
 
@@ -57,5 +57,11 @@ namespace HAPI{
 	        }
             return hcs_text + "}";
         }
+
+        Class HVBA.IClassList.this[int index] { get { return this[index]; } set { this[index] = value; } }
+        int HVBA.IClassList.IndexOf(Class e, int first) { return IndexOf(e, first); }
+        int HVBA.IClassList.IndexOf(Class e, int first, int count) { return IndexOf(e, first, count); }
+        void HVBA.IClassList.Reverse() { Reverse(); }
+        System.Collections.IEnumerator HVBA.IClassList.GetEnumerator() { return GetEnumerator(); }
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using hcs_CSCallback;
 
 namespace HAPI{
-    public class CliqueList : List<Clique>{
+    public class CliqueList : List<Clique>, HVBA.ICliqueList{
 	    public CliqueList() : base(){
 	    }
 
@@ -25,5 +25,11 @@ namespace HAPI{
             }
 	        return hcs_list;
 	    }
+
+        Clique HVBA.ICliqueList.this[int index] { get { return this[index]; } set { this[index] = value; } }
+        int HVBA.ICliqueList.IndexOf(Clique e, int first) { return IndexOf(e, first); }
+        int HVBA.ICliqueList.IndexOf(Clique e, int first, int count) { return IndexOf(e, first, count); }
+        void HVBA.ICliqueList.Reverse() { Reverse(); }
+        System.Collections.IEnumerator HVBA.ICliqueList.GetEnumerator() { return GetEnumerator(); }
     }
 }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace HAPI
 {
-    public class ExpressionList : List<Expression>
+    public class ExpressionList : List<Expression>, HVBA.IExpressionList
     {
         public ExpressionList()
         {
@@ -37,5 +37,11 @@ namespace HAPI
             this.Add(e3);
             this.Add(e4);
         }
+
+        Expression HVBA.IExpressionList.this[int index] { get { return this[index]; } set { this[index] = value; } }
+        int HVBA.IExpressionList.IndexOf(Expression e, int first) { return IndexOf(e, first); }
+        int HVBA.IExpressionList.IndexOf(Expression e, int first, int count) { return IndexOf(e, first, count); }
+        void HVBA.IExpressionList.Reverse() { Reverse(); }
+        System.Collections.IEnumerator HVBA.IExpressionList.GetEnumerator() { return GetEnumerator(); }
     }
 }
