@@ -503,6 +503,22 @@ API void* h_domain_clone(void* d) {
 	clone_nodes(net, src->nodes, map);
 	net->attrs.copy_from(src->attrs);
 	net->node_w = src->node_w; net->node_h = src->node_h;
+	if (src->compiled) {	/* compiled with the same elimination order and propagated as src, then src's entered evidence */
+		auto evidence = [&](bool prop) {
+			for (Node* s : src->nodes) {
+				Node* n = map[s];
+				n->finding = prop ? s->prop_finding : s->finding;
+				n->has_value = prop ? s->prop_has_value : s->has_value;
+				n->value = prop ? s->prop_value : s->value;
+			}
+		};
+		for (Node* s : src->elim_order) net->elim_order.push_back(map[s]);
+		net->triangulated = true;
+		evidence(true);
+		h_domain_compile(net);
+		if (src->propagated) h_domain_propagate(net, src->equilibrium, src->mode);
+		evidence(false);
+	}
 	return ok((void*)net);
 }
 API void* _h_domain_new_node(void* d, int category, int kind, int subtype, int) {
@@ -612,10 +628,7 @@ API int h_node_reverse_edge(void* p1, void* p2) {
 	if (std::find(y->parents.begin(), y->parents.end(), x) == y->parents.end()) std::swap(x, y);
 	if (std::find(y->parents.begin(), y->parents.end(), x) == y->parents.end()) return fail(E_USAGE);
 	if (x->category != CAT_CHANCE || y->category != CAT_CHANCE || !is_discrete(x) || !is_discrete(y)) return fail(E_USAGE);
-	unlink(y->parents, x); unlink(x->children, y);
-	bool cyc = reaches(x, y);
-	y->parents.push_back(x); x->children.push_back(y);
-	if (cyc) return fail(E_CYCLIC_NETWORK);
+	for (Node* c : x->children) if (c != y && reaches(c, y)) return fail(E_CYCLIC_NETWORK);	/* another path x -> ... -> y */
 	std::vector<Node*> u;	/* union of the parents, except x */
 	for (Node* q : x->parents) u.push_back(q);
 	for (Node* q : y->parents) if (q != x && std::find(u.begin(), u.end(), q) == u.end()) u.push_back(q);

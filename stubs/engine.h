@@ -300,6 +300,7 @@ API void* h_node_create_temporal_clone(void* node);
  * the decisions' policies (each column normalized) and, when evidence is true, the entered findings.
  * Returns the sum of the weights. */
 double joint_enumerate(Network* net, bool evidence, const std::function<void(const std::vector<int>& states, double weight)>& fn);
+API int h_domain_compile(void* d); API int h_domain_propagate(void* d, int eq, int mode);	/* core.cpp's h_domain_clone */
 
 /* ---- shared helpers, expressions.cpp ---- */
 int generate_table(Node* n);			/* status; n's table from its model */

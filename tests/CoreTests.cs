@@ -83,6 +83,36 @@ namespace HAPI.Tests
 		}
 
 		[Fact]
+		public void RefusedReverseEdgeKeepsParents()
+		{
+			Domain d = new Domain();
+			LabelledDCNode a = Nets.Node(d, "A", "x", "y"), b = Nets.Node(d, "B", "x", "y"), c = Nets.Node(d, "C", "x", "y");
+			b.AddParent(a);
+			c.AddParent(a);
+			c.AddParent(b);
+			Assert.Throws<ExceptionCyclicNetwork>(() => a.ReverseEdge(c));
+			Assert.Equal(new[] { "A", "B" }, c.GetParents().Select(n => n.GetName()));
+		}
+
+		[Fact]
+		public void CloneOfCompiledDomainKeepsEvidence()
+		{
+			Domain d = Nets.Sprinkler();
+			d.Compile();
+			((DiscreteNode)d.GetNodeByName("WetGrass")).SelectState(1);
+			d.Propagate();
+			((DiscreteNode)d.GetNodeByName("Sprinkler")).SelectState(0);	// entered, not propagated
+			Domain copy = (Domain)d.Clone();
+			DiscreteNode grass = (DiscreteNode)copy.GetNodeByName("WetGrass");
+			Assert.True(copy.IsCompiled());
+			Assert.True(grass.EvidenceIsPropagated());
+			Assert.Equal(0.0, grass.GetEnteredFinding(0));
+			Assert.True(copy.GetNodeByName("Sprinkler").EvidenceToPropagate());
+			Assert.Equal(0.3577, ((DiscreteNode)copy.GetNodeByName("Rain")).GetBelief(1), 4);
+			Assert.Equal(((DiscreteNode)d.GetNodeByName("Rain")).GetBelief(1), ((DiscreteNode)copy.GetNodeByName("Rain")).GetBelief(1));
+		}
+
+		[Fact]
 		public void Attributes()
 		{
 			Domain d = Nets.Sprinkler();
