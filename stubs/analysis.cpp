@@ -1,7 +1,8 @@
 /* STAND-IN for the native engine, not the engine: analysis (entropy, mutual information, conflict, sensitivity,
  * MAP configurations, explanations, d-separation) and simulation (NATIVE_API.md J15, J16). The analyses are
- * computed from the compiled network and the entered evidence by enumerating the discrete joint (joint_enumerate);
- * d-separation from the graph alone; simulation from the junction trees' marginal (see h_domain_simulate). */
+ * computed from the compiled network and the evidence of the last propagation by enumerating the discrete joint
+ * (joint_enumerate); d-separation from the graph alone; simulation from the junction trees' marginal, or from the
+ * tables when the domain isn't compiled (see h_domain_simulate). */
 #include "engine.h"
 #include <set>
 
@@ -17,7 +18,7 @@ static bool read_nodes(Network* net, void** l, std::vector<Node*>& v) {
 	return true;
 }
 
-/* The distribution of the given discrete nodes given the entered evidence (or the prior when evidence is false),
+/* The distribution of the given discrete nodes given the propagated evidence (or the prior when evidence is false),
  * one entry per configuration (row-major, the last node varies fastest). Returns the probability of the evidence. */
 static double distribution(Network* net, const std::vector<Node*>& nodes, std::vector<double>& p, bool evidence = true) {
 	std::vector<size_t> pos;
@@ -27,7 +28,7 @@ static double distribution(Network* net, const std::vector<Node*>& nodes, std::v
 		size_t i = 0;
 		for (size_t k = 0; k < nodes.size(); k++) i = i * nstates(nodes[k]) + (size_t)s[pos[k]];
 		p[i] += w;
-	});
+	}, true);
 	if (z > 0) for (double& x : p) x /= z;
 	return z;
 }
@@ -63,22 +64,13 @@ API double h_node_get_mutual_information(void* p1, void* p2) {
 	return ok(std::max(mi, 0.0));
 }
 
-/* log( P(e_1) ... P(e_n) / P(e) ): the prior probabilities of the findings of the n evidence nodes over the
- * probability of all of the evidence together (0 without evidence, positive when the findings conflict). */
+/* P(e_1) ... P(e_n) / P(e) as of the last propagation: the product of the junction trees' conflicts (1 without
+ * evidence, above 1 when the findings conflict). */
 API double h_domain_get_conflict(void* d) {
 	Network* net = (Network*)d;
 	if (!net->compiled) return fail(E_NOT_COMPILED, -1.0);
-	size_t n = net->nodes.size();
-	std::vector<double> pf(n, 0.0);		/* prior probability of each node's finding */
-	double z = joint_enumerate(net, false, [&](const std::vector<int>& s, double w) {
-		for (size_t i = 0; i < n; i++)
-			if (!net->nodes[i]->finding.empty()) pf[i] += w * net->nodes[i]->finding[(size_t)s[i]];
-	});
-	double pe = joint_enumerate(net, true, [](const std::vector<int>&, double) {});
-	if (z <= 0 || pe <= 0) return fail(E_INCONSISTENCY_OR_UNDERFLOW, -1.0);
-	double c = -log(pe / z);
-	for (size_t i = 0; i < n; i++)
-		if (!net->nodes[i]->finding.empty()) c += log(pf[i] / z);
+	double c = 1;
+	for (JT* jt : net->jts) c *= jt->conflict;
 	net_log(net, "conflict");
 	return ok(c);
 }
@@ -97,7 +89,7 @@ static std::vector<double> output_probabilities(Network* net, const std::vector<
 	joint_enumerate(net, true, [&](const std::vector<int>& s, double w) {
 		for (size_t k = 0; k < pos.size(); k++) if (s[pos[k]] == (int)states[k]) r[k] += w;
 		r.back() += w;
-	});
+	}, true);
 	return r;
 }
 
@@ -240,8 +232,8 @@ API double h_domain_get_probability_of_map_configuration(void* d, unsigned index
 }
 
 /* ---------- explanations ----------
- * The candidates are the nonempty subsets e' of the evidence nodes (nodes with a finding, except X and Y) with at
- * most max_subset_size nodes. The score of e' is the Bayes factor P(e' | X = x) / P(e' | Y = y), or
+ * The candidates are the nonempty subsets e' of the evidence nodes (nodes with a propagated finding, except X
+ * and Y) with at most max_subset_size nodes. The score of e' is the Bayes factor P(e' | X = x) / P(e' | Y = y), or
  * P(e' | X = x) / P(e' | X != x) when Y is NULL, where P is the prior (no other evidence) and e' stands for the
  * findings of its nodes; the score is 0 when the numerator is 0, and infinite when only the denominator is.
  * Explanations are ranked by decreasing score; equal scores keep smaller subsets, then earlier nodes, first. */
@@ -252,7 +244,7 @@ API int h_node_compute_explanation_data(void* px, unsigned x, void* py, unsigned
 	if (!net->compiled) return fail(E_NOT_COMPILED);
 	std::vector<size_t> ev;
 	for (size_t i = 0; i < net->nodes.size(); i++)
-		if (!net->nodes[i]->finding.empty() && net->nodes[i] != X && net->nodes[i] != Y) ev.push_back(i);
+		if (!net->nodes[i]->prop_finding.empty() && net->nodes[i] != X && net->nodes[i] != Y) ev.push_back(i);
 	if (ev.size() > 20) return fail(E_SIZE_TOO_LARGE);
 	std::vector<unsigned> masks;	/* the subsets as bit masks over ev */
 	for (unsigned m = 1; m < (1u << ev.size()); m++)
@@ -268,7 +260,7 @@ API int h_node_compute_explanation_data(void* px, unsigned x, void* py, unsigned
 		for (size_t m = 0; m < masks.size(); m++) {
 			double l = w;
 			for (size_t j = 0; j < ev.size(); j++)
-				if (masks[m] >> j & 1) l *= net->nodes[ev[j]]->finding[(size_t)s[ev[j]]];
+				if (masks[m] >> j & 1) l *= net->nodes[ev[j]]->prop_finding[(size_t)s[ev[j]]];
 			if (h1) num[m] += l;
 			if (h2) den[m] += l;
 		}
@@ -386,13 +378,59 @@ API double h_domain_get_normal_deviate(void* d, double mean, double variance) {
 
 extern "C" void* h_domain_get_marginal(void* domain, void** nodes);	/* inference.cpp */
 
-/* Draws one configuration from the distribution of the junction trees (the evidence as of the last propagation):
- * the marginal over every discrete and continuous chance node gives the probability of each configuration of the
- * discrete nodes and, given it, the mean and covariance of the continuous nodes. The continuous values are drawn as
- * mean + L z (L L^T = covariance, z standard normal); a node with a propagated value gets that value. Utility nodes
- * get the utility of their parents' drawn states; real-valued function nodes get no value (that needs expressions). */
+/* A domain that isn't compiled: draws each discrete node from its table's column (normalized) given its parents'
+ * drawn states, and each continuous chance node from N(alpha + sum beta * parent, gamma) given its drawn parents. */
+static void simulate_tables(Network* net, Node* n, std::set<Node*>& done) {
+	if (!done.insert(n).second) return;
+	for (Node* p : n->parents) simulate_tables(net, p, done);
+	std::vector<int> c;
+	if (is_discrete(n)) {
+		Table* t = node_table(n);
+		std::vector<double> q = t->data;
+		normalize(t, n, q);
+		for (Node* x : t->nodes) if (is_discrete(x)) c.push_back(x == n ? 0 : x->sampled_state);
+		size_t i = index_of(t->nodes, c), st = stride_in(t, n), s = 0;
+		double r = uniform(net);
+		while (s + 1 < nstates(n) && (r -= q[i + s * st]) >= 0) s++;
+		n->sampled_state = (int)s;
+	} else if (n->category == CAT_CHANCE && n->kind == KIND_CONTINUOUS) {
+		for (Node* x : n->parents) if (is_discrete(x)) c.push_back(x->sampled_state);
+		size_t k = index_of(n->parents, c);
+		n->sampled_value = n->alpha[k] + sqrt(n->gamma[k]) * normal(net);
+		for (auto& b : n->beta) n->sampled_value += b.second[k] * b.first->sampled_value;
+	}
+}
+
+/* After the draw: utility nodes get the utility of their parents' drawn states; real-valued function nodes their
+ * value on the drawn states and values. */
+static int simulated(Network* net) {
+	std::vector<int> c;
+	for (Node* n : net->nodes) {
+		n->has_sampled_value = n->category == CAT_UTILITY || (n->category == CAT_CHANCE && n->kind == KIND_CONTINUOUS);
+		if (n->category != CAT_UTILITY) continue;
+		Table* u = node_table(n);
+		c.clear();
+		for (Node* x : u->nodes) if (is_discrete(x)) c.push_back(x->sampled_state);
+		n->sampled_value = u->data[index_of(u->nodes, c)];
+	}
+	for (Node* n : net->nodes)
+		if (n->category == CAT_FUNCTION && n->kind == KIND_OTHER) n->has_sampled_value = !sampled_function_value(n, n->sampled_value);
+	net_log(net, "simulate");
+	return ok();
+}
+
+/* Draws one configuration from the distribution of the junction trees (the evidence as of the last propagation),
+ * or from the tables when the domain isn't compiled (simulate_tables). The marginal over every discrete and
+ * continuous chance node gives the probability of each configuration of the discrete nodes and, given it, the mean
+ * and covariance of the continuous nodes. The continuous values are drawn as mean + L z (L L^T = covariance, z
+ * standard normal); a node with a propagated value gets that value. */
 API int h_domain_simulate(void* d) {
 	Network* net = (Network*)d;
+	if (!net->compiled) {
+		std::set<Node*> done;
+		for (Node* n : net->nodes) simulate_tables(net, n, done);
+		return simulated(net);
+	}
 	std::vector<Node*> v;
 	for (Node* n : net->nodes) if (is_discrete(n)) v.push_back(n);
 	size_t nd = v.size();
@@ -427,31 +465,18 @@ API int h_domain_simulate(void* d) {
 		for (size_t b = 0; b <= a; b++) n->sampled_value += L[a * nc + b] * z[b];
 	}
 	delete_table(t);
-	for (Node* n : net->nodes) {
-		n->has_sampled_value = n->category == CAT_UTILITY || (n->category == CAT_CHANCE && n->kind == KIND_CONTINUOUS);
-		if (n->category != CAT_UTILITY) continue;
-		Table* u = node_table(n);
-		c.clear();
-		for (Node* x : u->nodes) if (is_discrete(x)) c.push_back(x->sampled_state);
-		n->sampled_value = u->data[index_of(u->nodes, c)];
-	}
-	for (Node* n : net->nodes)
-		if (n->category == CAT_FUNCTION && n->kind == KIND_OTHER) n->has_sampled_value = !sampled_function_value(n, n->sampled_value);
-	net_log(net, "simulate");
-	return ok();
+	return simulated(net);
 }
 
 API int h_node_get_sampled_state(void* p) {
 	Node* n = (Node*)p;
 	if (!is_discrete(n)) return fail(E_USAGE, -1);
-	if (!n->home->compiled) return fail(E_NOT_COMPILED, -1);
 	if (n->sampled_state < 0 || (size_t)n->sampled_state >= nstates(n)) return fail(E_NO_VALUE, -1);
 	return ok(n->sampled_state);
 }
 
 static double sampled_value(Node* n, bool right_kind) {
 	if (!right_kind) return fail(E_USAGE, -1.0);
-	if (!n->home->compiled) return fail(E_NOT_COMPILED, -1.0);
 	if (!n->has_sampled_value) return fail(E_NO_VALUE, -1.0);
 	return ok(n->sampled_value);
 }

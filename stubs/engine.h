@@ -297,9 +297,9 @@ API void* h_node_create_temporal_clone(void* node);
 /* ---- shared helpers, inference.cpp ---- */
 /* The joint of the discrete nodes of net: fn is called for each configuration, with states indexed by position
  * in net->nodes (-1 for nodes that aren't discrete), and its weight: the product of the chance nodes' tables and
- * the decisions' policies (each column normalized) and, when evidence is true, the entered findings.
- * Returns the sum of the weights. */
-double joint_enumerate(Network* net, bool evidence, const std::function<void(const std::vector<int>& states, double weight)>& fn);
+ * the decisions' policies (each column normalized) and, when evidence is true, the entered findings (those of the
+ * last propagation when propagated is true). Returns the sum of the weights. */
+double joint_enumerate(Network* net, bool evidence, const std::function<void(const std::vector<int>& states, double weight)>& fn, bool propagated = false);
 
 /* ---- shared helpers, expressions.cpp ---- */
 int generate_table(Node* n);			/* status; n's table from its model */

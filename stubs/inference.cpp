@@ -166,13 +166,13 @@ struct Joint {
 	}
 };
 
-double joint_enumerate(Network* net, bool evidence, const std::function<void(const std::vector<int>&, double)>& fn) {
+double joint_enumerate(Network* net, bool evidence, const std::function<void(const std::vector<int>&, double)>& fn, bool propagated) {
 	Joint j(net, nullptr, false);
 	j.stats = false;
 	std::vector<int> states(net->nodes.size(), -1), at;
 	for (Node* n : j.disc) at.push_back(std::find(net->nodes.begin(), net->nodes.end(), n) - net->nodes.begin());
 	double total = 0;
-	int err = j.run(evidence ? EV_CURRENT : EV_NONE, [&](Joint& j) {
+	int err = j.run(!evidence ? EV_NONE : propagated ? EV_PROPAGATED : EV_CURRENT, [&](Joint& j) {
 		double w = j.weight();
 		if (w == 0) return;
 		for (size_t i = 0; i < at.size(); i++) states[at[i]] = j.st[i];

@@ -63,6 +63,7 @@ namespace HAPI.Tests
 			Domain d = Nets.Sprinkler();
 			d.Compile();
 			((DiscreteNode)d.GetNodeByName("WetGrass")).SelectState(1);
+			d.Propagate();
 			// P(r, s, wet): (no, off) 0, (no, on) .8*.4*.9 = .288, (yes, off) .2*.99*.8 = .1584, (yes, on) .2*.01*.99 = .00198;
 			// P(wet) = .44838, so the posteriors are .642312, .353272 and .004416 (below the minimum .01)
 			d.FindMAPConfigurations(new NodeList { d.GetNodeByName("Rain"), d.GetNodeByName("Sprinkler") }, 0.01);
@@ -85,6 +86,7 @@ namespace HAPI.Tests
 			puddle.GetTable().SetData(new[] { 0.9, 0.1, 0.4, 0.6 });
 			d.Compile();
 			grass.SelectState(1);
+			d.Propagate();
 			// t = P(Rain = yes), table entry 1: P(yes, wet) = t * (.99*.8 + .01*.99) = .8019 t,
 			// P(wet) = .8019 t + (1 - t) * .4*.9 = .4419 t + .36
 			rain.ComputeSensitivityData(1);
@@ -112,14 +114,17 @@ namespace HAPI.Tests
 			DiscreteNode rain = (DiscreteNode)d.GetNodeByName("Rain");
 			Node sprinkler = d.GetNodeByName("Sprinkler"), grass = d.GetNodeByName("WetGrass");
 			d.Compile();
-			Assert.Equal(0, d.GetConflict());
-			((DiscreteNode)sprinkler).SelectState(1);
+			Assert.Equal(1, d.GetConflict());
+			rain.SelectState(0);
 			((DiscreteNode)grass).SelectState(1);
-			// P(on) = .8*.4 + .2*.01 = .322, P(wet) = .44838, P(on, wet) = .288 + .00198 = .28998
-			Assert.Equal(Math.Log(0.322 * 0.44838 / 0.28998), d.GetConflict(), 10);
+			d.Propagate();
+			// P(no) P(wet) / P(no, wet) = .8 * .44838 / .288 = 1.2455
+			Assert.Equal(1.2455, d.GetConflict(), 10);
 
 			// Rain = yes against Rain = no: P(wet | yes) / P(wet | no) = .8019 / .36 = 2.2275,
 			// P(on, wet | yes) / P(on, wet | no) = .01*.99 / (.4*.9) = .0275, P(on | yes) / P(on | no) = .01 / .4 = .025
+			((DiscreteNode)sprinkler).SelectState(1);	// Rain's own finding is left out of its explanations
+			d.Propagate();
 			rain.ComputeExplanationData(1, 2);
 			Assert.Equal(3u, d.GetNumberOfExplanations());
 			Assert.Equal(new[] { "WetGrass" }, Names(d.GetExplanation(0)));
@@ -129,6 +134,34 @@ namespace HAPI.Tests
 			rain.ComputeExplanationData(1, rain, 0, 1);	// subsets of one node only
 			Assert.Equal(2u, d.GetNumberOfExplanations());
 			Assert.Equal(new[] { "Sprinkler" }, Names(d.GetExplanation(1)));
+		}
+
+		[Fact]
+		public void AnalysesUseThePropagatedEvidence()
+		{
+			Domain d = Nets.Sprinkler();
+			d.Compile();
+			((DiscreteNode)d.GetNodeByName("WetGrass")).SelectState(1);	// entered, not propagated
+			// the beliefs are still the prior (.8, .2): entropy -(.8 ln .8 + .2 ln .2) = .500402, and no conflict
+			Assert.Equal(0.500402, ((DiscreteNode)d.GetNodeByName("Rain")).GetEntropy(), 6);
+			Assert.Equal(1, d.GetConflict());
+		}
+
+		[Fact]
+		public void SimulationOfADomainThatIsNotCompiled()
+		{
+			Domain d = Nets.Sprinkler();
+			DiscreteNode rain = (DiscreteNode)d.GetNodeByName("Rain"), grass = (DiscreteNode)d.GetNodeByName("WetGrass");
+			d.SeedRandom(5);
+			int[] yes = new int[2];
+			for (int i = 0; i < 5000; i++) {
+				d.Simulate();
+				yes[0] += (int)rain.GetSampledState();
+				yes[1] += (int)grass.GetSampledState();
+			}
+			// the prior: P(Rain = yes) = .2 and P(wet) = .44838; the sds of the frequencies are .0057 and .007
+			Assert.InRange(yes[0] / 5000.0, 0.18, 0.22);
+			Assert.InRange(yes[1] / 5000.0, 0.42, 0.475);
 		}
 
 		[Fact]
@@ -184,11 +217,16 @@ namespace HAPI.Tests
 			y.AddParent(x);
 			y.SetAlpha(1, 0);
 			y.SetBeta(2, x, 0);
+			d.SeedRandom(3);
+			const int n = 2000;
+			// not compiled, the prior: X has mean 2 and variance 1 + 4, so Y ~ N(1 + 2 * 2, 1 + 4 * 5) (sd of the mean .1)
+			double[] ys = Enumerable.Range(0, n).Select(i => { d.Simulate(); return y.GetSampledValue(); }).ToArray();
+			Assert.InRange(ys.Average(), 4.6, 5.4);
+			Assert.InRange(ys.Select(v => (v - 5) * (v - 5)).Average(), 18.5, 23.5);
 			d.Compile();
 			y.EnterValue(9);
 			d.Propagate();
 			d.SeedRandom(3);
-			const int n = 2000;
 			double[] xs = new double[n];
 			int high = 0;
 			for (int i = 0; i < n; i++) {
@@ -216,14 +254,9 @@ namespace HAPI.Tests
 			Assert.Throws<ExceptionNotCompiled>(() => rain.ComputeSensitivityData(0));
 			Assert.Throws<ExceptionNotCompiled>(() => d.FindMAPConfigurations(nodes, 0.1));
 			Assert.Throws<ExceptionNotCompiled>(() => rain.ComputeExplanationData(0, 1));
-			Assert.Throws<ExceptionNotCompiled>(() => d.Simulate());
 			d.Compile();
 			Assert.Throws<ExceptionNoValue>(() => rain.GetSampledState());	// nothing simulated yet
 			Assert.Throws<ExceptionUsage>(() => rain.GetSensitivityConstants(0));	// no sensitivity data yet
-			rain.SelectState(0);
-			((DiscreteNode)d.GetNodeByName("Sprinkler")).SelectState(0);
-			((DiscreteNode)d.GetNodeByName("WetGrass")).SelectState(1);	// P(no rain, off, wet) = 0
-			Assert.Throws<ExceptionInconsistencyOrUnderflow>(() => d.GetConflict());
 		}
 	}
 }
