@@ -297,9 +297,9 @@ API void* h_node_create_temporal_clone(void* node);
 /* ---- shared helpers, inference.cpp ---- */
 /* The joint of the discrete nodes of net: fn is called for each configuration, with states indexed by position
  * in net->nodes (-1 for nodes that aren't discrete), and its weight: the product of the chance nodes' tables and
- * the decisions' policies (each column normalized) and, when evidence is true, the entered findings.
- * Returns the sum of the weights. */
-double joint_enumerate(Network* net, bool evidence, const std::function<void(const std::vector<int>& states, double weight)>& fn);
+ * the decisions' policies (each column normalized) and, when evidence is true, the entered findings (those of the
+ * last propagation when propagated is true). Returns the sum of the weights. */
+double joint_enumerate(Network* net, bool evidence, const std::function<void(const std::vector<int>& states, double weight)>& fn, bool propagated = false);
 API int h_domain_compile(void* d); API int h_domain_propagate(void* d, int eq, int mode);	/* core.cpp's h_domain_clone */
 
 /* ---- shared helpers, expressions.cpp ---- */
