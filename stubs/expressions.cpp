@@ -14,18 +14,23 @@
  *   Distribution(p1..pn) the probabilities as given; NoisyOR(b1, q1, ..., bk, qk) (boolean node) P(false) = the
  *   product of the inhibitor probabilities qi whose bi is true; Binomial(n, p), Poisson(lambda), Geometric(p)
  *   (failures before the first success) and NegativeBinomial(r, p) (failures before the r-th success) their
- *   probabilities at the state values of a numbered node; Normal(mean, variance), LogNormal(mean, variance
- *   [, location]), Beta(alpha, beta [, a, b]), Gamma(shape, scale [, location]), Exponential(scale [, location]),
- *   Weibull(shape, scale [, location]), Uniform(a, b), Triangular(min, mode, max) and PERT(min, mode, max
- *   [, shape = 4]) the mass of each interval of an interval node; a label, number or boolean selects the state
- *   that has it. A discrete function node's expression must select a state; a utility node's gives a number.
+ *   probabilities at the state values of a numbered node, the largest state taking those of all values from it
+ *   upward (Binomial: a value 0..n that is no state value gives h_error_insufficient_state_range); Normal(mean,
+ *   variance), LogNormal(mean, variance [, location]), Beta(alpha, beta [, a, b]), Gamma(shape, scale
+ *   [, location]), Exponential(scale [, location]), Weibull(shape, scale [, location]), Uniform(a, b),
+ *   Triangular(min, mode, max) and PERT(min, mode, max [, shape = 4]) the mass of each interval of an interval
+ *   node; truncate(a, D, b), truncate(a, D) and truncate(D, b) one of these D restricted to [a, b] and
+ *   renormalised; aggregate(N, D) the sum of N draws from a discrete D (Distribution(p0, p1, ...): value i has
+ *   probability pi), the largest state taking the tail; a label, number or boolean selects the state that has
+ *   it. A discrete function node's expression must select a state; a utility node's gives a number.
  * The value of a (real-valued) function node is its expression evaluated on the propagated state: a function
  * node stands for its own value; a discrete node whose propagated belief is 1 for one state stands for that
  * state's label, boolean or value (the midpoint of an interval); other numbered and interval nodes stand for
  * their expected value under the beliefs; a continuous node for its propagated value or mean. A labelled or
  * boolean node with uncertain state has no value (h_error_no_value); a domain that isn't compiled gives
- * h_error_not_compiled. truncate, aggregate, probability, variance and quantile are read and written but not
- * evaluated (h_error_invalid_expression). */
+ * h_error_not_compiled. Function nodes only: probability(b) sums the beliefs of the states where b holds of the
+ * one discrete node b refers to; variance(N) is that of N's state values (midpoints) under its beliefs, or of a
+ * continuous N; quantile(N, p) is h_node_get_quantile's. */
 #include "engine.h"
 #include <memory>
 
@@ -243,6 +248,12 @@ static void state_val(Node* n, int s, double x, Val& v) {
 	else v.x = n->subtype == SUB_NUMBER ? n->state_values[s] : x;
 }
 
+/* the value of state i of numbered or interval node n: its value, or the midpoint (the finite bound) of its interval */
+static double mid(const Node* n, size_t i) {
+	double lo = n->state_values[i], hi = n->subtype == SUB_INTERVAL ? n->state_values[i + 1] : lo;
+	return std::isinf(lo) ? hi : std::isinf(hi) ? lo : (lo + hi) / 2;
+}
+
 /* the points taken in interval s of n */
 static std::vector<double> interval_points(Node* n, int s, unsigned samples) {
 	double lo = n->state_values[s], hi = n->state_values[s + 1];
@@ -352,12 +363,14 @@ static double pmf(int op, const std::vector<double>& a, double k) {
 	case OP_POISSON: return a[0] >= 0 ? exp(-a[0]) * pow(a[0], k) / exp(lgamma(k + 1)) : NAN;
 	case OP_NEGATIVEBINOMIAL: return a[0] > 0 ? exp(lgamma(k + a[0]) - lgamma(k + 1) - lgamma(a[0])) * pow(p, a[0]) * pow(1 - p, k) : NAN;
 	case OP_GEOMETRIC: return p * pow(1 - p, k);
+	case OP_DISTRIBUTION: return k < a.size() ? a[(size_t)k] : 0;	/* aggregate's D: value i has the i-th probability */
 	}
 	return NAN;
 }
 
-/* a distribution over the states of target */
-static int distribution(int op, const std::vector<Val>& a, Node* target, Val& v) {
+/* a distribution over the states of target, restricted to [lo, hi] (truncate, renormalised by the caller); n >= 0:
+ * the sum of n draws from the discrete distribution op (aggregate) */
+static int distribution(int op, const std::vector<Val>& a, Node* target, Val& v, double lo = -INFINITY, double hi = INFINITY, double n = -1) {
 	size_t k = is_discrete(target) && target->category == CAT_CHANCE ? nstates(target) : 0;
 	std::vector<double> x;
 	for (size_t i = 0; i < a.size(); i++) {
@@ -367,7 +380,9 @@ static int distribution(int op, const std::vector<Val>& a, Node* target, Val& v)
 	}
 	v = Val();
 	v.t = V_DIST;
-	if (op == OP_DISTRIBUTION) {
+	if (n >= 0 ? op < OP_BINOMIAL || op > OP_DISTRIBUTION || n != floor(n) : (lo > -INFINITY || hi < INFINITY) && op >= OP_DISTRIBUTION)
+		return E_INVALID_EXPRESSION;
+	if (op == OP_DISTRIBUTION && n < 0) {
 		if (k != x.size()) return E_INVALID_EXPRESSION;
 		v.d = x;
 	} else if (op == OP_NOISYOR) {
@@ -377,18 +392,53 @@ static int distribution(int op, const std::vector<Val>& a, Node* target, Val& v)
 		v.d = {f, 1 - f};
 	} else if (op >= OP_BINOMIAL) {
 		if (k == 0 || target->subtype != SUB_NUMBER) return E_INVALID_EXPRESSION;
-		for (size_t s = 0; s < k; s++) v.d.push_back(pmf(op, x, target->state_values[s]));
+		const std::vector<double>& sv = target->state_values;
+		if (op == OP_BINOMIAL && n < 0)	/* every value it can take must be a state value */
+			for (double j = std::max(0.0, ceil(lo)); j <= std::min(x[0], hi); j++)
+				if (std::find(sv.begin(), sv.end(), j) == sv.end()) return E_INSUFFICIENT_STATE_RANGE;
+		std::vector<double> g;	/* aggregate: P(sum = j) for j up to the largest state value */
+		if (n >= 0) {
+			g.assign(1 + (size_t)std::max(0.0, *std::max_element(sv.begin(), sv.end())), 0.0);
+			g[0] = 1;
+			for (double i = 0; i < n; i++)
+				for (size_t j = g.size(); j-- > 0;) {
+					double t = 0;
+					for (size_t m = 0; m <= j; m++) t += g[j - m] * pmf(op, x, m);
+					g[j] = t;
+				}
+		}
+		auto f = [&](double j) { return n < 0 ? pmf(op, x, j) : j >= 0 && j == floor(j) && j < g.size() ? g[(size_t)j] : 0; };
+		size_t top = std::max_element(sv.begin(), sv.end()) - sv.begin();	/* it takes the mass of the values from it upward */
+		for (size_t s = 0; s < k; s++) {
+			double y = sv[s], from = ceil(std::max(y, lo)), m = 0;
+			if (s != top) m = y >= lo && y <= hi ? f(y) : 0;
+			else if (hi == INFINITY) { m = 1; for (double j = 0; j < from; j++) m -= f(j); }
+			else for (double j = std::max(from, 0.0); j <= hi; j++) m += f(j);
+			v.d.push_back(m < 0 && m > -1e-12 ? 0 : m);	/* rounding in 1 - the rest */
+		}
 	} else {
 		if (k == 0 || target->subtype != SUB_INTERVAL) return E_INVALID_EXPRESSION;
-		for (size_t s = 0; s < k; s++) v.d.push_back(cdf(op, x, target->state_values[s + 1]) - cdf(op, x, target->state_values[s]));
+		for (size_t s = 0; s < k; s++) {
+			double l = std::max(lo, target->state_values[s]), h = std::min(hi, target->state_values[s + 1]);
+			v.d.push_back(l < h ? cdf(op, x, h) - cdf(op, x, l) : 0);
+		}
 	}
 	for (double p : v.d) if (!(p >= 0 && p < INFINITY)) return E_INVALID_EXPRESSION;
 	return E_NONE;
 }
 
+API double h_node_get_quantile(void* node, double q);	/* inference.cpp */
+
+/* the first node that e refers to (NULL if none) */
+static Node* first_node(const Expr* e) {
+	if (e->node) return e->node;
+	for (Expr* o : e->operands) if (Node* n = first_node(o)) return n;
+	return nullptr;
+}
+
 static int eval(const Expr* e, Node* target, const Lookup& look, Val& v) {
 	int s = -1, r;
-	const Expr* ref = e->op == OP_NODE ? e : e->op == OP_STATE_INDEX ? e->operands[0] : nullptr;
+	const Expr* ref = e->op == OP_NODE ? e : e->op == OP_STATE_INDEX || e->op == OP_VARIANCE || e->op == OP_QUANTILE ? e->operands[0] : nullptr;
 	if (ref && std::find(target->parents.begin(), target->parents.end(), ref->node) == target->parents.end()) return E_INVALID_EXPRESSION;
 	switch (e->op) {
 	case OP_NUMBER: v = Val(); v.x = e->number; return E_NONE;
@@ -404,6 +454,47 @@ static int eval(const Expr* e, Node* target, const Lookup& look, Val& v) {
 		if ((r = eval(e->operands[0], target, look, v))) return r;
 		if (v.t != V_BOOL) return E_INVALID_EXPRESSION;
 		return eval(e->operands[v.x ? 1 : 2], target, look, v);
+	case OP_TRUNCATE: case OP_AGGREGATE: {	/* D's parameters are evaluated, not D; the other operands are numbers */
+		size_t di = e->op == OP_AGGREGATE || e->operands[0]->op > OP_NOISYOR ? 1 : 0;
+		const Expr* d = e->operands[di];
+		std::vector<Val> a(e->operands.size()), p(d->operands.size());
+		for (size_t i = 0; i < a.size(); i++)
+			if (i != di && ((r = eval(e->operands[i], target, look, a[i])) || a[i].t != V_NUM)) return r ? r : E_INVALID_EXPRESSION;
+		for (size_t i = 0; i < p.size(); i++) if ((r = eval(d->operands[i], target, look, p[i]))) return r;
+		if (d->op > OP_NOISYOR) return E_INVALID_EXPRESSION;
+		if (e->op == OP_AGGREGATE) return a[0].x >= 0 ? distribution(d->op, p, target, v, -INFINITY, INFINITY, a[0].x) : E_INVALID_EXPRESSION;
+		if ((r = distribution(d->op, p, target, v, di ? a[0].x : -INFINITY, di + 1 < a.size() ? a[di + 1].x : INFINITY))) return r;
+		double z = 0;
+		for (double x : v.d) z += x;
+		if (!(z > 0)) return E_INVALID_EXPRESSION;
+		for (double& x : v.d) x /= z;
+		return E_NONE;
+	}
+	}
+	if (e->op == OP_PROBABILITY || e->op == OP_VARIANCE || e->op == OP_QUANTILE) {	/* of propagated beliefs */
+		Node* x = e->op == OP_PROBABILITY ? first_node(e->operands[0]) : e->operands[0]->node;
+		if (target->category != CAT_FUNCTION || target->kind != KIND_OTHER || !x) return E_INVALID_EXPRESSION;
+		if (!x->home->compiled) return E_NOT_COMPILED;
+		double z = 0, m = 0;
+		if (e->op == OP_QUANTILE) {
+			Val q;
+			if ((r = eval(e->operands[1], target, look, q))) return r;
+			z = q.t == V_NUM ? h_node_get_quantile(x, q.x) : 0;
+			if (q.t != V_NUM || g_err) return E_INVALID_EXPRESSION;
+		} else if (x->kind == KIND_CONTINUOUS && e->op == OP_VARIANCE) z = x->variance;
+		else if (!is_discrete(x) || x->belief.size() != nstates(x)) return E_INVALID_EXPRESSION;
+		else if (e->op == OP_VARIANCE) {	/* of the state values (interval midpoints) */
+			if (x->subtype != SUB_NUMBER && x->subtype != SUB_INTERVAL) return E_INVALID_EXPRESSION;
+			for (size_t i = 0; i < nstates(x); i++) { m += x->belief[i] * mid(x, i); z += x->belief[i] * mid(x, i) * mid(x, i); }
+			z -= m * m;
+		} else for (size_t i = 0; i < nstates(x); i++) {	/* b on each state of the one node it refers to */
+			Lookup one = [&](Node* y, Val& w, int& t) { t = (int)i; state_val(x, t, mid(x, i), w); return y == x ? (int)E_NONE : (int)E_INVALID_EXPRESSION; };
+			if ((r = eval(e->operands[0], target, one, v))) return r;
+			if (v.t != V_BOOL) return E_INVALID_EXPRESSION;
+			z += v.x ? x->belief[i] : 0;
+		}
+		v = Val(); v.x = z;
+		return E_NONE;
 	}
 	std::vector<Val> a(e->operands.size());
 	for (size_t i = 0; i < a.size(); i++) if ((r = eval(e->operands[i], target, look, a[i]))) return r;
@@ -448,7 +539,7 @@ static int eval(const Expr* e, Node* target, const Lookup& look, Val& v) {
 	case OP_GREATER_THAN: z = x > y; break;
 	case OP_LESS_EQ: z = x <= y; break;
 	case OP_GREATER_EQ: z = x >= y; break;
-	default: return E_INVALID_EXPRESSION;	/* truncate, aggregate, probability, variance, quantile */
+	default: return E_INVALID_EXPRESSION;
 	}
 	v = Val();
 	v.t = e->op >= OP_LESS_THAN || e->op == OP_AND || e->op == OP_OR || e->op == OP_NOT ? V_BOOL : V_NUM;
@@ -678,10 +769,8 @@ static int propagated(Node* x, Val& v, int& s) {
 	if (!is_discrete(x) || x->belief.size() != nstates(x)) return E_NO_VALUE;
 	double mean = 0;
 	for (size_t i = 0; i < nstates(x); i++) {
-		double lo = x->state_values[i], hi = x->subtype == SUB_INTERVAL ? x->state_values[i + 1] : lo;
-		double mid = std::isinf(lo) ? hi : std::isinf(hi) ? lo : (lo + hi) / 2;
-		if (x->belief[i] > 1 - 1e-12) { s = (int)i; state_val(x, s, mid, v); return E_NONE; }
-		mean += x->belief[i] * mid;
+		if (x->belief[i] > 1 - 1e-12) { s = (int)i; state_val(x, s, mid(x, i), v); return E_NONE; }
+		mean += x->belief[i] * mid(x, i);
 	}
 	if (x->subtype == SUB_LABEL || x->subtype == SUB_BOOLEAN) return E_NO_VALUE;
 	v.x = mean;
@@ -704,8 +793,7 @@ static int sampled(Node* x, Val& v, int& s) {
 	if (x->kind == KIND_CONTINUOUS) { v.x = x->sampled_value; return x->has_sampled_value ? E_NONE : E_NO_VALUE; }
 	if (!is_discrete(x) || x->sampled_state < 0) return E_NO_VALUE;
 	s = x->sampled_state;
-	double lo = x->state_values[s], hi = x->subtype == SUB_INTERVAL ? x->state_values[s + 1] : lo;
-	state_val(x, s, std::isinf(lo) ? hi : std::isinf(hi) ? lo : (lo + hi) / 2, v);
+	state_val(x, s, mid(x, s), v);
 	return E_NONE;
 }
 

@@ -104,6 +104,60 @@ namespace HAPI.Tests
 		}
 
 		[Fact]
+		public void UnboundedDistributionsKeepTheirTail()
+		{
+			Domain d = new Domain();
+			NumberedDCNode n = Numbered(d, "N", 0, 1, 2, 3);
+			new Model(n, new NodeList()).SetExpression(0, new PoissonDistribution(new NumberExpression(1.5)));
+			n.GenerateTable();
+			// e^-1.5 1.5^k / k! for k = 0, 1, 2; state 3 takes P(X >= 3)
+			AssertData(new[] { 0.223130160148, 0.334695240223, 0.251021430167, 0.191153169462 }, n.GetTable().GetData());
+			NumberedDCNode b = Numbered(d, "B", 0, 1, 2);
+			new Model(b, new NodeList()).SetExpression(0, new BinomialDistribution(new NumberExpression(3), new NumberExpression(0.4)));
+			Assert.Throws<ExceptionInsufficientStateRange>(() => b.GenerateTable());	// no state for 3
+			d.Delete();
+		}
+
+		[Fact]
+		public void TruncateAggregateAndOperatorsOnBeliefs()
+		{
+			Domain d = new Domain();
+			IntervalDCNode x = Interval(d, "X", double.NegativeInfinity, 0, 1, 2, double.PositiveInfinity);
+			new Model(x, new NodeList()).SetExpression(0, new TruncateExpression(new NumberExpression(0),
+				new NormalDistribution(new NumberExpression(0), new NumberExpression(1)), new NumberExpression(double.PositiveInfinity)));
+			x.GenerateTable();
+			// (Phi(b) - Phi(a)) / 0.5 over [0, 1), [1, 2), [2, inf)
+			AssertData(new[] { 0, 0.682689492137, 0.271810243967, 0.045500263896 }, x.GetTable().GetData());
+
+			NumberedDCNode k = Numbered(d, "K", 1, 2);
+			NumberedDCNode s = Numbered(d, "S", 0, 1, 2);
+			s.AddParent(k);
+			Listener l = new Listener();
+			new Model(s, new NodeList()).SetExpression(0, "aggregate(K, Distribution(0.5, 0.5))", l);
+			s.GenerateTable();
+			AssertData(new[] { 0.5, 0.5, 0, 0.25, 0.5, 0.25 }, s.GetTable().GetData());	// K = 1, K = 2
+
+			NumberedDCNode q = Numbered(d, "Q", 0, 1, 2, 3);
+			NumberedDCNode v = Numbered(d, "V", 0, 1);
+			q.GetTable().SetData(new[] { 0.1, 0.2, 0.3, 0.4 });
+			v.GetTable().SetData(new[] { 0.3, 0.7 });
+			FunctionNode f = new FunctionNode(d);
+			f.AddParent(q);
+			f.AddParent(v);
+			Model m = new Model(f, new NodeList());
+			d.Compile();
+			d.Propagate();
+			m.SetExpression(0, "probability(Q == 2)", l);
+			Assert.Equal(0.3, f.GetValue(), 9);
+			m.SetExpression(0, "variance(V)", l);
+			Assert.Equal(0.21, f.GetValue(), 9);	// 0.7 - 0.7^2
+			m.SetExpression(0, "quantile(Q, 0.5)", l);
+			Assert.Equal(2, f.GetValue(), 9);
+			Assert.Empty(l.Errors);
+			d.Delete();
+		}
+
+		[Fact]
 		public void NormalOverIntervals()
 		{
 			Domain d = new Domain();
