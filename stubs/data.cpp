@@ -1,6 +1,7 @@
 /* STAND-IN for the native engine, not the engine: cases and case files, data sets (CSV), and learning: EM, scores,
  * adaptation, edge constraints, PC, Chow-Liu/TAN and hierarchical naive Bayes structures (NATIVE_API.md J10-J12).
- * Learning covers discrete chance nodes; posteriors come from the enumerated joint (joint_enumerate). */
+ * Learning covers discrete chance nodes, and EM and scores continuous chance nodes too; posteriors come from the
+ * enumerated joint (joint_enumerate). */
 #include "engine.h"
 #include <numeric>
 
@@ -37,12 +38,26 @@ static int check_case(Node* n, unsigned c) {
 static void evidence_changed(Network* net) { net->evidence_changed = true; }
 static void retract_all(Network* net) { for (Node* n : net->nodes) { n->finding.clear(); n->has_value = false; } evidence_changed(net); }
 static void enter_state(Node* n, size_t s) { n->finding.assign(nstates(n), 0.0); n->finding[s] = 1; }
+static void enter_case(Network* net, size_t c) {	/* the evidence before is retracted */
+	retract_all(net);
+	for (Node* n : net->nodes) {
+		if (!holds_cases(n)) continue;
+		fit_cases(n);
+		if (case_state(n, c) >= 0) enter_state(n, (size_t)case_state(n, c));
+		else if (!is_discrete(n) && n->case_value_set[c]) { n->has_value = true; n->value = n->case_value[c]; }
+	}
+}
 
 static std::string num(double v) {	/* shortest text that reads back as v */
 	char b[40];
 	snprintf(b, sizeof b, "%.15g", v);
 	if (strtod(b, nullptr) != v) snprintf(b, sizeof b, "%.17g", v);
 	return b;
+}
+static std::string quoted(const std::string& s) {	/* "s", each " in it doubled */
+	std::string f = "\"";
+	for (char c : s) f += c == '"' ? "\"\"" : std::string(1, c);
+	return f + "\"";
 }
 static bool parse_number(const std::string& s, double& v) {
 	char* e;
@@ -115,15 +130,18 @@ static bool split(const std::string& s, char sep, std::vector<std::string>& out)
 		else if (i++ >= n) return true;
 	}
 }
-static std::vector<std::string> lines_of(const std::string& text) {
+/* With quotes, a line break inside "..." doesn't end the line: the line stands at the index of its first line, and
+ * blank lines stand for the others, so that indices stay line numbers. */
+static std::vector<std::string> lines_of(const std::string& text, bool quotes = false) {
 	std::vector<std::string> v;
 	size_t b = 0;
 	while (b < text.size()) {
-		size_t e = text.find('\n', b);
-		if (e == std::string::npos) e = text.size();
+		size_t e = b;
+		for (bool in = false; e < text.size() && (in || text[e] != '\n'); e++) in ^= quotes && text[e] == '"';
 		std::string l = text.substr(b, e - b);
 		if (!l.empty() && l.back() == '\r') l.pop_back();
 		v.push_back(l);
+		v.resize(v.size() + std::count(l.begin(), l.end(), '\n'));
 		b = e + 1;
 	}
 	return v;
@@ -150,11 +168,11 @@ struct Errors {
 };
 
 /* ---------- case files ---------- */
-/* A case file: a line of node names (the first "#" for case counts), then a row of items for each case. Items are
+/* A file of cases: a line of node names (the first "#" for case counts), then a row of items for each case. Items are
  * separated by the first of ',' ';' tab found in the names line, else by blanks; "", "*" and "?" are missing data. */
 struct CaseFile { std::vector<Node*> nodes; bool counts = false; std::vector<double> count; std::vector<std::vector<Item>> rows; };
 
-static int read_case_file(Network* net, const char* file, Errors& err, CaseFile& cf, bool likelihoods) {
+static int read_case_file(Network* net, const char* file, Errors& err, CaseFile& cf) {
 	std::string text;
 	if (!read_file(file, text)) return E_IO;
 	std::vector<std::string> lines = lines_of(text), items;
@@ -183,7 +201,7 @@ static int read_case_file(Network* net, const char* file, Errors& err, CaseFile&
 		std::vector<Item> row(cf.nodes.size());
 		for (size_t i = 0; i < cf.nodes.size(); i++) {
 			const std::string& s = items[i + cf.counts];
-			if (cf.nodes[i] && !parse_item(cf.nodes[i], s, row[i], likelihoods))
+			if (cf.nodes[i] && !parse_item(cf.nodes[i], s, row[i], false))
 				err(l + 1, "'" + s + "' is not a state or value of " + cf.nodes[i]->name);
 		}
 		cf.count.push_back(count);
@@ -220,13 +238,7 @@ API double h_domain_get_case_count(void* d, unsigned c) {
 API int h_domain_enter_case(void* d, unsigned c) {
 	Network* net = (Network*)d;
 	if (c >= net->n_cases) return fail(E_USAGE);
-	retract_all(net);
-	for (Node* n : net->nodes) {
-		if (!holds_cases(n)) continue;
-		fit_cases(n);
-		if (case_state(n, c) >= 0) enter_state(n, (size_t)case_state(n, c));
-		else if (!is_discrete(n) && n->case_value_set[c]) { n->has_value = true; n->value = n->case_value[c]; }
-	}
+	enter_case(net, c);
 	net_log(net, "enter case %u", c);
 	return ok();
 }
@@ -268,17 +280,41 @@ API int h_node_case_is_set(void* p, unsigned c) {
 	if (check_case(n, c)) return fail(E_USAGE, -1);
 	return ok(is_discrete(n) ? case_state(n, c) >= 0 : (int)n->case_value_set[c]);
 }
-/* Reads one case and enters it as evidence (the evidence before is retracted). */
+/* Reads a case file and enters its case as evidence (the evidence before is retracted): a line "<node>: <value>"
+ * (after it, "% comment") for each node with evidence; the value as h_domain_save_case writes it. */
 API int h_domain_parse_case(void* d, const char* file, ParseErrorHandler h, void* data) {
 	Network* net = (Network*)d;
 	Errors err{h, data};
-	CaseFile cf;
-	int e = read_case_file(net, file, err, cf, true);
-	if (e == E_NONE && cf.rows.size() != 1) { err(1, "a case file holds one case"); e = E_PARSE; }
-	if (e) return fail(e);
+	std::string text;
+	if (!read_file(file, text)) return fail(E_IO);
+	std::vector<std::string> lines = lines_of(text), parts;
+	std::vector<std::pair<Node*, Item>> found;
+	for (size_t l = 0; l < lines.size(); l++) {
+		std::string s = lines[l], v;
+		size_t i = 0, colon = s.find(':');
+		for (bool in = false; i < s.size() && (in || s[i] != '%'); i++) in ^= s[i] == '"';
+		s.resize(i);
+		if (blank_line(s)) continue;
+		Node* n = colon < s.size() && split(s.substr(0, colon), ' ', parts) && parts.size() == 1 ? find_node(net, parts[0]) : nullptr;
+		if (!n || !holds_cases(n)) { err(l + 1, "'" + s.substr(0, colon) + "' is not a chance or decision node of the domain"); continue; }
+		v = s.substr(colon + 1);
+		v.erase(0, v.find_first_not_of(" \t"));
+		v.erase(v.find_last_not_of(" \t") + 1);
+		Item it;
+		bool q = !v.empty() && v[0] == '"', good = !q || (split(v, ' ', parts) && parts.size() == 1);
+		double k;
+		if (q && good) v = parts[0];
+		if (!q && is_discrete(n) && !v.empty() && v[0] == '#') {
+			good = parse_number(v.substr(1), k) && k >= 0 && k < nstates(n) && k == floor(k);
+			it.set = true; it.state = (int)k;
+		} else good = good && !v.empty() && parse_item(n, v, it, !q);
+		if (!good) err(l + 1, "'" + v + "' is not a state or value of " + n->name);
+		found.push_back({n, it});
+	}
+	if (err.count) return fail(E_PARSE);
 	retract_all(net);
-	for (size_t i = 0; i < cf.nodes.size(); i++) {
-		Node* n = cf.nodes[i]; const Item& it = cf.rows[0][i];
+	for (auto& f : found) {
+		Node* n = f.first; const Item& it = f.second;
 		if (!it.set) continue;
 		if (!is_discrete(n)) { n->has_value = true; n->value = it.value; }
 		else if (!it.lik.empty()) n->finding = it.lik;
@@ -292,7 +328,7 @@ API int h_domain_parse_cases(void* d, const char* file, ParseErrorHandler h, voi
 	Network* net = (Network*)d;
 	Errors err{h, data};
 	CaseFile cf;
-	if (int e = read_case_file(net, file, err, cf, false)) return fail(e);
+	if (int e = read_case_file(net, file, err, cf)) return fail(e);
 	size_t base = net->n_cases;
 	set_number_of_cases(net, base + cf.rows.size());
 	for (size_t r = 0; r < cf.rows.size(); r++) {
@@ -302,27 +338,28 @@ API int h_domain_parse_cases(void* d, const char* file, ParseErrorHandler h, voi
 	net_log(net, "parse cases %s: %zu cases", file, cf.rows.size());
 	return ok();
 }
-/* Saves the entered evidence as a case file of one case; a likelihood is written "(l1 l2 ...)". */
+/* Saves the entered evidence as a case file: a line "<node>: <value>" for each node with evidence. The value is a
+ * quoted label, true or false (boolean nodes), a number (numbered and continuous nodes), #i (state i of an interval
+ * node) or a likelihood "(l1 l2 ...)". */
 API int h_domain_save_case(void* d, const char* file) {
 	Network* net = (Network*)d;
-	std::string head, row;
+	std::string out;
 	for (Node* n : net->nodes) {
 		std::string item;
 		if (!holds_cases(n)) continue;
 		if (is_discrete(n) && !n->finding.empty()) {
 			size_t nz = 0, s = 0;
 			for (size_t i = 0; i < n->finding.size(); i++) if (n->finding[i] != 0) { nz++; s = i; }
-			if (nz == 1) item = item_of(n, s);
+			if (nz == 1) item = n->subtype == SUB_INTERVAL ? "#" + std::to_string(s) : n->subtype == SUB_LABEL ? quoted(item_of(n, s)) : item_of(n, s);
 			else {
 				for (double f : n->finding) item += (item.empty() ? "(" : " ") + num(f);
 				item += ")";
 			}
 		} else if (!is_discrete(n) && n->has_value) item = num(n->value);
 		else continue;
-		head += (head.empty() ? "" : ",") + n->name;
-		row += (row.empty() ? "" : ",") + item;
+		out += n->name + ": " + item + "\n";
 	}
-	if (int e = write_file(file, head + "\n" + row + "\n")) return fail(e);
+	if (int e = write_file(file, out)) return fail(e);
 	net_log(net, "save case %s", file);
 	return ok();
 }
@@ -342,6 +379,7 @@ API int h_domain_save_cases(void* d, const char* file, void** nodes, int* cases,
 		rows.push_back((size_t)*c);
 	}
 	if (!cases) { rows.resize(net->n_cases); std::iota(rows.begin(), rows.end(), 0); }
+	auto item = [&](const std::string& s) { return s.find_first_of(std::string("\" \t") + sep) == std::string::npos ? s : quoted(s); };
 	std::string out = counts ? std::string("#") + (v.empty() ? "" : sep) : "";
 	for (size_t i = 0; i < v.size(); i++) out += (i ? sep : "") + v[i]->name;
 	out += "\n";
@@ -350,7 +388,7 @@ API int h_domain_save_cases(void* d, const char* file, void** nodes, int* cases,
 		for (size_t i = 0; i < v.size(); i++) {
 			Node* n = v[i];
 			int s = case_state(n, c);
-			out += (i ? sep : "") + (s >= 0 ? item_of(n, (size_t)s) : !is_discrete(n) && n->case_value_set[c] ? num(n->case_value[c]) : missing);
+			out += (i ? sep : "") + (s >= 0 ? item(item_of(n, (size_t)s)) : !is_discrete(n) && n->case_value_set[c] ? num(n->case_value[c]) : missing);
 		}
 		out += "\n";
 	}
@@ -438,9 +476,7 @@ static std::string csv_of(DataSet* ds, char d) {
 		for (size_t i = 0; i < v.size(); i++) {
 			const std::string& s = v[i];
 			bool quote = s.find_first_of(std::string("\"\n\r") + d) != std::string::npos || (!s.empty() && (s[0] == ' ' || s.back() == ' '));
-			std::string f = s;
-			if (quote) { f = "\""; for (char c : s) f += c == '"' ? "\"\"" : std::string(1, c); f += "\""; }
-			out += (i ? std::string(1, d) : "") + f;
+			out += (i ? std::string(1, d) : "") + (quote ? quoted(s) : s);
 		}
 		out += "\n";
 	};
@@ -456,7 +492,8 @@ API char* h_ds_to_csv_string(void* p, int d) {
 	if (!good_delimiter(d)) return fail(E_USAGE, (char*)nullptr);
 	return ok(strdup(csv_of((DataSet*)p, (char)d).c_str()));
 }
-/* CSV text (when it holds a line break) or a CSV file: a line of column names, then rows; blank lines are skipped. */
+/* CSV text (when it holds a line break) or a CSV file: a line of column names, then rows (a quoted item may hold a
+ * line break); blank lines are skipped. */
 API void* h_csv_parse_data_set(const char* src, int d, ParseErrorHandler h, void* data) {
 	if (!src || !good_delimiter(d)) return fail(E_USAGE, (void*)nullptr);
 	std::string text;
@@ -464,7 +501,7 @@ API void* h_csv_parse_data_set(const char* src, int d, ParseErrorHandler h, void
 	else if (!read_file(src, text)) return fail(E_IO, (void*)nullptr);
 	Errors err{h, data};
 	DataSet* ds = new DataSet;
-	std::vector<std::string> lines = lines_of(text), items;
+	std::vector<std::string> lines = lines_of(text, true), items;
 	bool head = true;
 	for (size_t l = 0; l < lines.size(); l++) {
 		if (blank_line(lines[l])) continue;
@@ -551,6 +588,7 @@ API int h_domain_add_cases(void* d, void* p, unsigned first, unsigned count) {
 
 /* ---------- learning: tables ---------- */
 static bool learnable(const Node* n) { return n->category == CAT_CHANCE && is_discrete(n); }
+static bool is_cg(const Node* n) { return n->category == CAT_CHANCE && n->kind == KIND_CONTINUOUS; }
 static bool has_continuous(Network* net) {
 	for (Node* n : net->nodes) if (n->kind == KIND_CONTINUOUS) return true;
 	return false;
@@ -606,7 +644,7 @@ static int params_of(Network* net, bool cls, std::vector<Param>& ps) {
 	std::map<Node*, size_t> pos, at;
 	for (size_t i = 0; i < net->nodes.size(); i++) pos[net->nodes[i]] = i;
 	for (Node* n : net->nodes) {
-		if (!learnable(n)) continue;
+		if (!learnable(n) && (cls || !is_cg(n))) continue;	/* continuous nodes: the domain's only */
 		std::map<Node*, Node*> m;
 		Node* o = n;
 		if (cls && !(o = class_node(n, m))) return E_USAGE;
@@ -639,43 +677,71 @@ static void copy_to_user(Network* net, Node* owner, const std::pair<Node*, std::
 	net_tables_changed(net);
 }
 
-/* The log-likelihood of the cases (weighted by their counts) under the current tables, NAN if a case is impossible;
- * fn gets each configuration of the discrete nodes (states by position in net->nodes) consistent with a case,
- * weighted by the case count times its posterior probability given the case. */
-static double over_cases(Network* net, const std::function<void(const std::vector<int>&, double)>& fn) {
-	std::vector<std::vector<int>> cfg;
-	std::vector<double> w;
-	double total = joint_enumerate(net, false, [&](const std::vector<int>& s, double x) { cfg.push_back(s); w.push_back(x); });
-	double ll = 0;
+/* The log-likelihood of the cases (weighted by their counts) under the current tables and CG parameters (the densities
+ * of the cases' continuous values included), NAN if a case is impossible; fn gets each case c and each configuration
+ * of the discrete nodes (states by position in net->nodes) consistent with it, weighted by the case count times its
+ * posterior probability given the case. Each case is entered as evidence in turn; the evidence is then put back. */
+static double over_cases(Network* net, const std::function<void(size_t, const std::vector<int>&, double)>& fn) {
+	std::vector<std::vector<double>> f;
+	std::vector<std::pair<bool, double>> v;
+	for (Node* n : net->nodes) { f.push_back(n->finding); v.push_back({n->has_value, n->value}); }
+	bool changed = net->evidence_changed;
+	double total = joint_enumerate(net, false, [](const std::vector<int>&, double) {}), ll = 0;
 	for (size_t c = 0; c < net->n_cases; c++) {
 		double count = net->case_count[c];
 		if (count <= 0) continue;
-		std::vector<std::pair<size_t, int>> obs;
-		for (size_t i = 0; i < net->nodes.size(); i++)
-			if (case_state(net->nodes[i], c) >= 0) obs.push_back({i, case_state(net->nodes[i], c)});
-		std::vector<size_t> match;
-		double p = 0;
-		for (size_t k = 0; k < cfg.size(); k++) {
-			bool m = true;
-			for (auto& o : obs) if (cfg[k][o.first] != o.second) { m = false; break; }
-			if (m) { match.push_back(k); p += w[k]; }
-		}
-		if (!(p > 0)) return NAN;
+		enter_case(net, c);
+		std::vector<std::pair<std::vector<int>, double>> match;
+		double p = joint_enumerate(net, true, [&](const std::vector<int>& s, double x) { match.push_back({s, x}); });
+		if (!(p > 0)) { ll = NAN; break; }
 		ll += count * log(p / total);
-		for (size_t k : match) fn(cfg[k], count * w[k] / p);
+		for (auto& m : match) fn(c, m.first, count * m.second / p);
 	}
+	for (size_t i = 0; i < f.size(); i++) { Node* n = net->nodes[i]; n->finding = f[i]; n->has_value = v[i].first; n->value = v[i].second; }
+	net->evidence_changed = changed;
 	return ll;
+}
+
+/* Solves a x = b (a: n x n, row-major) by Gaussian elimination with partial pivoting; false if a is singular. */
+static bool solve(std::vector<double> a, std::vector<double> b, std::vector<double>& x) {
+	size_t n = b.size();
+	for (size_t c = 0; c < n; c++) {
+		size_t p = c;
+		for (size_t r = c + 1; r < n; r++) if (fabs(a[r * n + c]) > fabs(a[p * n + c])) p = r;
+		if (fabs(a[p * n + c]) < 1e-12) return false;
+		for (size_t j = 0; j < n; j++) std::swap(a[c * n + j], a[p * n + j]);
+		std::swap(b[c], b[p]);
+		for (size_t r = c + 1; r < n; r++) {
+			double f = a[r * n + c] / a[c * n + c];
+			for (size_t j = c; j < n; j++) a[r * n + j] -= f * a[c * n + j];
+			b[r] -= f * b[c];
+		}
+	}
+	x.assign(n, 0.0);
+	for (size_t c = n; c-- > 0;) {
+		double s = b[c];
+		for (size_t j = c + 1; j < n; j++) s -= a[c * n + j] * x[j];
+		x[c] = s / a[c * n + c];
+	}
+	return true;
 }
 
 /* EM: expected counts over the cases (plus prior counts: experience count times the current table) give the new
  * tables, until the relative change of the log-likelihood is within the tolerance or the iteration limit is reached.
- * Experience tables then hold the total counts. cls: the parameters of nodes from the same class node are tied and
- * the class tables are learned. */
+ * Only nodes with experience tables learn, and these then hold the total counts; a negative count turns learning off
+ * for its parent configuration (that column and its count stay). A continuous node gets, for each configuration j of
+ * its discrete parents, the regression on its continuous parents by least squares weighted by the expected counts of j
+ * (over the cases that observe the node and those parents): alpha, the betas and the maximum-likelihood variance gamma;
+ * its counts are the sums q y y' of y = (1, parent values, value). cls: the parameters of nodes from the same class
+ * node are tied and the class tables are learned (of discrete nodes only). */
 static int em(Network* net, bool cls) {
 	if (!net->compiled) return E_NOT_COMPILED;
-	if (has_continuous(net)) return E_USAGE;
-	std::vector<Param> ps;
-	if (int e = params_of(net, cls, ps)) return e;
+	if (cls && has_continuous(net)) return E_USAGE;
+	std::vector<Param> all, ps, gs;
+	if (int e = params_of(net, cls, all)) return e;
+	for (Param& p : all) if (p.owner->experience) (is_cg(p.owner) ? gs : ps).push_back(p);
+	auto dim = [](Node* w) { return 2 + (size_t)std::count_if(w->parents.begin(), w->parents.end(), is_cg); };	/* the length of y */
+	auto off = [](Node* o, size_t i) { return o->experience->data[parent_index(o->table, i, o->experience)] < 0; };
 	std::vector<std::vector<double>> prior;
 	for (Param& p : ps) {
 		Table *t = p.owner->table, *e = p.owner->experience;
@@ -687,14 +753,42 @@ static int em(Network* net, bool cls) {
 	double prev = 0;
 	for (unsigned it = 1;; it++) {
 		for (size_t k = 0; k < ps.size(); k++) ps[k].counts = prior[k];
-		double ll = over_cases(net, [&](const std::vector<int>& cfg, double q) {
+		for (Param& g : gs) g.counts.assign(g.owner->table->data.size() * dim(g.owner) * dim(g.owner), 0.0);
+		double ll = over_cases(net, [&](size_t c, const std::vector<int>& cfg, double q) {
 			for (Param& p : ps) for (auto& u : p.users) p.counts[index_at(p.owner->table, u.second, cfg)] += q;
+			for (Param& g : gs) {
+				Node* w = g.owner;
+				bool seen = w->case_value_set[c];
+				std::vector<double> y{1};
+				for (Node* x : w->parents) if (is_cg(x)) { seen &= x->case_value_set[c] != 0; y.push_back(x->case_value[c]); }
+				y.push_back(w->case_value[c]);
+				size_t m = y.size(), k = index_at(w->table, g.users[0].second, cfg) * m * m;
+				for (size_t i = 0; seen && i < m * m; i++) g.counts[k + i] += q * y[i / m] * y[i % m];
+			}
 		});
 		if (std::isnan(ll)) return E_INCONSISTENCY_OR_UNDERFLOW;
+		for (Param& g : gs) {
+			Node* w = g.owner;
+			size_t m = dim(w), n = m - 1;
+			for (size_t k = 0; k < w->alpha.size(); k++) {
+				const double* s = &g.counts[k * m * m];
+				std::vector<double> a(n * n), b(n), th;
+				for (size_t i = 0; i < n * n; i++) a[i] = s[i / n * m + i % n];
+				for (size_t i = 0; i < n; i++) b[i] = s[i * m + n];
+				if (off(w, k) || !solve(a, b, th)) continue;
+				double v = s[n * m + n];
+				for (size_t i = 0; i < n; i++) v -= th[i] * b[i];
+				w->alpha[k] = th[0];
+				w->gamma[k] = v / s[0];
+				size_t i = 1;
+				for (Node* x : w->parents) if (is_cg(x)) { w->beta[x].resize(w->alpha.size(), 0.0); w->beta[x][k] = th[i++]; }
+			}
+		}
 		for (Param& p : ps) {
 			Table* t = p.owner->table;
 			for_columns(t, p.owner, [&](size_t b, size_t st) {
 				double s = 0;
+				if (off(p.owner, b)) return;
 				for (size_t r = 0; r < nstates(p.owner); r++) s += p.counts[b + r * st];
 				for (size_t r = 0; r < nstates(p.owner) && s > 0; r++) t->data[b + r * st] = p.counts[b + r * st] / s;
 			});
@@ -704,12 +798,14 @@ static int em(Network* net, bool cls) {
 		prev = ll;
 		if (done) break;
 	}
-	for (Param& p : ps) {
+	gs.insert(gs.end(), ps.begin(), ps.end());
+	for (Param& p : gs) {
 		Table *t = p.owner->table, *e = p.owner->experience;
+		size_t m = is_cg(p.owner) ? dim(p.owner) : 1;
+		std::vector<double> n(e->data.size(), 0.0);
+		for (size_t i = 0; i < t->data.size(); i++) n[parent_index(t, i, e)] += p.counts[i * m * m];
+		for (size_t j = 0; j < n.size(); j++) if (e->data[j] >= 0) e->data[j] = n[j];
 		net_tables_changed(p.owner->home);
-		if (!e) continue;
-		std::fill(e->data.begin(), e->data.end(), 0.0);
-		for (size_t i = 0; i < t->data.size(); i++) e->data[parent_index(t, i, e)] += p.counts[i];
 	}
 	retract_all(net);
 	net_tables_changed(net);
@@ -718,12 +814,13 @@ static int em(Network* net, bool cls) {
 
 /* Adaptation from the entered evidence e (Spiegelhalter & Lauritzen): for each parent configuration j with experience
  * count n_j and fading factor f_j, theta'(x|j) = (f_j n_j theta(x|j) + P(x,j|e)) / (f_j n_j + P(j|e)) and
- * n'_j = f_j n_j + P(j|e); only nodes with experience tables adapt. mode 0: the domain's tables; 1: the class tables
+ * n'_j = f_j n_j + P(j|e); only nodes with experience tables adapt, and only columns with n_j > 0; continuous nodes
+ * don't adapt (their entered values weigh the configurations by their densities). mode 0: the domain's tables; 1: the class tables
  * (fractional update); 2: the class tables by online EM, theta' = theta + (1 - alpha) (P(x,j|e) - P(j|e) theta(x|j)),
  * for every node, averaged over the nodes that share a class table. */
 static int adapt(Network* net, int mode, double alpha) {
 	if (mode == 0 && !net->compiled) return E_NOT_COMPILED;
-	if (has_continuous(net) || alpha < 0 || alpha > 1) return E_USAGE;
+	if (alpha < 0 || alpha > 1) return E_USAGE;
 	std::vector<Param> ps;
 	if (int e = params_of(net, mode != 0, ps)) return e;
 	for (Param& p : ps) p.counts.assign(p.owner->table->data.size(), 0.0);
@@ -734,7 +831,7 @@ static int adapt(Network* net, int mode, double alpha) {
 	for (Param& p : ps) {
 		Node* o = p.owner;
 		Table *t = o->table, *e = o->experience, *f = o->fading;
-		if (mode < 2 && !e) continue;
+		if ((mode < 2 && !e) || is_cg(o)) continue;
 		double share = mode == 2 ? (double)p.users.size() : 1;
 		std::vector<double> th = t->data;
 		normalize(t, o, th);
@@ -746,6 +843,7 @@ static int adapt(Network* net, int mode, double alpha) {
 				return;
 			}
 			size_t j = parent_index(t, b, e);
+			if (e->data[j] <= 0) return;
 			double nj = e->data[j] * (f ? f->data[parent_index(t, b, f)] : 1), n2 = nj + pj;
 			for (size_t r = 0, i = b; r < nstates(o) && n2 > 0; r++, i += st) t->data[i] = (nj * th[i] + p.counts[i] / total) / n2;
 			e->data[j] = n2;
@@ -756,15 +854,15 @@ static int adapt(Network* net, int mode, double alpha) {
 	return E_NONE;
 }
 
-/* Log-likelihood, number of free parameters (sum over discrete chance nodes of (states - 1) x parent configurations)
- * and total case count. */
+/* Log-likelihood, number of free parameters (sum over discrete chance nodes of (states - 1) x parent configurations,
+ * over continuous chance nodes of (alpha, betas, gamma) x discrete parent configurations) and total case count. */
 static int scores(Network* net, double& ll, double& k, double& n) {
 	if (!net->compiled) return E_NOT_COMPILED;
-	if (has_continuous(net)) return E_USAGE;
-	ll = over_cases(net, [](const std::vector<int>&, double) {});
+	ll = over_cases(net, [](size_t, const std::vector<int>&, double) {});
 	if (std::isnan(ll)) return E_INCONSISTENCY_OR_UNDERFLOW;
 	k = n = 0;
-	for (Node* x : net->nodes) if (learnable(x)) k += (double)(nstates(x) - 1) * (double)table_size(x->parents);
+	for (Node* x : net->nodes)
+		if (learnable(x) || is_cg(x)) k += (double)(is_cg(x) ? 2 + std::count_if(x->parents.begin(), x->parents.end(), is_cg) : nstates(x) - 1) * (double)table_size(x->parents);
 	for (size_t c = 0; c < net->n_cases; c++) n += net->case_count[c];
 	return E_NONE;
 }
