@@ -43,7 +43,7 @@ static double normal_density(double x, double mean, double var) { return exp(-(x
  * chance nodes and the utility nodes that hang on them. For each configuration with p > 0, run() calls fn with:
  *   p    the product of the chance nodes' tables (each column normalized) and, when masked, of the clique masks
  *        (a configuration is dropped when a clique entry it falls in was zeroed by h_domain_approximate);
- *   pol  each decision's policy entry (its normalized table);
+ *   pol  each decision's policy entry (its normalized table; 1 for a decision with a finding, which overrides it);
  *   e    the entered findings times the density of the entered values;
  *   mu, cov  the continuous nodes' mean and covariance given the configuration and the entered values;
  *   mu0, var0  their mean and variance given the configuration only. */
@@ -149,8 +149,8 @@ struct Joint {
 			p = 1; e = 1;
 			for (size_t i = 0; i < disc.size() && p != 0; i++) {
 				double f = cpt[i][index(tpos[i])];
-				if (dec[i] >= 0) pol[dec[i]] = f; else p *= f;
 				const std::vector<double>& fi = finding_of(disc[i], ev);
+				if (dec[i] >= 0) pol[dec[i]] = fi.empty() ? f : 1; else p *= f;
 				if (!fi.empty()) e *= fi[st[i]];
 			}
 			for (size_t k = 0; masked && k < cliques.size() && p != 0; k++)
@@ -354,7 +354,8 @@ static JT* jt_of(Node* n) {
 }
 
 /* ---------- the compiled state: clique tables ---------- */
-/* The clique tables are the prior joint of each clique's discrete nodes. h_domain_approximate zeroes entries of
+/* The clique tables are the prior joint of each clique's discrete nodes (the chance part only: the decisions'
+ * policies are left out, so that no option is masked). h_domain_approximate zeroes entries of
  * them, and propagation then leaves out the configurations that fall in a zeroed entry. */
 static void init_cliques(Network* net) {
 	for (JT* jt : net->jts) {
@@ -362,7 +363,7 @@ static void init_cliques(Network* net) {
 		Joint j(net, &one, false);
 		j.stats = false;
 		for (Clique* c : jt->cliques) c->data.assign(table_size(c->members), 0.0);
-		j.run(EV_NONE, [](Joint& j) { for (size_t k = 0; k < j.cliques.size(); k++) j.cliques[k]->data[j.index(j.kpos[k])] += j.prior(); });
+		j.run(EV_NONE, [](Joint& j) { for (size_t k = 0; k < j.cliques.size(); k++) j.cliques[k]->data[j.index(j.kpos[k])] += j.p; });
 	}
 	net->approx_const = 1;
 }
@@ -422,7 +423,8 @@ struct Result {
 };
 
 /* Propagates one junction tree by enumeration. Sum equilibrium: beliefs are the posteriors. Max equilibrium:
- * the belief of a state is the posterior probability of the most probable configuration that has the state.
+ * the belief of a state is the probability of the most probable configuration that has the state, over that of the
+ * most probable configuration.
  * The expected utility of a discrete node's state is that of all utilities given the state (for a decision: given
  * the decision is made that way, its policy left out); it is completed with the other trees' utilities later.
  * z is P(evidence of the tree); the conflict is the product of P(each finding) over z. */
@@ -433,10 +435,10 @@ static int propagate_jt(Network* net, JT* jt, size_t tree, int eq, int ev, std::
 	std::vector<std::vector<double>> sum(nd), mx(nd), prior(nd), num(nd), den(nd);
 	for (size_t i = 0; i < nd; i++) sum[i] = mx[i] = prior[i] = num[i] = den[i] = std::vector<double>(j.dim[i], 0.0);
 	std::vector<double> m1(nc), m2(nc), dens(nc), us(nu), us2(nu), umin(nu, HUGE_VAL), umax(nu, -HUGE_VAL), u(nu);
-	double Z = 0, Z0 = 0;
+	double Z = 0, Z0 = 0, M = 0;
 	int err = j.run(ev, [&](Joint& j) {
 		double w0 = j.prior(), w = w0 * j.e, t = 0;
-		Z0 += w0; Z += w;
+		Z0 += w0; Z += w; M = std::max(M, w);
 		for (size_t k = 0; k < nu; k++) {
 			u[k] = j.utility(k); t += u[k];
 			us[k] += w * u[k]; us2[k] += w * u[k] * u[k];
@@ -459,7 +461,7 @@ static int propagate_jt(Network* net, JT* jt, size_t tree, int eq, int ev, std::
 	for (size_t i = 0; i < nd; i++) {
 		Result r{j.disc[i], tree};
 		for (size_t s = 0; s < j.dim[i]; s++) {
-			r.belief.push_back((eq == EQ_MAX ? mx[i][s] : sum[i][s]) / Z);
+			r.belief.push_back(eq == EQ_MAX ? mx[i][s] / M : sum[i][s] / Z);
 			r.eu.push_back(den[i][s] > 0 ? num[i][s] / den[i][s] : 0);
 		}
 		const std::vector<double>& f = finding_of(j.disc[i], ev);
@@ -509,8 +511,23 @@ static int propagate(Network* net, const std::vector<JT*>& jts, int eq, int mode
 	if (int e = bad_tables(net)) return e;
 	std::vector<Result> out;
 	std::vector<double> z(jts.size()), conflict(jts.size()), eu(jts.size());
-	for (size_t t = 0; t < jts.size(); t++)
+	for (size_t t = 0; t < jts.size(); t++) {
+		size_t first = out.size();
 		if (int e = propagate_jt(net, jts[t], t, eq, ev, out, z[t], conflict[t], eu[t])) return e;
+		/* fast retraction: a node with a finding gets its belief given the other findings, from a run without its own */
+		for (size_t r = first; mode == MODE_FAST_RETRACTION && ev == EV_CURRENT && r < out.size(); r++) {
+			Node* n = out[r].n;
+			if (n->finding.empty()) continue;
+			std::vector<Result> without;
+			std::vector<double> f;
+			double a, b, c;
+			std::swap(n->finding, f);
+			int e = propagate_jt(net, jts[t], t, eq, ev, without, a, b, c);
+			std::swap(n->finding, f);
+			if (e) return e;
+			for (Result& x : without) if (x.n == n) out[r].belief = x.belief;
+		}
+	}
 	for (Result& r : out) {
 		Node* n = r.n;
 		n->belief = r.belief; n->mean = r.mean; n->variance = r.var;
@@ -775,9 +792,9 @@ API double h_domain_compress(void* d) {
 	if (!net->compiled) return fail(E_NOT_COMPILED, -1.0);
 	sync(net);
 	size_t s = 0;
-	for (JT* jt : net->jts) for (Clique* c : jt->cliques) s += c->data.size() - std::count(c->data.begin(), c->data.end(), 0.0);
+	for (JT* jt : net->jts) for (Clique* c : jt->cliques) s += std::count(c->data.begin(), c->data.end(), 0.0);
 	net->compressed = true;
-	net_log(net, "compress: %zu entries", s);
+	net_log(net, "compress: %zu zero entries", s);
 	return ok((double)s);
 }
 API int h_domain_is_compressed(void* d) { return ok((int)domain(d)->compressed); }

@@ -48,13 +48,35 @@ namespace HAPI.Tests
 			d.Compile();
 			N(d, "WetGrass").SelectState(1);
 			d.Propagate(Domain.Equilibrium.H_EQUILIBRIUM_MAX);
-			// the most probable configuration with each state, over P(wet) = .44838 (see above):
-			// Rain=no, Sprinkler=on: .288; Rain=yes, Sprinkler=off: .1584
+			// the most probable configuration with each state, over the most probable one (no, on, wet): .288;
+			// Rain=yes, Sprinkler=off: .1584 / .288 = .55
 			Assert.True(d.EquilibriumIs(Domain.Equilibrium.H_EQUILIBRIUM_MAX));
-			Assert.Equal(0.288 / 0.44838, N(d, "Rain").GetBelief(0), 9);
-			Assert.Equal(0.1584 / 0.44838, N(d, "Rain").GetBelief(1), 9);
-			Assert.Equal(0.1584 / 0.44838, N(d, "Sprinkler").GetBelief(0), 9);
-			Assert.Equal(0.288 / 0.44838, N(d, "WetGrass").GetBelief(1), 9);
+			Assert.Equal(1.0, N(d, "Rain").GetBelief(0), 9);
+			Assert.Equal(0.55, N(d, "Rain").GetBelief(1), 9);
+			Assert.Equal(0.55, N(d, "Sprinkler").GetBelief(0), 9);
+			Assert.Equal(1.0, N(d, "Sprinkler").GetBelief(1), 9);
+			Assert.Equal(0.0, N(d, "WetGrass").GetBelief(0));
+			Assert.Equal(1.0, N(d, "WetGrass").GetBelief(1), 9);
+		}
+
+		[Fact]
+		public void FastRetractionGivesNodesWithFindingsTheirBeliefsGivenTheOtherFindings()
+		{
+			Domain d = Nets.Sprinkler();
+			d.Compile();
+			N(d, "WetGrass").SelectState(1);
+			N(d, "Rain").SelectState(1);
+			d.Propagate(Domain.Equilibrium.H_EQUILIBRIUM_SUM, Domain.EvidenceMode.H_EVIDENCE_MODE_FAST_RETRACTION);
+			Assert.True(d.EvidenceModeIs(Domain.EvidenceMode.H_EVIDENCE_MODE_FAST_RETRACTION));
+			// P(Rain=yes | wet) = .16038 / .44838; P(wet | Rain=yes) = .99*.8 + .01*.99 = .8019;
+			// P(Sprinkler=on | yes, wet) = .0099 / .8019
+			Assert.Equal(0.16038 / 0.44838, N(d, "Rain").GetBelief(1), 9);
+			Assert.Equal(0.8019, N(d, "WetGrass").GetBelief(1), 9);
+			Assert.Equal(0.0099 / 0.8019, N(d, "Sprinkler").GetBelief(1), 9);
+			// max: Rain without its finding is as in normal max propagation (1, .55)
+			d.Propagate(Domain.Equilibrium.H_EQUILIBRIUM_MAX, Domain.EvidenceMode.H_EVIDENCE_MODE_FAST_RETRACTION);
+			Assert.Equal(0.55, N(d, "Rain").GetBelief(1), 9);
+			Assert.Equal(1.0, N(d, "Rain").GetBelief(0), 9);
 		}
 
 		[Fact]
@@ -153,8 +175,8 @@ namespace HAPI.Tests
 			Domain d = Nets.Sprinkler();
 			d.Compile();
 			d.SaveToMemory();
-			// the one clique {Rain, Sprinkler, WetGrass}: .48 0 .032 .288 .0396 .1584 .00002 .00198
-			Assert.Equal(7.0, d.Compress());
+			// the one clique {Rain, Sprinkler, WetGrass}: .48 0 .032 .288 .0396 .1584 .00002 .00198: one zero removed
+			Assert.Equal(1.0, d.Compress());
 			Assert.True(d.IsCompressed());
 			// the two smallest (.00002 + .00198 = .002 <= .01) go: Rain=yes with Sprinkler=on
 			Assert.Equal(0.998, d.Approximate(0.01), 9);
