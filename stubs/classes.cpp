@@ -347,14 +347,64 @@ static Network* propagated_copy(Network* d, unsigned last, int& err) {
 		n->finding = s->finding;
 		n->has_value = s->has_value; n->value = s->value;
 	}
+	c->dbn_joints = d->dbn_joints;
+	for (Table& t : c->dbn_joints) for (Node*& x : t.nodes) x = map[x];
 	err = h_domain_compile(c);
 	return c;
 }
-/* the first slice's temporal clones take the beliefs (or mean and variance) of their masters in slice t of c */
-static void carry(Network* d, Network* c, unsigned t) {
+/* the joints carried into a moved window, as an enumeration sees them (engine.h) */
+std::vector<Carried> carried_joints(Network* net, const std::vector<Node*>& disc, const std::vector<Node*>& cont) {
+	std::vector<Carried> v;
+	for (const Table& t : net->dbn_joints) {
+		Carried j{&t, {}, {}};
+		bool all = true;
+		for (size_t i = 0; i < t.nodes.size(); i++) {
+			const std::vector<Node*>& in = i < t.dims.size() ? disc : cont;
+			size_t q = std::find(in.begin(), in.end(), t.nodes[i]) - in.begin();
+			all &= q < in.size();
+			(i < t.dims.size() ? j.d : j.c).push_back((int)q);
+		}
+		if (all) v.push_back(j);
+	}
+	return v;
+}
+void carried_moments(const Carried& j, size_t config, size_t i, std::vector<double>& mu, std::vector<double>& cov) {
+	size_t n = mu.size(), k = j.c.size();
+	for (size_t a = 0; a < k; a++) {
+		if (j.c[a] != (int)i) continue;
+		mu[i] = j.t->cg_mean[config * k + a];
+		for (size_t b = 0; b < k; b++)
+			if (j.c[b] <= (int)i) cov[i * n + j.c[b]] = cov[j.c[b] * n + i] = j.t->cg_cov[(config * k + a) * k + b];
+	}
+}
+/* The first slice's temporal clones take the joint of their masters in slice t of c, given c's evidence, per
+ * junction tree (the discrete masters' probabilities, with the continuous ones' means and covariances given them);
+ * their tables take the masters' beliefs (or mean and variance). Triangulated for BK, they keep only these. */
+API int h_domain_is_triangulated_for_bk(void* p);
+API void* h_node_get_junction_tree(void* p);
+API void* h_domain_get_marginal(void* d, void** list);
+static void carry(Network* d, Network* c, unsigned t, bool bk) {
+	auto in_c = [&](Node* n) { return c->nodes[std::find(d->nodes.begin(), d->nodes.end(), n) - d->nodes.begin()]; };
+	std::vector<Table> joints;
+	for (JT* jt : bk ? std::vector<JT*>() : c->jts) {
+		std::vector<Node*> clones;
+		std::vector<void*> masters;
+		for (Node* n : d->nodes)
+			if (n->temporal_master && h_node_get_junction_tree(in_c(n)) == jt) {
+				clones.push_back(n);
+				masters.push_back(in_c(in_slice(d, n->temporal_master, t)));
+			}
+		masters.push_back(nullptr);
+		Table* m = clones.empty() ? nullptr : (Table*)h_domain_get_marginal(c, masters.data());
+		if (!m) continue;
+		joints.push_back(*m);
+		for (Node*& x : joints.back().nodes) x = clones[std::find(masters.begin(), masters.end(), x) - masters.begin()];
+		delete_table(m);
+	}
+	d->dbn_joints.swap(joints);
 	for (Node* n : d->nodes) {
 		if (!n->temporal_master) continue;
-		Node* x = c->nodes[std::find(d->nodes.begin(), d->nodes.end(), in_slice(d, n->temporal_master, t)) - d->nodes.begin()];
+		Node* x = in_c(in_slice(d, n->temporal_master, t));
 		if (n->kind == KIND_CONTINUOUS) {
 			std::fill(n->alpha.begin(), n->alpha.end(), x->mean);
 			std::fill(n->gamma.begin(), n->gamma.end(), x->variance);
@@ -372,7 +422,7 @@ API int h_domain_move_dbn_window(void* p, unsigned delta) {
 		step = std::min(delta, d->slices);
 		int e;
 		Network* c = propagated_copy(d, step, e);
-		if (!e) carry(d, c, step);
+		if (!e) carry(d, c, step, h_domain_is_triangulated_for_bk(d) == 1);
 		delete_network(c);
 		if (e) return fail(e);
 		for (unsigned t = 1; t <= d->slices; t++)	/* the evidence moves step slices back */
@@ -392,6 +442,7 @@ API int h_domain_move_dbn_window(void* p, unsigned delta) {
 API int h_domain_initialize_dbn_window(void* p) {
 	Network* d = dbn_of(p);
 	if (!d) return fail(E_USAGE);
+	d->dbn_joints.clear();
 	for (Node* n : d->nodes) {
 		n->finding.clear();
 		n->has_value = false;
@@ -417,10 +468,11 @@ API int h_domain_compute_dbn_predictions(void* p, unsigned count) {
 	if (!d) return fail(E_USAGE);
 	int e;
 	Network* c = propagated_copy(d, d->slices, e);
+	bool bk = h_domain_is_triangulated_for_bk(d) == 1;
 	for (Node* n : d->nodes) n->predicted.clear();
 	for (unsigned k = 0; !e && k < count; k += d->slices) {
 		for (Node* n : c->nodes) { n->finding.clear(); n->has_value = false; }
-		carry(c, c, d->slices);
+		carry(c, c, d->slices, bk);
 		uncompile(c);
 		e = h_domain_compile(c);
 		for (unsigned t = 1; !e && t <= d->slices && k + t <= count; t++)

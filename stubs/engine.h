@@ -244,6 +244,7 @@ struct Network : Slot {
 	std::vector<Node*> instances;		/* instance nodes (in other classes) of this class */
 	Network* dbn_class = nullptr; unsigned slices = 0, window_offset = 0;
 	std::map<Node*, std::vector<double>> dbn_initial;	/* first-slice temporal clones: their tables as created */
+	std::vector<Table> dbn_joints;	/* moved windows: the joints carried into the first slice's temporal clones */
 };
 
 /* ---- shared helpers, core.cpp ---- */
@@ -293,6 +294,11 @@ API int h_node_set_input(void* instance, void* input, void* node);
 API int h_node_add_to_inputs(void* node);
 API int h_node_add_to_outputs(void* node);
 API void* h_node_create_temporal_clone(void* node);
+/* A joint carried into a moved DBN window, as an enumeration over disc and cont sees it: where its discrete nodes
+ * stand in disc and its continuous ones in cont. It stands for its discrete nodes' tables. */
+struct Carried { const Table* t; std::vector<int> d, c; };
+std::vector<Carried> carried_joints(Network* net, const std::vector<Node*>& disc, const std::vector<Node*>& cont);	/* those all there */
+void carried_moments(const Carried& j, size_t config, size_t i, std::vector<double>& mu, std::vector<double>& cov);	/* cont[i]'s mean and covariances with the earlier ones */
 
 /* ---- shared helpers, inference.cpp ---- */
 /* The joint of the discrete nodes of net: fn is called for each configuration, with states indexed by position

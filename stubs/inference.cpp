@@ -58,6 +58,7 @@ struct Joint {
 	std::vector<std::vector<int>> tpos, cpos, upos, kpos;	/* positions in disc: tables of disc, cont, util; cliques */
 	std::vector<std::vector<std::pair<int, const std::vector<double>*>>> beta;	/* cont: parent in cont, its betas */
 	std::vector<Clique*> cliques;
+	std::vector<Carried> carried;	/* joints carried into a moved DBN window */
 
 	Joint(Network* net, const std::vector<JT*>* jts, bool masks) : masked(masks) {
 		std::set<Node*> in;
@@ -67,6 +68,7 @@ struct Joint {
 		for (Node* n : net->nodes)
 			if (is_discrete(n) && member(n)) { at[n] = (int)disc.size(); disc.push_back(n); dim.push_back(nstates(n)); }
 		for (Node* n : topo(net)) if (is_cont(n) && member(n)) cont.push_back(n);
+		std::stable_partition(cont.begin(), cont.end(), [](Node* n) { return n->temporal_master && n->parents.empty(); });	/* clones first, for carried */
 		if (jts) for (Node* n : net->nodes) if (n->category == CAT_UTILITY && !n->parents.empty() && in.count(n->parents[0])) util.push_back(n);
 		auto positions = [&](Node* n) {
 			std::vector<int> v;
@@ -79,6 +81,8 @@ struct Joint {
 			dec.push_back(n->category == CAT_DECISION ? (int)pol.size() : -1);
 			if (n->category == CAT_DECISION) pol.push_back(0);
 		}
+		carried = carried_joints(net, disc, cont);
+		for (const Carried& c : carried) for (int q : c.d) cpt[q].assign(cpt[q].size(), 1.0);
 		for (Node* n : cont) {
 			cpos.push_back(positions(n));
 			beta.emplace_back();
@@ -122,6 +126,7 @@ struct Joint {
 			}
 			for (auto& b : beta[i]) v += (*b.second)[k] * cov[i * n + b.first];
 			mu[i] = m; cov[i * n + i] = v;
+			for (const Carried& c : carried) carried_moments(c, index(c.d), i, mu, cov);
 		}
 		mu0 = mu; var0.resize(n);
 		for (size_t i = 0; i < n; i++) var0[i] = cov[i * n + i];
@@ -153,6 +158,7 @@ struct Joint {
 				const std::vector<double>& fi = finding_of(disc[i], ev);
 				if (!fi.empty()) e *= fi[st[i]];
 			}
+			for (size_t k = 0; k < carried.size() && p != 0; k++) p *= carried[k].t->data[index(carried[k].d)];
 			for (size_t k = 0; masked && k < cliques.size() && p != 0; k++)
 				if (cliques[k]->data[index(kpos[k])] == 0) p = 0;
 			if (p != 0) {
