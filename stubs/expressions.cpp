@@ -2,7 +2,7 @@
  * the values of function nodes (NATIVE_API.md J3).
  *
  * Expression language (what h_expression_to_string writes and h_string_parse_expression reads):
- *   numbers (a minus sign directly before a number belongs to it), "labels", true, false, node names, #Node
+ *   numbers (a minus sign directly before a number belongs to it; infinity), "labels", true, false, node names, #Node
  *   (state index), infix + - * / ^ == != < <= > >= (usual precedence; ^ binds tighter than unary minus and
  *   is right-associative; comparisons don't chain), and calls Name(a, b, ...) for the other operators with the
  *   names of h_operator_t (Normal, Binomial, Distribution, NoisyOR, min, log, if, and, not, ...).
@@ -75,6 +75,7 @@ static int prec(const Expr* e) {
 
 static std::string number_text(double x) {	/* the shortest text that reads back as x, without an exponent if one does */
 	char b[40];
+	if (std::isinf(x)) return x < 0 ? "-infinity" : "infinity";
 	for (int pass = 0; pass < 2; pass++)
 		for (int p = 1; p <= 17; p++) {
 			snprintf(b, sizeof b, "%.*g", p, x);
@@ -212,6 +213,7 @@ struct Parser {
 		if (eat("#")) return make(OP_STATE_INDEX, {leaf_node(name())});
 		std::string n = name();
 		if (n == "true" || n == "false") { Expr* e = make(OP_BOOLEAN); e->boolean = n == "true"; return e; }
+		if (n == "infinity") { Expr* e = make(OP_NUMBER); e->number = INFINITY; return e; }
 		if (!eat("(")) return leaf_node(n);
 		int op = OP_NORMAL;
 		while (op < OP_ADD && n != ops[op - OP_NORMAL].name) op++;

@@ -123,8 +123,10 @@ namespace HAPI.Tests
 		{
 			Domain d = new Domain();
 			IntervalDCNode x = Interval(d, "X", double.NegativeInfinity, 0, 1, 2, double.PositiveInfinity);
-			new Model(x, new NodeList()).SetExpression(0, new TruncateExpression(new NumberExpression(0),
-				new NormalDistribution(new NumberExpression(0), new NumberExpression(1)), new NumberExpression(double.PositiveInfinity)));
+			Listener l = new Listener();
+			Model mx = new Model(x, new NodeList());
+			mx.SetExpression(0, "truncate(0, Normal(0, 1), infinity)", l);
+			Assert.Equal("truncate(0, Normal(0, 1), infinity)", mx.GetExpression(0).ExpressionToString());
 			x.GenerateTable();
 			// (Phi(b) - Phi(a)) / 0.5 over [0, 1), [1, 2), [2, inf)
 			AssertData(new[] { 0, 0.682689492137, 0.271810243967, 0.045500263896 }, x.GetTable().GetData());
@@ -132,7 +134,6 @@ namespace HAPI.Tests
 			NumberedDCNode k = Numbered(d, "K", 1, 2);
 			NumberedDCNode s = Numbered(d, "S", 0, 1, 2);
 			s.AddParent(k);
-			Listener l = new Listener();
 			new Model(s, new NodeList()).SetExpression(0, "aggregate(K, Distribution(0.5, 0.5))", l);
 			s.GenerateTable();
 			AssertData(new[] { 0.5, 0.5, 0, 0.25, 0.5, 0.25 }, s.GetTable().GetData());	// K = 1, K = 2
