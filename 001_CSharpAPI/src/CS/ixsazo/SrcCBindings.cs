@@ -503,7 +503,8 @@ internal partial class Module1
         term = (1U);
         if (1U <= k) {
             do {
-                term = term * factor / step;
+                ulong wide = (ulong)term * factor / step;
+                term = wide > 0xFFFFFFFFUL ? 0xFFFFFFFFU : (uint)wide;
                 int next;
                 if (term > 0xFFFFFFFFU - sum) {
                     next = (-1);
