@@ -101,7 +101,7 @@ namespace HAPI {
         }
         
         public Domain (string hkbFileName)
-            : this(hkbFileName, null) 
+            : this(hkbFileName, (string) null) 
         {
         }  
         
