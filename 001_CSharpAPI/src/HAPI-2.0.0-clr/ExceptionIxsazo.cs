@@ -53,7 +53,7 @@ namespace HAPI
 		  case h2error_t.H_ERROR_NORMALIZATION: throw new ExceptionNormalization();
 		  case h2error_t.H_ERROR_COMPRESSED: throw new ExceptionCompressed();
 		  case h2error_t.H_ERROR_TABLE_TOO_LARGE: throw new ExceptionTableTooLarge();
-		  case h2error_t.H_ERROR_INVALID_EVIDENCE: throw new ExceptionIxsazo(error);
+		  case h2error_t.H_ERROR_INVALID_EVIDENCE: throw new ExceptionInvalidEvidence();
 		  case h2error_t.H_ERROR_CASE_STATE_TOO_LARGE: throw new ExceptionCaseStateTooLarge();
 		  case h2error_t.H_ERROR_NO_VALUE: throw new ExceptionNoValue();
 		  case h2error_t.H_ERROR_PARSE: throw new ExceptionParse();
