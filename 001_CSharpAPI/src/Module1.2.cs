@@ -581,7 +581,7 @@ internal unsafe partial class Module1
   internal static uint ele(uint s1, uint s2)
   {
     int i;
-    if (s2 > 4294967295 / s1) 
+    if (s1 != 0 && s2 > 4294967295 / s1) 
       i = -1;
     else
       i = (int) (s1 * s2);
