@@ -690,13 +690,13 @@ internal unsafe partial class Module1
         void* temp_pointer;
         uint size;
         var count = CountEdges((hhh15543**)*edges);
-        if (((count) + 2) > 1073741823)
+        if (((count) + 2) > (uint.MaxValue / (uint)sizeof(void*)))
         {
             size = uint.MaxValue;
         }
         else
         {
-            size = (uint)((count + 2) << 2);
+            size = (uint)((count + 2) * (uint)sizeof(void*));
         }
         if ((temp_pointer = hhh10158(((hhh15543**)(*edges)), size)) == null)
         {
@@ -1010,7 +1010,7 @@ internal unsafe partial class Module1
     internal static uint MultiplySizes(uint s1, uint s2)
     {
         long r;
-        if (s2 > (uint.MaxValue / (checked((ulong)s1))))
+        if (s1 != 0U && s2 > (uint.MaxValue / (checked((ulong)s1))))
         {
             r = -1;
         }
@@ -1230,7 +1230,7 @@ internal unsafe partial class Module1
     internal static uint MultiplyCounts(uint s1, uint s2)
     {
         long r;
-        if (s2 > (uint.MaxValue / (checked((ulong)s1))))
+        if (s1 != 0U && s2 > (uint.MaxValue / (checked((ulong)s1))))
         {
             r = -1;
         }
