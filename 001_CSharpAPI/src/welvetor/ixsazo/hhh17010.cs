@@ -616,6 +616,11 @@ namespace welvetor.ixsazo
                 strcpy(name, label);
                 if (isalpha((byte)(*name)) == 0)
                     *name = (sbyte)'_';
+                if (length == 0U)
+                {
+                    name[1] = 0;
+                    length = 1U;
+                }
                 for (sbyte* c = name + 1; *c != 0; c++)
                 {
                     if (isalnum((byte)(*c)) == 0)
