@@ -83,7 +83,7 @@ namespace HAPI
                 case ErrorCode.hugeTableTooLarge:
                     throw new ExceptionTableTooLarge();
                 case ErrorCode.hugeInvalidEvidence:
-                    throw new ExceptionIxsazo(error);
+                    throw new ExceptionInvalidEvidence();
                 case ErrorCode.hugeCaseStateTooLarge:
                     throw new ExceptionCaseStateTooLarge();
                 case ErrorCode.hugeNoValue:
