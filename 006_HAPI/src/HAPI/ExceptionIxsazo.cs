@@ -89,7 +89,7 @@ namespace HAPI {
 				case Status.COMPRESSED : throw new ExceptionCompressed();
 				case Status.TABLE_TOO_LARGE : throw new ExceptionTableTooLarge();
 				case Status.INVALID_EVIDENCE : 
-					throw new ExceptionIxsazo( error );
+					throw new ExceptionInvalidEvidence();
 				case Status.CASE_STATE_TOO_LARGE :
 					throw new ExceptionCaseStateTooLarge();
 				case Status.NO_VALUE : throw new ExceptionNoValue();
