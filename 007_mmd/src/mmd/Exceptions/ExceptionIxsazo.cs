@@ -72,6 +72,8 @@ namespace HAPI
 						throw new ExceptionInconsistencyOrUnderflow ();
 					case hcs_CSCallback.hcs_HType.h_error_t.h_error_insufficient_state_range:
 						throw new ExceptionInsufficientStateRange ();
+					case hcs_CSCallback.hcs_HType.h_error_t.h_error_invalid_evidence:
+						throw new ExceptionInvalidEvidence ();
 					case hcs_CSCallback.hcs_HType.h_error_t.h_error_invalid_expression:
 						throw new ExceptionInvalidExpression ();
 					case hcs_CSCallback.hcs_HType.h_error_t.h_error_invalid_license:
