@@ -44,7 +44,8 @@ class Program
 		Console.WriteLine("Domain attribute author = " + domain.GetAttribute("author"));
 		foreach (Node node in domain.GetNodes())
 		{
-			DiscreteNode d = (DiscreteNode)node;
+			DiscreteNode d = node as DiscreteNode;
+			if (d == null) continue;
 			string states = "";
 			for (uint i = 0; i < d.GetNumberOfStates(); i++)
 				states += (i > 0 ? ", " : "") + d.GetStateLabel(i);
@@ -63,7 +64,8 @@ class Program
 		Console.WriteLine("Beliefs" + (grass != null ? " given WetGrass = wet" : "") + " (P(evidence) = " + domain.GetNormalizationConstant().ToString("0.#####") + "):");
 		foreach (Node node in domain.GetNodes())
 		{
-			DiscreteNode d = (DiscreteNode)node;
+			DiscreteNode d = node as DiscreteNode;
+			if (d == null) continue;
 			string beliefs = "";
 			for (uint i = 0; i < d.GetNumberOfStates(); i++)
 				beliefs += (i > 0 ? ", " : "") + d.GetStateLabel(i) + " " + d.GetBelief(i).ToString("0.####");
