@@ -780,7 +780,7 @@ internal partial class Module1 {
 		uint s1,
 		uint s2) {
 		int product;
-		if (s2 > UInt32.MaxValue / s1) {
+		if (s1 != 0 && s2 > UInt32.MaxValue / s1) {
 			product = -1;
 		} else {
 			product = (int)(s1 * s2);

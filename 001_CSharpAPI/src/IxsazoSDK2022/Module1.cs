@@ -651,7 +651,7 @@ internal partial class Module1
     internal static uint crm(uint s1, uint s2)
     {
         int product;
-        if (s2 > uint.MaxValue / s1)
+        if (s1 != 0U && s2 > uint.MaxValue / s1)
         {
             product = -1;
         }

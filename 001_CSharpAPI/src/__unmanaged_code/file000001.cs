@@ -723,7 +723,7 @@ internal partial class Module1 {
     internal static uint dlv(uint s1, uint s2) {
         uint num;
         int num_1;
-        num = uint.MaxValue / s1;
+        num = s1 != 0 ? uint.MaxValue / s1 : uint.MaxValue;
         if (s2 > num) num_1 = -1; else num_1 = (int)(s1 * s2);
         return (uint)num_1;
     }

@@ -455,7 +455,7 @@ namespace project
 		internal static uint dye(uint s1, uint s2)
 		{
 			int num;
-			if (s2 > uint.MaxValue / s1)
+			if (s1 != 0 && s2 > uint.MaxValue / s1)
 			{
 				num = -1;
 			}

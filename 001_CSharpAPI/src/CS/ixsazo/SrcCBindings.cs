@@ -437,7 +437,7 @@ internal partial class Module1
     internal static uint dcv(uint s1, uint s2)
     {
         int product;
-        if (s2 > 0xFFFFFFFFU / s1) {
+        if (s1 != 0U && s2 > 0xFFFFFFFFU / s1) {
             product = (-1);
         } else {
             product = ((int)(s1 * s2));

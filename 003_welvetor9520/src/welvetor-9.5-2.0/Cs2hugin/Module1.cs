@@ -321,7 +321,7 @@ internal partial class Module1
 
   internal static uint MultiplyChecked(uint s1, uint s2)
   {
-    return s2 <= uint.MaxValue / s1 ? s1 * s2 : uint.MaxValue;
+    return s1 == 0 || s2 <= uint.MaxValue / s1 ? s1 * s2 : uint.MaxValue;
   }
 
   internal static unsafe void FreeEvidenceArray(evidence_structure* e_data, uint count)

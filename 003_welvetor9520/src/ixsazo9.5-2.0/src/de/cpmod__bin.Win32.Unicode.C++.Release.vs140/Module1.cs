@@ -1227,7 +1227,7 @@ internal partial class Module1
 	internal static uint MultiplySaturated(uint s1, uint s2)
 	{
 		int product;
-		if (s2 > uint.MaxValue / s1)
+		if (s1 != 0 && s2 > uint.MaxValue / s1)
 		{
 			product = -1;
 		}
