@@ -828,6 +828,11 @@ internal partial class Module1
                     {
                         *lhs = 95;
                     }
+                    if (num3 == 0U)
+                    {
+                        lhs[1] = 0;
+                        num3 = 1U;
+                    }
                     sbyte* ptr2 = lhs + 1;
                     while (*ptr2 != 0)
                     {
