@@ -60,7 +60,7 @@ namespace HAPI
                     case NativeApi.Codes.ErrorCode.Normalization: throw new ExceptionNormalization();
                     case NativeApi.Codes.ErrorCode.Compressed: throw new ExceptionCompressed();
                     case NativeApi.Codes.ErrorCode.TableTooLarge: throw new ExceptionTableTooLarge();
-                    case NativeApi.Codes.ErrorCode.InvalidEvidence: break;
+                    case NativeApi.Codes.ErrorCode.InvalidEvidence: throw new ExceptionInvalidEvidence();
                     case NativeApi.Codes.ErrorCode.CaseStateTooLarge: throw new ExceptionCaseStateTooLarge();
                     case NativeApi.Codes.ErrorCode.NoValue: throw new ExceptionNoValue();
                     case NativeApi.Codes.ErrorCode.Parse: throw new ExceptionParse();
