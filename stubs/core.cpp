@@ -643,11 +643,10 @@ API int h_node_reverse_edge(void* p1, void* p2) {
 		for (size_t j = 0; j < all.size(); j++) a[all[j]] = c[j];
 		joint[i] = cpt_value(x, a) * cpt_value(y, a);
 	}
-	std::vector<Node*> saved_u = u;
 	unlink(y->parents, x); unlink(x->children, y);
 	for (Node* q : std::vector<Node*>(x->parents)) remove_parent(x, q);
 	for (Node* q : std::vector<Node*>(y->parents)) remove_parent(y, q);
-	for (Node* q : saved_u) { add_parent(y, q); add_parent(x, q); }
+	for (Node* q : u) { add_parent(y, q); add_parent(x, q); }
 	add_parent(x, y);
 	Table *ty = node_table(y), *tx = node_table(x);
 	reshape_table(ty, table_layout(y), 0);
@@ -720,8 +719,7 @@ static void permute_dim(Table* t, Node* n, const std::vector<size_t>& perm) {
 	std::vector<int> c;
 	for (size_t i = 0; i < old.size(); i++) {
 		config_of(t->nodes, i, c);
-		int s = c[j];
-		c[j] = (int)perm[s];
+		c[j] = (int)perm[c[j]];
 		t->data[i] = old[index_of(t->nodes, c)];
 	}
 }
