@@ -32,7 +32,7 @@ namespace HAPI
         }
 
         public override Node.Kind GetKind() {
-            return Node.Kind.H_KIND_DISCRETE;
+            return Node.Kind.H_KIND_OTHER;
         }
 
         /// <summary>

@@ -48,6 +48,7 @@ namespace HAPI.Tests
 			Class inner = cc.GetClassByName("Inner");
 			InstanceNode i1 = (InstanceNode)outer.GetNodeByName("I1");
 			Assert.Same(inner, i1.GetInstanceClass());
+			Assert.Equal(HAPI.Node.Kind.H_KIND_OTHER, i1.GetKind());	// neither discrete nor continuous
 			Assert.Equal(new[] { "I1", "I2" }, inner.GetInstances().Select(n => n.GetName()));
 			Node clone = i1.GetOutput(inner.GetNodeByName("Y"));
 			Assert.Same(i1, clone.GetInstance());

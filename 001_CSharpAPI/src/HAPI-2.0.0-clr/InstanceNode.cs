@@ -29,7 +29,7 @@ namespace HAPI {
 		}
 		
 		public override Node.Kind GetKind() {
-		  return Node.Kind.H_KIND_DISCRETE;
+		  return Node.Kind.H_KIND_OTHER;
 		}
 
 		public unsafe Node GetInput(Node formalInput) {

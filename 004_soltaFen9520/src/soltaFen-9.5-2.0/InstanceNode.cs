@@ -37,7 +37,7 @@ namespace HAPI
 
 		public override Node.Kind GetKind()
 		{
-			Node.Kind Result = Node.Kind.H_KIND_DISCRETE;
+			Node.Kind Result = Node.Kind.H_KIND_OTHER;
 			return Result;
 		}
 		

@@ -57,7 +57,7 @@ namespace HAPI
     public override Node.Kind GetKind()
     {
       Node.Kind result;
-      result = Node.Kind.H_KIND_DISCRETE;
+      result = Node.Kind.H_KIND_OTHER;
       return result;
     }
 

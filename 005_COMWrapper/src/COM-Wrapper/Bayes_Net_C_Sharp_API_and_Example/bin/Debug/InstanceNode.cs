@@ -18,7 +18,7 @@ namespace HAPI {
       return result;
     }
     public override Node.Kind GetKind() {
-      Node.Kind result = Node.Kind.H_KIND_DISCRETE;
+      Node.Kind result = Node.Kind.H_KIND_OTHER;
       return result;
     }
     public unsafe Node GetInput(Node formalInput) {
